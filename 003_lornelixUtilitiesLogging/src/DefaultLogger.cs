@@ -1,0 +1,9 @@
+namespace lornelix.Utilities.Logging
+{
+    class DefaultLogger : TextLogger
+    {
+        public DefaultLogger() : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+namespace lornelix.Plugins.Display
+{
+   /// <summary>
+   /// Mutable pair with value equality over both members; usable as a dictionary key only while
+   /// neither member changes.
+   /// </summary>
+   public class Tuple<T1, T2> : IEquatable<Tuple<T1, T2>>
+   {
+      T1 _First;
+      T2 _Second;
+
+      public Tuple()
+      {
+      }
+
+      public Tuple(T1 f, T2 s)
+      {
+         _First = f;
+         _Second = s;
+      }
+
+      public T1 First
+      {
+         get { return _First; }
+         set { _First = value; }
+      }
+
+      public T2 Second
+      {
+         get { return _Second; }
+         set { _Second = value; }
+      }
+
+      public bool Equals(Tuple<T1, T2> other)
+      {
+         // Throws if other is null or if this pair's First or Second is null.
+         return this._First.Equals(other._First) && this._Second.Equals(other._Second);
+      }
+
+
+      public override bool Equals(object obj)
+      {
+         return obj is Tuple<T1, T2> && this.Equals((Tuple<T1, T2>)obj);
+      }
+
+
+      public override int GetHashCode()
+      {
+         // XOR makes (a, b) and (b, a) hash alike, and any pair with equal members hashes to zero.
+         return this._First.GetHashCode() ^ this._Second.GetHashCode();
+      }
+
+   }
+
+}
