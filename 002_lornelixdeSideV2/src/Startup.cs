@@ -16,6 +16,7 @@ using lornelix.Data.DatabaseAccess;
 using lornelix.Net.Http;
 using lornelix.Licence;
 using lornelix.Licence.Winforms;
+using ConfigurationManager = lornelix.Configuration.ConfigurationManager;
 
 namespace lornelix.deSideV2
 {
