@@ -17,7 +17,6 @@ using Steema.TeeChart;
 using Steema.TeeChart.Themes;
 
 using lornelix.Configuration;
-using lornelix.Configuration.ConfigurationData;
 using lornelix.Data.DatabaseAccess;
 
 using ConfigPlugin = lornelix.Plugins;
@@ -1709,7 +1708,7 @@ namespace lornelix.Plugins.Display
                     tsv.Add((TimeSpanValueChecker)timeSpanCheckers[tsvRow.TimeSpanValueCheckerId]);
                     // A null Subtract counts as false. One flag is added for every checker, so the
                     // two arrays stay parallel.
-                    if (tsvRow["Subtract"].Equals(null))
+                    if (tsvRow.IsSubtractNull())
                         subtracts.Add(false);
                     else
                         subtracts.Add(tsvRow.Subtract);
