@@ -467,6 +467,8 @@ namespace lornelix.Plugins.LoadProfiles
 				//we indeed don't need to take the extra line of the file in case there was a header specified
 				if (this.chkHeader.Checked)
 					this.ImportedData.Rows.RemoveAt(0);
+				// The header row is gone now, so ImportSeries must not skip row 0 again.
+				this.chkHeader.Checked = false;
 				// The later-overlap branch passes the two bounds in reverse order with the flag
 				// set to true.
 				SeriesSelector ss = new SeriesSelector(lpi.LoadDetails.LoadId,conflictingData,minLoad,maxLoad,false,lpiConflict.LData.Tables[0]);
@@ -488,7 +490,7 @@ namespace lornelix.Plugins.LoadProfiles
 				LoadProfileInput lpiConflict = LoadProfileManager.fillLoadData(this.lpi.LoadDetails.LoadId,minLoad, maxLoad,true);
 				maxDate = Convert.ToDateTime(lpiConflict.LData.Tables[0].Rows[lpiConflict.LData.Tables[0].Rows.Count-1][0]);
 				minDate = Convert.ToDateTime(lpiConflict.LData.Tables[0].Rows[0][0]);
-				for(int i=0;i<ImportedData.Rows.Count;i++)
+				for(int i=rowIndex;i<ImportedData.Rows.Count;i++)
 				{
 					if (createDateTime(i)>=maxDate || createDateTime(i)<=minDate)
 					{
@@ -506,6 +508,7 @@ namespace lornelix.Plugins.LoadProfiles
 				}
 				if (this.chkHeader.Checked)
 					this.ImportedData.Rows.RemoveAt(0);
+				this.chkHeader.Checked = false;
 				SeriesSelector ss = new SeriesSelector(lpi.LoadDetails.LoadId,conflictingData,maxLoad,minLoad,true,lpiConflict.LData.Tables[0]);
 				ss.ShowDialog();
 				if (ss.DialogResult != DialogResult.Cancel)

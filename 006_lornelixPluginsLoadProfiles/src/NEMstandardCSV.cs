@@ -242,7 +242,7 @@ namespace lornelix.Plugins.LoadProfiles
 
 						if (ld!=null)
 						{
-							ret = DataAccess2.deSideDataAccess.addtoCSVImports(load.LoadDetails.LoadId,ld);
+							ret = deSideDataAccess.addtoCSVImports(load.LoadDetails.LoadId,ld);
 						}
 
 						Cursor.Current = Cursors.Arrow;
@@ -391,7 +391,7 @@ namespace lornelix.Plugins.LoadProfiles
 					// are removed and the stored readings stay.
 					if (ss.useOldSeries==2)
 					{
-						DataAccess2.deSideDataAccess.deleteSelectedCSVValues(load.LoadDetails.LoadId,
+						deSideDataAccess.deleteSelectedCSVValues(load.LoadDetails.LoadId,
 							minCSV,
 							maxCSV);
 					}
@@ -444,7 +444,7 @@ namespace lornelix.Plugins.LoadProfiles
 				{
 					if (ss.useOldSeries==2)
 					{
-						DataAccess2.deSideDataAccess.deleteSelectedCSVValues(load.LoadDetails.LoadId,
+						deSideDataAccess.deleteSelectedCSVValues(load.LoadDetails.LoadId,
 							maxCSV,
 							minCSV);
 					}
@@ -486,8 +486,8 @@ namespace lornelix.Plugins.LoadProfiles
 		{
 			string tablename = this.CSVData.Tables["Meta_Data"].Rows[cmbSeries.SelectedIndex][0].ToString();
 
-			DateTime oldmindate = DataAccess2.deSideDataAccess.getMinTimestamp(load.LoadDetails.LoadId);
-			DateTime oldmaxdate = DataAccess2.deSideDataAccess.getMaxTimestamp(load.LoadDetails.LoadId);
+			DateTime oldmindate = deSideDataAccess.getMinTimestamp(load.LoadDetails.LoadId);
+			DateTime oldmaxdate = deSideDataAccess.getMaxTimestamp(load.LoadDetails.LoadId);
 						
 			for (int i = 0; i< this.CSVData.Tables[tablename].Rows.Count; i++)
 			{
@@ -507,8 +507,8 @@ namespace lornelix.Plugins.LoadProfiles
 		/// </summary>
 		private bool datesConflict(DateTime dt)
 		{
-			DateTime maxvalue = DataAccess2.deSideDataAccess.getMaxTimestamp(load.LoadDetails.LoadId);
-			DateTime minvalue = DataAccess2.deSideDataAccess.getMinTimestamp(load.LoadDetails.LoadId);
+			DateTime maxvalue = deSideDataAccess.getMaxTimestamp(load.LoadDetails.LoadId);
+			DateTime minvalue = deSideDataAccess.getMinTimestamp(load.LoadDetails.LoadId);
 
 			// The stored range is inclusive at both ends.
 			if (dt <= maxvalue && dt >= minvalue)

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
 
-using Plugins;
 using lornelix.Data.DatabaseAccess;
 
 namespace lornelix.Plugins.LoadProfiles
