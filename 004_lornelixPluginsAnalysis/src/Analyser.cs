@@ -515,7 +515,9 @@ namespace lornelix.Plugins.Analysis
             foreach (DataRow r in sorted)
             {
                 double rowVal = Convert.ToDouble(r[1]);
-                if (rowVal < nextBand)
+                // A value at bandEnd belongs to the last band, so it neither opens a new band nor
+                // closes the last one.
+                if (rowVal < nextBand || (rowVal == bandEnd && nextBand == bandEnd))
                 {
                     // if we're in the current band, add to the calculator
                     ac.AddData(rowVal);
@@ -524,7 +526,7 @@ namespace lornelix.Plugins.Analysis
                 {
                     // Each step closes one band, so gaps between values still produce a row per
                     // skipped band.
-                    while (nextBand <= rowVal)
+                    while (nextBand <= rowVal && !(rowVal == bandEnd && nextBand == bandEnd))
                     {
                         // new band, add the aggregated value
                         // calculate the aggregated value for the current band

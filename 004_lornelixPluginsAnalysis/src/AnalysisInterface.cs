@@ -7,7 +7,7 @@ using System.Runtime.Serialization.Formatters.Soap;
 using System.IO;
 using System.Reflection;
 using System.Diagnostics;
-using Data;
+using lornelix.Plugins.Analysis.ProductionPlanning;
 namespace lornelix.Plugins.Analysis
 {
 	public class AnalysisInterface : System.Windows.Forms.UserControl

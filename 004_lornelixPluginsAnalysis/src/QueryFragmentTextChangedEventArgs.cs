@@ -3,6 +3,11 @@ using System;
 namespace lornelix.Plugins.Analysis
 {
 	/// <summary>
+	/// Summary description for QueryFragmentTextChangedEventArgs.
+	/// </summary>
+	public delegate void QueryFragmentTextChangedEventHandler(object sender,QueryFragmentTextChangedEventArgs e);
+
+	/// <summary>
 	/// Contains the event data for a QueryFragment state change event.
 	/// </summary>
 	public class QueryFragmentTextChangedEventArgs : EventArgs

@@ -5,6 +5,11 @@ using System.Windows.Forms;
 namespace lornelix.Plugins.Analysis
 {
 	/// <summary>
+	/// Summary description for QueryLinkClickedEventArgs.
+	/// </summary>
+	public delegate void QueryLinkClickedEventHandler(object sender,QueryLinkClickedEventArgs e);
+
+	/// <summary>
 	/// Event data telling which query fragment was clicked and where.
 	/// </summary>
 	public class QueryLinkClickedEventArgs : EventArgs

@@ -229,6 +229,7 @@ namespace lornelix.Plugins.Analysis
 								AnalysisInputList analysisInputs = null;
 								SoapFormatter formatter = new SoapFormatter();
 								formatter.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
+								formatter.SurrogateSelector = new DateTimeSurrogateSelector();
 
 								try
 								{

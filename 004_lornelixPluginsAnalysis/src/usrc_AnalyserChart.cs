@@ -244,12 +244,14 @@ namespace lornelix.Plugins.Analysis
 
             // Keeps stock Commander buttons 8 to 11 and appends the two view buttons. From here
             // on, indices 0 to 3 are the kept buttons, 4 is table view and 5 is chart view.
-            chtcommToolbar.Buttons =    new System.Windows.Forms.ToolBarButton[] {  chtcommToolbar.Buttons[8],
+            System.Windows.Forms.ToolBarButton[] keptButtons = new System.Windows.Forms.ToolBarButton[] {  chtcommToolbar.Buttons[8],
                                                                                     chtcommToolbar.Buttons[9],
                                                                                     chtcommToolbar.Buttons[10],
                                                                                     chtcommToolbar.Buttons[11],
                                                                                     btnTableView,
                                                                                     btnChartView    };
+            chtcommToolbar.Buttons.Clear();
+            chtcommToolbar.Buttons.AddRange(keptButtons);
             chtcommToolbar.Buttons[2].ToolTipText="Copy to clipboard";          // 2 = copy
             // Images append to the end of the Commander's list. The indices 10 and 11 below point
             // at these two only if the list held ten images before.

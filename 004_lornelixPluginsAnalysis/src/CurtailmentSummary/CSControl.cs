@@ -179,7 +179,7 @@ namespace lornelix.Plugins.Analysis.CurtailmentSummary
 			{
 				this.loadListBox.SelectedIndex = 0;
 				// For CSV loads the dates come from the stored data, not from today.
-				if(((LoadProfileInput) this.loadListBox.SelectedItem).LoadDetails.loadType == LoadDetailsInput.TypeOfLoads.zCsv)
+				if(((LoadProfileInput) this.loadListBox.SelectedItem).LoadDetails.loadType == LoadDetailsInput.TypeOfLoads.CSVImport)
 				{
 					minDate = deSideDataAccess.getMinTimestamp(((LoadProfileInput) this.loadListBox.SelectedItem).LoadDetails.LoadId);
 					maxDate = deSideDataAccess.getMaxTimestamp(((LoadProfileInput) this.loadListBox.SelectedItem).LoadDetails.LoadId);
@@ -221,7 +221,7 @@ namespace lornelix.Plugins.Analysis.CurtailmentSummary
 			{
 				// SelectedItem is assumed to be set whenever the list is not empty. ResetInputForm
 				// and FillInputForm set it.
-				if(((LoadProfileInput) this.loadListBox.SelectedItem).LoadDetails.loadType == LoadDetailsInput.TypeOfLoads.zCsv)
+				if(((LoadProfileInput) this.loadListBox.SelectedItem).LoadDetails.loadType == LoadDetailsInput.TypeOfLoads.CSVImport)
 				{
 					
 					//Check that the CSV data the user has selected has data for the date range they are trying to do analysis for.

@@ -1,6 +1,6 @@
 using System;
 using lornelix.Plugins.LoadProfiles;
-using Data.DatabaseAccess;
+using lornelix.Data.DatabaseAccess;
 
 namespace lornelix.Plugins.Analysis.CurtailmentSummary
 {

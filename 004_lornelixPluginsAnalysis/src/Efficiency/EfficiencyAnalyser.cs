@@ -7,7 +7,7 @@ using Steema.TeeChart.Styles;
 using Steema.TeeChart.Axis;
 using Steema.TeeChart.Tools;
 using Steema.TeeChart;
-using Data.DatabaseAccess;
+using lornelix.Data.DatabaseAccess;
 using lornelix.Plugins.LoadProfiles;
 
 namespace lornelix.Plugins.Analysis.Efficiency

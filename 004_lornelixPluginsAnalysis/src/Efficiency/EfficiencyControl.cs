@@ -5,8 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using lornelix.Plugins.LoadProfiles;
-using lornelix.Plugins.Analysis.Data.Scripting.QueryTextBoxControl.Fragments;
-using lornelix.Plugins.Analysis.Data.Scripting.QueryTextBoxControl;
+using lornelix.Plugins.Analysis;
 
 namespace lornelix.Plugins.Analysis.Efficiency
 {
@@ -14,7 +13,7 @@ namespace lornelix.Plugins.Analysis.Efficiency
 	public class EfficiencyControl : AnalyserControl
 	{
 		private System.ComponentModel.IContainer components = null;
-		private lornelix.Plugins.Analysis.Data.Scripting.QueryTextBoxControl.QueryTextBox theQueryTextBox;
+		private lornelix.Plugins.Analysis.QueryTextBox theQueryTextBox;
 		private System.Windows.Forms.DateTimePicker endDateTimePicker;
 		private System.Windows.Forms.DateTimePicker startDateTimePicker;
 		private System.Windows.Forms.ListBox loadListBox;
@@ -211,7 +210,7 @@ namespace lornelix.Plugins.Analysis.Efficiency
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.theQueryTextBox = new lornelix.Plugins.Analysis.Data.Scripting.QueryTextBoxControl.QueryTextBox();
+			this.theQueryTextBox = new lornelix.Plugins.Analysis.QueryTextBox();
 			((System.ComponentModel.ISupportInitialize)(this.rm)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -229,7 +228,7 @@ namespace lornelix.Plugins.Analysis.Efficiency
 			this.theQueryTextBox.Size = new System.Drawing.Size(560, 88);
 			this.theQueryTextBox.TabIndex = 19;
 			this.theQueryTextBox.Text = "";
-			this.theQueryTextBox.QueryLinkClicked += new lornelix.Plugins.Analysis.Data.Scripting.QueryTextBoxControl.QueryLinkClickedEventHandler(this.theQueryTextBox_QueryLinkClicked);
+			this.theQueryTextBox.QueryLinkClicked += new lornelix.Plugins.Analysis.QueryLinkClickedEventHandler(this.theQueryTextBox_QueryLinkClicked);
 			// 
 			// EfficiencyControl
 			// 

@@ -58,7 +58,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
             DataTable dummyLoad;
             // Only SIMPLE loads are synthesised from base and peak components; every other type
             // uses the first table of its stored load data.
-            if (ecpi.Load.LoadDetails.loadType != LoadDetailsInput.TypeOfLoads.SIMPLE)
+            if (ecpi.Load.LoadDetails.loadType != LoadDetailsInput.TypeOfLoads.Simple)
             {
                 dummyLoad = ecpi.Load.LData.Tables[0];
             }

@@ -267,7 +267,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 
 				// Metered loads only have data between their first and last timestamps, so the
 				// default range is taken from the stored data rather than from today.
-				if(((LoadProfileInput)(loadListBox.SelectedItem)).LoadDetails.loadType == LoadDetailsInput.TypeOfLoads.Metered)
+				if(((LoadProfileInput)(loadListBox.SelectedItem)).LoadDetails.loadType == LoadDetailsInput.TypeOfLoads.CSVImport)
 				{
 					DateTime start = deSideDataAccess.getMinTimestamp(((LoadProfileInput)(loadListBox.SelectedItem)).LoadDetails.LoadId);
 					DateTime end    = deSideDataAccess.getMaxTimestamp(((LoadProfileInput)(loadListBox.SelectedItem)).LoadDetails.LoadId);
@@ -347,7 +347,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 
 			// This line throws NullReferenceException when no load is selected, for example when
 			// the list is empty.
-			if(((LoadProfileInput)(loadListBox.SelectedItem)).LoadDetails.loadType == LoadDetailsInput.TypeOfLoads.Metered)
+			if(((LoadProfileInput)(loadListBox.SelectedItem)).LoadDetails.loadType == LoadDetailsInput.TypeOfLoads.CSVImport)
 			{
 				// Metered data is only read when the chosen range lies within the stored data.
 				// Otherwise the user is shown the valid range and the input comes back flagged

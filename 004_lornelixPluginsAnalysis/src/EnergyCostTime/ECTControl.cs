@@ -160,7 +160,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 			if (loadListBox.Items.Count > 0)
 			{
 				loadListBox.SelectedIndex = 0;
-				if (((lornelix.Plugins.LoadProfiles.LoadProfileInput)loadListBox.SelectedItem).LoadDetails.loadType == lornelix.Plugins.LoadProfiles.LoadDetailsInput.TypeOfLoads.CSV)
+				if (((lornelix.Plugins.LoadProfiles.LoadProfileInput)loadListBox.SelectedItem).LoadDetails.loadType == lornelix.Plugins.LoadProfiles.LoadDetailsInput.TypeOfLoads.CSVImport)
 				{
 					DateTime start = lornelix.Plugins.LoadProfiles.deSideDataAccess.getMinTimestamp(((lornelix.Plugins.LoadProfiles.LoadProfileInput)loadListBox.SelectedItem).LoadDetails.LoadId);
 					DateTime end = lornelix.Plugins.LoadProfiles.deSideDataAccess.getMaxTimestamp(((lornelix.Plugins.LoadProfiles.LoadProfileInput)loadListBox.SelectedItem).LoadDetails.LoadId);
@@ -228,7 +228,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 			DateTime end = endDateTimePicker.Value;
 			lornelix.Plugins.LoadProfiles.LoadProfileInput lpi = null;
 
-			if(((lornelix.Plugins.LoadProfiles.LoadProfileInput)loadListBox.SelectedItem).LoadDetails.loadType == lornelix.Plugins.LoadProfiles.LoadDetailsInput.TypeOfLoads.CSV)
+			if(((lornelix.Plugins.LoadProfiles.LoadProfileInput)loadListBox.SelectedItem).LoadDetails.loadType == lornelix.Plugins.LoadProfiles.LoadDetailsInput.TypeOfLoads.CSVImport)
 			{
 				
 				if (lornelix.Plugins.LoadProfiles.LoadProfileManager.dateRangeCorrect(((lornelix.Plugins.LoadProfiles.LoadProfileInput)loadListBox.SelectedItem).LoadDetails.LoadId, start, end) == true)

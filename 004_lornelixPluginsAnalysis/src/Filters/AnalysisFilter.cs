@@ -21,7 +21,15 @@ namespace lornelix.Plugins.Analysis.Filters
 			this.data.ImportRow(dr);
 		}
 
+		/// <summary>
+		/// Subclasses replace data. FilteredData returns whatever Filter left.
+		/// </summary>
 		public abstract void Filter();
+
+		public DataTable FilteredData
+		{
+			get { return data; }
+		}
 
 		public void TransferData(DataTable t)
 		{

@@ -3,10 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Aurora.Graphics;
 using lornelix.Data;
 using lornelix.Plugins;
-using lornelix.Services;
 
 namespace lornelix.Plugins.Analysis.PredispatchVariance
 {
@@ -184,7 +182,7 @@ namespace lornelix.Plugins.Analysis.PredispatchVariance
 			this.theQueryTextBox.Size = new System.Drawing.Size(432, 160);
 			this.theQueryTextBox.TabIndex = 0;
 			this.theQueryTextBox.Text = "";
-			this.theQueryTextBox.QueryLinkClicked += new lornelix.Plugins.QueryLinkClickedEventHandler(this.theQueryTextBox_QueryLinkClicked);
+			this.theQueryTextBox.QueryLinkClicked += new QueryLinkClickedEventHandler(this.theQueryTextBox_QueryLinkClicked);
 			// 
 			// PriceDurationControl
 			// 

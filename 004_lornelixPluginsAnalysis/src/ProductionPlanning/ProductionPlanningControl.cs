@@ -204,7 +204,7 @@ namespace lornelix.Plugins.Analysis.ProductionPlanning
 		{
 			this.components = new System.ComponentModel.Container();
 			this.pdTimer = new System.Windows.Forms.Timer(this.components);
-			this.theQueryTextBox = new lornelix.Plugins.Analysis.ProductionPlanning.QueryTextBox();
+			this.theQueryTextBox = new lornelix.Plugins.Analysis.QueryTextBox();
 			((System.ComponentModel.ISupportInitialize)(rm)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -227,7 +227,7 @@ namespace lornelix.Plugins.Analysis.ProductionPlanning
 			this.theQueryTextBox.Size = new System.Drawing.Size(432, 120);
 			this.theQueryTextBox.TabIndex = 56;
 			this.theQueryTextBox.Text = "";
-			this.theQueryTextBox.QueryLinkClicked += new lornelix.Plugins.Analysis.ProductionPlanning.QueryLinkClickedEventHandler(this.theQueryTextBox_QueryLinkClicked);
+			this.theQueryTextBox.QueryLinkClicked += new lornelix.Plugins.Analysis.QueryLinkClickedEventHandler(this.theQueryTextBox_QueryLinkClicked);
 			// 
 			// ProductionPlanningControl
 			// 

@@ -1,7 +1,0 @@
-namespace lornelix.Plugins.Analysis
-{
-	/// <summary>
-	/// Summary description for QueryLinkClickedEventArgs.
-	/// </summary>
-	public delegate void QueryLinkClickedEventHandler(object sender,QueryLinkClickedEventArgs e);
-}
