@@ -87,6 +87,35 @@ namespace lornelix.Tests
 		}
 
 		[Fact]
+		public void InitialiseLoadsTheListedPluginsFromTheProgramFolder()
+		{
+			Settings.Load();
+			Startup.splashScreenForm = new SplashScreen();
+			using (FrameworkForm form = (FrameworkForm)typeof(Startup).GetMethod("LoadFrameworkForm", Private).Invoke(null, null))
+			{
+				form.Initialise();
+				TabControl tabs = Find<TabControl>(form, "plugins_TabControl");
+				Assert.Equal(2, tabs.TabPages.Count);
+				Assert.Equal("Analysis", tabs.TabPages[0].Text);
+				Assert.Equal("Display", tabs.TabPages[1].Text);
+				Assert.Equal(4, form.Menu.MenuItems[2].MenuItems.Count);
+			}
+		}
+
+		[Fact]
+		public void AnUnreadableSettingsFileIsRestoredFromItsBackup()
+		{
+			string file = Path.Combine(Directory.GetParent(Application.UserAppDataPath).FullName, "DisplayPlugin.xml");
+			MethodInfo checkXmlFiles = typeof(Startup).GetMethod("CheckXMLFiles", Private);
+			File.WriteAllText(file, "<Display/>");
+			checkXmlFiles.Invoke(null, null);
+			File.WriteAllText(file, "<Display");
+			checkXmlFiles.Invoke(null, null);
+			Assert.Equal("<Display/>", File.ReadAllText(file));
+			File.Delete(file);
+		}
+
+		[Fact]
 		public void PluginsSortBySortKey()
 		{
 			ArrayList plugins = new ArrayList { new TestPlugin("Analysis", "B"), new TestPlugin("Display", "A") };

@@ -113,6 +113,8 @@ namespace lornelix.deSideV2
 					Application.EnableVisualStyles();
 					Application.DoEvents();
 
+					CheckXMLFiles();
+
 					Trace.WriteLineIf(StartupTraceSwitch.TraceVerbose, "Loading Settings");
 					// This has to come before the main form is built, because LoadFrameworkForm
 					// positions it from the loaded bounds and window state.
@@ -335,6 +337,7 @@ namespace lornelix.deSideV2
 						{
 						}
 						while (xtr.Read());
+						xtr.Close();
 						fi.CopyTo(backupFile, true);
 					}
 					catch(Exception)
@@ -368,6 +371,7 @@ namespace lornelix.deSideV2
 					{
 					}
 					while (xtr.Read());
+					xtr.Close();
 					managerFI.CopyTo(managerBackup, true);
 				}
 				catch(Exception)
