@@ -20,9 +20,20 @@ namespace lornelix.Tests
 		}
 
 		[Fact]
-		public void GetConfigThrowsWhenTheServiceHasNoAnswer()
+		public void GetConfigThrowsWhenTheServiceDoesNotAnswerOrHasNoSuchConfig()
 		{
 			Assert.ThrowsAny<Exception>(() => ConfigurationManager.GetConfig("No Such Config", false));
+			string url = System.Configuration.ConfigurationManager.AppSettings["ConfigurationServiceUrl"];
+			System.Configuration.ConfigurationManager.AppSettings["ConfigurationServiceUrl"] = "http://127.0.0.1:1/";
+			try
+			{
+				Assert.ThrowsAny<System.Net.WebException>(() => ConfigurationManager.GetConfig("deSideV2 Plugin Config", false));
+				Assert.False(ConfigurationManager.IsConfigCurrent("deSideV2 Plugin Config", new DataSet()));
+			}
+			finally
+			{
+				System.Configuration.ConfigurationManager.AppSettings["ConfigurationServiceUrl"] = url;
+			}
 		}
 
 		[Fact]
