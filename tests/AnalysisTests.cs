@@ -243,16 +243,24 @@ namespace lornelix.Tests
 			SetValues(PRICE, start, -5, 0, 10, 20, 25, 80, 100, 100, 150, 300);
 
 			usrc_AnalyserSheet sheet = Query(PDAnalyser.NAME,
-				Named(new PDInput(start, start.AddHours(5), "NSW1", AnalysisDataType.PRICE, 0, 100, double.NaN, 4), "bands"));
+				Named(new PDInput(start, start.AddHours(5), "NSW1", AnalysisDataType.PRICE, 0, 100, double.NaN, 4), "bands"),
+				Named(new PDInput(start, start.AddHours(5), "NSW1", AnalysisDataType.PRICE, 0, 90, 40, 0), "width"));
 
 			// Below 0, then the bands of $25 from $0 (the last one holds $100), then above $100.
 			Series bars = Series(sheet, "bands");
 			Assert.IsType<Bar>(bars);
+			Assert.Equal(new double[] { 0.5, 1.5, 0.5, 0, 1.5, 1 }, Hours(bars));
+			Assert.Equal(new double[] { -25, 0, 25, 50, 75, 100 }, new double[] { bars.XValues[0], bars.XValues[1], bars.XValues[2], bars.XValues[3], bars.XValues[4], bars.XValues[5] });
+			// Bands of $40 do not divide $0-$90: the last band, $80-$120, holds $80, so every half hour is in a bar.
+			Assert.Equal(new double[] { 0.5, 2, 0, 0.5, 2 }, Hours(Series(sheet, "width")));
+		}
+
+		private static double[] Hours(Series bars)
+		{
 			double[] hours = new double[bars.Count];
 			for (int i = 0; i < bars.Count; i++)
 				hours[i] = bars.YValues[i];
-			Assert.Equal(new double[] { 0.5, 1.5, 0.5, 0, 1.5, 1 }, hours);
-			Assert.Equal(new double[] { -25, 0, 25, 50, 75, 100 }, new double[] { bars.XValues[0], bars.XValues[1], bars.XValues[2], bars.XValues[3], bars.XValues[4], bars.XValues[5] });
+			return hours;
 		}
 
 		[Fact]

@@ -547,8 +547,9 @@ namespace lornelix.Plugins.Analysis
                 }
             }
 
-            // Force the remaining bands up to the band end:
-            while (nextBand <= bandEnd)
+            // Force the remaining bands up to the one that holds the band end. A band that starts
+            // within rounding of the band end (a fixed number of bands) is no band of its own.
+            while (bandEnd - bandVal > bandSize * 1e-9)
             {
                 // new band, add the aggregated value
                 // calculate the aggregated value for the current band
