@@ -235,10 +235,10 @@ namespace lornelix.Tests
 		private static Label NewSynchLabel(DateTime date, bool[] subtract, params string[] dataNames)
 		{
 			DisplayPluginConfig config = new DisplayPluginConfig();
-			DisplayPluginConfig.SynchLabelsRow row = config.SynchLabels.AddSynchLabelsRow("Test", null, "0.00", null, false, 0, true, null, false);
+			DisplayPluginConfig.SynchLabelsRow row = (DisplayPluginConfig.SynchLabelsRow)config.SynchLabels.Rows.Add("Test", null, "0.00", null, false, 0, true, null, false);
 			TimeSpanValueChecker[] checkers = new TimeSpanValueChecker[dataNames.Length];
 			for (int i = 0; i < dataNames.Length; i++)
-				checkers[i] = new TimeSpanValueChecker(config.TimeSpanValueCheckers.AddTimeSpanValueCheckersRow(dataNames[i], dataNames[i], -60), new DateChecker[0]);
+				checkers[i] = new TimeSpanValueChecker((DisplayPluginConfig.TimeSpanValueCheckersRow)config.TimeSpanValueCheckers.Rows.Add(dataNames[i], dataNames[i], -60), new DateChecker[0]);
 			Type type = typeof(DisplayPlugin).Assembly.GetType("lornelix.Plugins.Display.SynchLabel");
 			Label label = (Label)Activator.CreateInstance(type, BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { row, checkers, new DateChecker[0], subtract }, null);
 			foreach (TimeSpanValueChecker checker in checkers)

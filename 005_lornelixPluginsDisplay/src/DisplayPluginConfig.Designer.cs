@@ -107,104 +107,6 @@ namespace lornelix.Plugins.Display {
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        protected DisplayPluginConfig(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                base(info, context, false) {
-            if ((this.IsBinarySerialized(info, context) == true)) {
-                this.InitVars(false);
-                global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler1 = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
-                this.Tables.CollectionChanged += schemaChangedHandler1;
-                this.Relations.CollectionChanged += schemaChangedHandler1;
-                return;
-            }
-            string strSchema = ((string)(info.GetValue("XmlSchema", typeof(string))));
-            if ((this.DetermineSchemaSerializationMode(info, context) == global::System.Data.SchemaSerializationMode.IncludeSchema)) {
-                global::System.Data.DataSet ds = new global::System.Data.DataSet();
-                ds.ReadXmlSchema(new global::System.Xml.XmlTextReader(new global::System.IO.StringReader(strSchema)));
-                if ((ds.Tables["Pages"] != null)) {
-                    base.Tables.Add(new PagesDataTable(ds.Tables["Pages"]));
-                }
-                if ((ds.Tables["Controls"] != null)) {
-                    base.Tables.Add(new ControlsDataTable(ds.Tables["Controls"]));
-                }
-                if ((ds.Tables["PictureBoxes"] != null)) {
-                    base.Tables.Add(new PictureBoxesDataTable(ds.Tables["PictureBoxes"]));
-                }
-                if ((ds.Tables["Panels"] != null)) {
-                    base.Tables.Add(new PanelsDataTable(ds.Tables["Panels"]));
-                }
-                if ((ds.Tables["TiledPanels"] != null)) {
-                    base.Tables.Add(new TiledPanelsDataTable(ds.Tables["TiledPanels"]));
-                }
-                if ((ds.Tables["MapLabels"] != null)) {
-                    base.Tables.Add(new MapLabelsDataTable(ds.Tables["MapLabels"]));
-                }
-                if ((ds.Tables["MapInterconnectors"] != null)) {
-                    base.Tables.Add(new MapInterconnectorsDataTable(ds.Tables["MapInterconnectors"]));
-                }
-                if ((ds.Tables["FirstLevelTreeNodes"] != null)) {
-                    base.Tables.Add(new FirstLevelTreeNodesDataTable(ds.Tables["FirstLevelTreeNodes"]));
-                }
-                if ((ds.Tables["SecondLevelTreeNodes"] != null)) {
-                    base.Tables.Add(new SecondLevelTreeNodesDataTable(ds.Tables["SecondLevelTreeNodes"]));
-                }
-                if ((ds.Tables["ValueTreeNodes"] != null)) {
-                    base.Tables.Add(new ValueTreeNodesDataTable(ds.Tables["ValueTreeNodes"]));
-                }
-                if ((ds.Tables["DateCheckers"] != null)) {
-                    base.Tables.Add(new DateCheckersDataTable(ds.Tables["DateCheckers"]));
-                }
-                if ((ds.Tables["TimeSpanValueCheckers"] != null)) {
-                    base.Tables.Add(new TimeSpanValueCheckersDataTable(ds.Tables["TimeSpanValueCheckers"]));
-                }
-                if ((ds.Tables["TeeCharts"] != null)) {
-                    base.Tables.Add(new TeeChartsDataTable(ds.Tables["TeeCharts"]));
-                }
-                if ((ds.Tables["Series"] != null)) {
-                    base.Tables.Add(new SeriesDataTable(ds.Tables["Series"]));
-                }
-                if ((ds.Tables["MapLabelsDateCheckers"] != null)) {
-                    base.Tables.Add(new MapLabelsDateCheckersDataTable(ds.Tables["MapLabelsDateCheckers"]));
-                }
-                if ((ds.Tables["MapLabelsTimeSpanValueCheckers"] != null)) {
-                    base.Tables.Add(new MapLabelsTimeSpanValueCheckersDataTable(ds.Tables["MapLabelsTimeSpanValueCheckers"]));
-                }
-                if ((ds.Tables["DateCheckersTimeSpanValueCheckers"] != null)) {
-                    base.Tables.Add(new DateCheckersTimeSpanValueCheckersDataTable(ds.Tables["DateCheckersTimeSpanValueCheckers"]));
-                }
-                if ((ds.Tables["Fonts"] != null)) {
-                    base.Tables.Add(new FontsDataTable(ds.Tables["Fonts"]));
-                }
-                if ((ds.Tables["Scale"] != null)) {
-                    base.Tables.Add(new ScaleDataTable(ds.Tables["Scale"]));
-                }
-                if ((ds.Tables["SynchLabelsDateCheckers"] != null)) {
-                    base.Tables.Add(new SynchLabelsDateCheckersDataTable(ds.Tables["SynchLabelsDateCheckers"]));
-                }
-                if ((ds.Tables["SynchLabels"] != null)) {
-                    base.Tables.Add(new SynchLabelsDataTable(ds.Tables["SynchLabels"]));
-                }
-                if ((ds.Tables["SynchLabelsTimeSpanValueCheckers"] != null)) {
-                    base.Tables.Add(new SynchLabelsTimeSpanValueCheckersDataTable(ds.Tables["SynchLabelsTimeSpanValueCheckers"]));
-                }
-                this.DataSetName = ds.DataSetName;
-                this.Prefix = ds.Prefix;
-                this.Namespace = ds.Namespace;
-                this.Locale = ds.Locale;
-                this.CaseSensitive = ds.CaseSensitive;
-                this.EnforceConstraints = ds.EnforceConstraints;
-                this.Merge(ds, false, global::System.Data.MissingSchemaAction.Add);
-                this.InitVars();
-            }
-            else {
-                this.ReadXmlSchema(new global::System.Xml.XmlTextReader(new global::System.IO.StringReader(strSchema)));
-            }
-            this.GetSerializationData(info, context);
-            global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
-            base.Tables.CollectionChanged += schemaChangedHandler;
-            this.Relations.CollectionChanged += schemaChangedHandler;
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.ComponentModel.Browsable(false)]
         [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public PagesDataTable Pages {
@@ -453,93 +355,6 @@ namespace lornelix.Plugins.Display {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override bool ShouldSerializeRelations() {
             return false;
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        protected override void ReadXmlSerializable(global::System.Xml.XmlReader reader) {
-            if ((this.DetermineSchemaSerializationMode(reader) == global::System.Data.SchemaSerializationMode.IncludeSchema)) {
-                this.Reset();
-                global::System.Data.DataSet ds = new global::System.Data.DataSet();
-                ds.ReadXml(reader);
-                if ((ds.Tables["Pages"] != null)) {
-                    base.Tables.Add(new PagesDataTable(ds.Tables["Pages"]));
-                }
-                if ((ds.Tables["Controls"] != null)) {
-                    base.Tables.Add(new ControlsDataTable(ds.Tables["Controls"]));
-                }
-                if ((ds.Tables["PictureBoxes"] != null)) {
-                    base.Tables.Add(new PictureBoxesDataTable(ds.Tables["PictureBoxes"]));
-                }
-                if ((ds.Tables["Panels"] != null)) {
-                    base.Tables.Add(new PanelsDataTable(ds.Tables["Panels"]));
-                }
-                if ((ds.Tables["TiledPanels"] != null)) {
-                    base.Tables.Add(new TiledPanelsDataTable(ds.Tables["TiledPanels"]));
-                }
-                if ((ds.Tables["MapLabels"] != null)) {
-                    base.Tables.Add(new MapLabelsDataTable(ds.Tables["MapLabels"]));
-                }
-                if ((ds.Tables["MapInterconnectors"] != null)) {
-                    base.Tables.Add(new MapInterconnectorsDataTable(ds.Tables["MapInterconnectors"]));
-                }
-                if ((ds.Tables["FirstLevelTreeNodes"] != null)) {
-                    base.Tables.Add(new FirstLevelTreeNodesDataTable(ds.Tables["FirstLevelTreeNodes"]));
-                }
-                if ((ds.Tables["SecondLevelTreeNodes"] != null)) {
-                    base.Tables.Add(new SecondLevelTreeNodesDataTable(ds.Tables["SecondLevelTreeNodes"]));
-                }
-                if ((ds.Tables["ValueTreeNodes"] != null)) {
-                    base.Tables.Add(new ValueTreeNodesDataTable(ds.Tables["ValueTreeNodes"]));
-                }
-                if ((ds.Tables["DateCheckers"] != null)) {
-                    base.Tables.Add(new DateCheckersDataTable(ds.Tables["DateCheckers"]));
-                }
-                if ((ds.Tables["TimeSpanValueCheckers"] != null)) {
-                    base.Tables.Add(new TimeSpanValueCheckersDataTable(ds.Tables["TimeSpanValueCheckers"]));
-                }
-                if ((ds.Tables["TeeCharts"] != null)) {
-                    base.Tables.Add(new TeeChartsDataTable(ds.Tables["TeeCharts"]));
-                }
-                if ((ds.Tables["Series"] != null)) {
-                    base.Tables.Add(new SeriesDataTable(ds.Tables["Series"]));
-                }
-                if ((ds.Tables["MapLabelsDateCheckers"] != null)) {
-                    base.Tables.Add(new MapLabelsDateCheckersDataTable(ds.Tables["MapLabelsDateCheckers"]));
-                }
-                if ((ds.Tables["MapLabelsTimeSpanValueCheckers"] != null)) {
-                    base.Tables.Add(new MapLabelsTimeSpanValueCheckersDataTable(ds.Tables["MapLabelsTimeSpanValueCheckers"]));
-                }
-                if ((ds.Tables["DateCheckersTimeSpanValueCheckers"] != null)) {
-                    base.Tables.Add(new DateCheckersTimeSpanValueCheckersDataTable(ds.Tables["DateCheckersTimeSpanValueCheckers"]));
-                }
-                if ((ds.Tables["Fonts"] != null)) {
-                    base.Tables.Add(new FontsDataTable(ds.Tables["Fonts"]));
-                }
-                if ((ds.Tables["Scale"] != null)) {
-                    base.Tables.Add(new ScaleDataTable(ds.Tables["Scale"]));
-                }
-                if ((ds.Tables["SynchLabelsDateCheckers"] != null)) {
-                    base.Tables.Add(new SynchLabelsDateCheckersDataTable(ds.Tables["SynchLabelsDateCheckers"]));
-                }
-                if ((ds.Tables["SynchLabels"] != null)) {
-                    base.Tables.Add(new SynchLabelsDataTable(ds.Tables["SynchLabels"]));
-                }
-                if ((ds.Tables["SynchLabelsTimeSpanValueCheckers"] != null)) {
-                    base.Tables.Add(new SynchLabelsTimeSpanValueCheckersDataTable(ds.Tables["SynchLabelsTimeSpanValueCheckers"]));
-                }
-                this.DataSetName = ds.DataSetName;
-                this.Prefix = ds.Prefix;
-                this.Namespace = ds.Namespace;
-                this.Locale = ds.Locale;
-                this.CaseSensitive = ds.CaseSensitive;
-                this.EnforceConstraints = ds.EnforceConstraints;
-                this.Merge(ds, false, global::System.Data.MissingSchemaAction.Add);
-                this.InitVars();
-            }
-            else {
-                this.ReadXml(reader);
-                this.InitVars();
-            }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -800,50 +615,6 @@ namespace lornelix.Plugins.Display {
             }
         }
 
-        public delegate void PagesRowChangeEventHandler(object sender, PagesRowChangeEvent e);
-
-        public delegate void ControlsRowChangeEventHandler(object sender, ControlsRowChangeEvent e);
-
-        public delegate void PictureBoxesRowChangeEventHandler(object sender, PictureBoxesRowChangeEvent e);
-
-        public delegate void PanelsRowChangeEventHandler(object sender, PanelsRowChangeEvent e);
-
-        public delegate void TiledPanelsRowChangeEventHandler(object sender, TiledPanelsRowChangeEvent e);
-
-        public delegate void MapLabelsRowChangeEventHandler(object sender, MapLabelsRowChangeEvent e);
-
-        public delegate void MapInterconnectorsRowChangeEventHandler(object sender, MapInterconnectorsRowChangeEvent e);
-
-        public delegate void FirstLevelTreeNodesRowChangeEventHandler(object sender, FirstLevelTreeNodesRowChangeEvent e);
-
-        public delegate void SecondLevelTreeNodesRowChangeEventHandler(object sender, SecondLevelTreeNodesRowChangeEvent e);
-
-        public delegate void ValueTreeNodesRowChangeEventHandler(object sender, ValueTreeNodesRowChangeEvent e);
-
-        public delegate void DateCheckersRowChangeEventHandler(object sender, DateCheckersRowChangeEvent e);
-
-        public delegate void TimeSpanValueCheckersRowChangeEventHandler(object sender, TimeSpanValueCheckersRowChangeEvent e);
-
-        public delegate void TeeChartsRowChangeEventHandler(object sender, TeeChartsRowChangeEvent e);
-
-        public delegate void SeriesRowChangeEventHandler(object sender, SeriesRowChangeEvent e);
-
-        public delegate void MapLabelsDateCheckersRowChangeEventHandler(object sender, MapLabelsDateCheckersRowChangeEvent e);
-
-        public delegate void MapLabelsTimeSpanValueCheckersRowChangeEventHandler(object sender, MapLabelsTimeSpanValueCheckersRowChangeEvent e);
-
-        public delegate void DateCheckersTimeSpanValueCheckersRowChangeEventHandler(object sender, DateCheckersTimeSpanValueCheckersRowChangeEvent e);
-
-        public delegate void FontsRowChangeEventHandler(object sender, FontsRowChangeEvent e);
-
-        public delegate void ScaleRowChangeEventHandler(object sender, ScaleRowChangeEvent e);
-
-        public delegate void SynchLabelsDateCheckersRowChangeEventHandler(object sender, SynchLabelsDateCheckersRowChangeEvent e);
-
-        public delegate void SynchLabelsRowChangeEventHandler(object sender, SynchLabelsRowChangeEvent e);
-
-        public delegate void SynchLabelsTimeSpanValueCheckersRowChangeEventHandler(object sender, SynchLabelsTimeSpanValueCheckersRowChangeEvent e);
-
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
@@ -861,28 +632,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal PagesDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected PagesDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -914,28 +663,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event PagesRowChangeEventHandler PagesRowChanging;
-
-            public event PagesRowChangeEventHandler PagesRowChanged;
-
-            public event PagesRowChangeEventHandler PagesRowDeleting;
-
-            public event PagesRowChangeEventHandler PagesRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddPagesRow(PagesRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public PagesRow AddPagesRow(string Id, string Name) {
-                PagesRow rowPagesRow = ((PagesRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        Id,
-                        Name};
-                rowPagesRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowPagesRow);
-                return rowPagesRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -986,42 +716,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(PagesRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.PagesRowChanged != null)) {
-                    this.PagesRowChanged(this, new PagesRowChangeEvent(((PagesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.PagesRowChanging != null)) {
-                    this.PagesRowChanging(this, new PagesRowChangeEvent(((PagesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.PagesRowDeleted != null)) {
-                    this.PagesRowDeleted(this, new PagesRowChangeEvent(((PagesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.PagesRowDeleting != null)) {
-                    this.PagesRowDeleting(this, new PagesRowChangeEvent(((PagesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemovePagesRow(PagesRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -1067,28 +761,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal ControlsDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected ControlsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1211,41 +883,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event ControlsRowChangeEventHandler ControlsRowChanging;
-
-            public event ControlsRowChangeEventHandler ControlsRowChanged;
-
-            public event ControlsRowChangeEventHandler ControlsRowDeleting;
-
-            public event ControlsRowChangeEventHandler ControlsRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddControlsRow(ControlsRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public ControlsRow AddControlsRow(string Id, string Type, string Parent, string DockStyle, string BackColor, int BackAlpha, string ForeColor, int ForeAlpha, string Text, string ToolTip, bool RelativeSize, double Left, double Top, double Width, double Height) {
-                ControlsRow rowControlsRow = ((ControlsRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        Id,
-                        Type,
-                        Parent,
-                        DockStyle,
-                        BackColor,
-                        BackAlpha,
-                        ForeColor,
-                        ForeAlpha,
-                        Text,
-                        ToolTip,
-                        RelativeSize,
-                        Left,
-                        Top,
-                        Width,
-                        Height};
-                rowControlsRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowControlsRow);
-                return rowControlsRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1341,42 +981,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(ControlsRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.ControlsRowChanged != null)) {
-                    this.ControlsRowChanged(this, new ControlsRowChangeEvent(((ControlsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.ControlsRowChanging != null)) {
-                    this.ControlsRowChanging(this, new ControlsRowChangeEvent(((ControlsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.ControlsRowDeleted != null)) {
-                    this.ControlsRowDeleted(this, new ControlsRowChangeEvent(((ControlsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.ControlsRowDeleting != null)) {
-                    this.ControlsRowDeleting(this, new ControlsRowChangeEvent(((ControlsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveControlsRow(ControlsRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -1398,28 +1002,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal PictureBoxesDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected PictureBoxesDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1458,29 +1040,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event PictureBoxesRowChangeEventHandler PictureBoxesRowChanging;
-
-            public event PictureBoxesRowChangeEventHandler PictureBoxesRowChanged;
-
-            public event PictureBoxesRowChangeEventHandler PictureBoxesRowDeleting;
-
-            public event PictureBoxesRowChangeEventHandler PictureBoxesRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddPictureBoxesRow(PictureBoxesRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public PictureBoxesRow AddPictureBoxesRow(string Id, string ImagePath, string SizeMode) {
-                PictureBoxesRow rowPictureBoxesRow = ((PictureBoxesRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        Id,
-                        ImagePath,
-                        SizeMode};
-                rowPictureBoxesRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowPictureBoxesRow);
-                return rowPictureBoxesRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1544,42 +1106,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(PictureBoxesRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.PictureBoxesRowChanged != null)) {
-                    this.PictureBoxesRowChanged(this, new PictureBoxesRowChangeEvent(((PictureBoxesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.PictureBoxesRowChanging != null)) {
-                    this.PictureBoxesRowChanging(this, new PictureBoxesRowChangeEvent(((PictureBoxesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.PictureBoxesRowDeleted != null)) {
-                    this.PictureBoxesRowDeleted(this, new PictureBoxesRowChangeEvent(((PictureBoxesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.PictureBoxesRowDeleting != null)) {
-                    this.PictureBoxesRowDeleting(this, new PictureBoxesRowChangeEvent(((PictureBoxesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemovePictureBoxesRow(PictureBoxesRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -1599,28 +1125,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal PanelsDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected PanelsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1652,28 +1156,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event PanelsRowChangeEventHandler PanelsRowChanging;
-
-            public event PanelsRowChangeEventHandler PanelsRowChanged;
-
-            public event PanelsRowChangeEventHandler PanelsRowDeleting;
-
-            public event PanelsRowChangeEventHandler PanelsRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddPanelsRow(PanelsRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public PanelsRow AddPanelsRow(string Id, bool AutoScroll) {
-                PanelsRow rowPanelsRow = ((PanelsRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        Id,
-                        AutoScroll};
-                rowPanelsRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowPanelsRow);
-                return rowPanelsRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1733,42 +1218,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(PanelsRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.PanelsRowChanged != null)) {
-                    this.PanelsRowChanged(this, new PanelsRowChangeEvent(((PanelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.PanelsRowChanging != null)) {
-                    this.PanelsRowChanging(this, new PanelsRowChangeEvent(((PanelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.PanelsRowDeleted != null)) {
-                    this.PanelsRowDeleted(this, new PanelsRowChangeEvent(((PanelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.PanelsRowDeleting != null)) {
-                    this.PanelsRowDeleting(this, new PanelsRowChangeEvent(((PanelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemovePanelsRow(PanelsRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -1796,28 +1245,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal TiledPanelsDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected TiledPanelsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1877,32 +1304,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event TiledPanelsRowChangeEventHandler TiledPanelsRowChanging;
-
-            public event TiledPanelsRowChangeEventHandler TiledPanelsRowChanged;
-
-            public event TiledPanelsRowChangeEventHandler TiledPanelsRowDeleting;
-
-            public event TiledPanelsRowChangeEventHandler TiledPanelsRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddTiledPanelsRow(TiledPanelsRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public TiledPanelsRow AddTiledPanelsRow(string Id, bool AutoScroll, bool AutoArrange, int Columns, int Rows, string BorderStyle) {
-                TiledPanelsRow rowTiledPanelsRow = ((TiledPanelsRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        Id,
-                        AutoScroll,
-                        AutoArrange,
-                        Columns,
-                        Rows,
-                        BorderStyle};
-                rowTiledPanelsRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowTiledPanelsRow);
-                return rowTiledPanelsRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1977,42 +1381,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(TiledPanelsRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.TiledPanelsRowChanged != null)) {
-                    this.TiledPanelsRowChanged(this, new TiledPanelsRowChangeEvent(((TiledPanelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.TiledPanelsRowChanging != null)) {
-                    this.TiledPanelsRowChanging(this, new TiledPanelsRowChangeEvent(((TiledPanelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.TiledPanelsRowDeleted != null)) {
-                    this.TiledPanelsRowDeleted(this, new TiledPanelsRowChangeEvent(((TiledPanelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.TiledPanelsRowDeleting != null)) {
-                    this.TiledPanelsRowDeleting(this, new TiledPanelsRowChangeEvent(((TiledPanelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveTiledPanelsRow(TiledPanelsRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -2044,28 +1412,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal MapLabelsDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected MapLabelsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2139,34 +1485,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event MapLabelsRowChangeEventHandler MapLabelsRowChanging;
-
-            public event MapLabelsRowChangeEventHandler MapLabelsRowChanged;
-
-            public event MapLabelsRowChangeEventHandler MapLabelsRowDeleting;
-
-            public event MapLabelsRowChangeEventHandler MapLabelsRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddMapLabelsRow(MapLabelsRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public MapLabelsRow AddMapLabelsRow(string Id, string ScaleId, bool FitText, string FontId, string Format, int TimeSpanValueIndex, bool UseValue, string BorderStyle) {
-                MapLabelsRow rowMapLabelsRow = ((MapLabelsRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        Id,
-                        ScaleId,
-                        FitText,
-                        FontId,
-                        Format,
-                        TimeSpanValueIndex,
-                        UseValue,
-                        BorderStyle};
-                rowMapLabelsRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowMapLabelsRow);
-                return rowMapLabelsRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2245,42 +1566,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(MapLabelsRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.MapLabelsRowChanged != null)) {
-                    this.MapLabelsRowChanged(this, new MapLabelsRowChangeEvent(((MapLabelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.MapLabelsRowChanging != null)) {
-                    this.MapLabelsRowChanging(this, new MapLabelsRowChangeEvent(((MapLabelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.MapLabelsRowDeleted != null)) {
-                    this.MapLabelsRowDeleted(this, new MapLabelsRowChangeEvent(((MapLabelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.MapLabelsRowDeleting != null)) {
-                    this.MapLabelsRowDeleting(this, new MapLabelsRowChangeEvent(((MapLabelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveMapLabelsRow(MapLabelsRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -2328,28 +1613,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal MapInterconnectorsDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected MapInterconnectorsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2479,42 +1742,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event MapInterconnectorsRowChangeEventHandler MapInterconnectorsRowChanging;
-
-            public event MapInterconnectorsRowChangeEventHandler MapInterconnectorsRowChanged;
-
-            public event MapInterconnectorsRowChangeEventHandler MapInterconnectorsRowDeleting;
-
-            public event MapInterconnectorsRowChangeEventHandler MapInterconnectorsRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddMapInterconnectorsRow(MapInterconnectorsRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public MapInterconnectorsRow AddMapInterconnectorsRow(string Id, string MWFLOWTimeSpanValueCheckerId, string IMPORTLIMITTimeSpanValueCheckerId, string EXPORTLIMITTimeSpanValueCheckerId, string NoneHorizontalImage, string ConstrainedNoneHorizontalImage, string NoneVerticalImage, string ConstrainedNoneVerticalImage, string NorthImage, string ConstrainedNorthImage, string SouthImage, string ConstrainedSouthImage, string EastImage, string ConstrainedEastImage, string WestImage, string ConstrainedWestImage) {
-                MapInterconnectorsRow rowMapInterconnectorsRow = ((MapInterconnectorsRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        Id,
-                        MWFLOWTimeSpanValueCheckerId,
-                        IMPORTLIMITTimeSpanValueCheckerId,
-                        EXPORTLIMITTimeSpanValueCheckerId,
-                        NoneHorizontalImage,
-                        ConstrainedNoneHorizontalImage,
-                        NoneVerticalImage,
-                        ConstrainedNoneVerticalImage,
-                        NorthImage,
-                        ConstrainedNorthImage,
-                        SouthImage,
-                        ConstrainedSouthImage,
-                        EastImage,
-                        ConstrainedEastImage,
-                        WestImage,
-                        ConstrainedWestImage};
-                rowMapInterconnectorsRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowMapInterconnectorsRow);
-                return rowMapInterconnectorsRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2618,42 +1848,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(MapInterconnectorsRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.MapInterconnectorsRowChanged != null)) {
-                    this.MapInterconnectorsRowChanged(this, new MapInterconnectorsRowChangeEvent(((MapInterconnectorsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.MapInterconnectorsRowChanging != null)) {
-                    this.MapInterconnectorsRowChanging(this, new MapInterconnectorsRowChangeEvent(((MapInterconnectorsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.MapInterconnectorsRowDeleted != null)) {
-                    this.MapInterconnectorsRowDeleted(this, new MapInterconnectorsRowChangeEvent(((MapInterconnectorsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.MapInterconnectorsRowDeleting != null)) {
-                    this.MapInterconnectorsRowDeleting(this, new MapInterconnectorsRowChangeEvent(((MapInterconnectorsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveMapInterconnectorsRow(MapInterconnectorsRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -2677,28 +1871,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal FirstLevelTreeNodesDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected FirstLevelTreeNodesDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2744,30 +1916,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event FirstLevelTreeNodesRowChangeEventHandler FirstLevelTreeNodesRowChanging;
-
-            public event FirstLevelTreeNodesRowChangeEventHandler FirstLevelTreeNodesRowChanged;
-
-            public event FirstLevelTreeNodesRowChangeEventHandler FirstLevelTreeNodesRowDeleting;
-
-            public event FirstLevelTreeNodesRowChangeEventHandler FirstLevelTreeNodesRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddFirstLevelTreeNodesRow(FirstLevelTreeNodesRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public FirstLevelTreeNodesRow AddFirstLevelTreeNodesRow(string Title, int ImageIndex, int SelectedImageIndex) {
-                FirstLevelTreeNodesRow rowFirstLevelTreeNodesRow = ((FirstLevelTreeNodesRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        null,
-                        Title,
-                        ImageIndex,
-                        SelectedImageIndex};
-                rowFirstLevelTreeNodesRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowFirstLevelTreeNodesRow);
-                return rowFirstLevelTreeNodesRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2830,42 +1981,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(FirstLevelTreeNodesRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.FirstLevelTreeNodesRowChanged != null)) {
-                    this.FirstLevelTreeNodesRowChanged(this, new FirstLevelTreeNodesRowChangeEvent(((FirstLevelTreeNodesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.FirstLevelTreeNodesRowChanging != null)) {
-                    this.FirstLevelTreeNodesRowChanging(this, new FirstLevelTreeNodesRowChangeEvent(((FirstLevelTreeNodesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.FirstLevelTreeNodesRowDeleted != null)) {
-                    this.FirstLevelTreeNodesRowDeleted(this, new FirstLevelTreeNodesRowChangeEvent(((FirstLevelTreeNodesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.FirstLevelTreeNodesRowDeleting != null)) {
-                    this.FirstLevelTreeNodesRowDeleting(this, new FirstLevelTreeNodesRowChangeEvent(((FirstLevelTreeNodesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveFirstLevelTreeNodesRow(FirstLevelTreeNodesRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -2891,28 +2006,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SecondLevelTreeNodesDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected SecondLevelTreeNodesDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2965,31 +2058,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event SecondLevelTreeNodesRowChangeEventHandler SecondLevelTreeNodesRowChanging;
-
-            public event SecondLevelTreeNodesRowChangeEventHandler SecondLevelTreeNodesRowChanged;
-
-            public event SecondLevelTreeNodesRowChangeEventHandler SecondLevelTreeNodesRowDeleting;
-
-            public event SecondLevelTreeNodesRowChangeEventHandler SecondLevelTreeNodesRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddSecondLevelTreeNodesRow(SecondLevelTreeNodesRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SecondLevelTreeNodesRow AddSecondLevelTreeNodesRow(string Title, int ImageIndex, int SelectedImageIndex) {
-                SecondLevelTreeNodesRow rowSecondLevelTreeNodesRow = ((SecondLevelTreeNodesRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        null,
-                        null,
-                        Title,
-                        ImageIndex,
-                        SelectedImageIndex};
-                rowSecondLevelTreeNodesRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowSecondLevelTreeNodesRow);
-                return rowSecondLevelTreeNodesRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3055,42 +2126,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(SecondLevelTreeNodesRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.SecondLevelTreeNodesRowChanged != null)) {
-                    this.SecondLevelTreeNodesRowChanged(this, new SecondLevelTreeNodesRowChangeEvent(((SecondLevelTreeNodesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.SecondLevelTreeNodesRowChanging != null)) {
-                    this.SecondLevelTreeNodesRowChanging(this, new SecondLevelTreeNodesRowChangeEvent(((SecondLevelTreeNodesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.SecondLevelTreeNodesRowDeleted != null)) {
-                    this.SecondLevelTreeNodesRowDeleted(this, new SecondLevelTreeNodesRowChangeEvent(((SecondLevelTreeNodesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.SecondLevelTreeNodesRowDeleting != null)) {
-                    this.SecondLevelTreeNodesRowDeleting(this, new SecondLevelTreeNodesRowChangeEvent(((SecondLevelTreeNodesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSecondLevelTreeNodesRow(SecondLevelTreeNodesRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -3116,28 +2151,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal ValueTreeNodesDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected ValueTreeNodesDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3190,31 +2203,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event ValueTreeNodesRowChangeEventHandler ValueTreeNodesRowChanging;
-
-            public event ValueTreeNodesRowChangeEventHandler ValueTreeNodesRowChanged;
-
-            public event ValueTreeNodesRowChangeEventHandler ValueTreeNodesRowDeleting;
-
-            public event ValueTreeNodesRowChangeEventHandler ValueTreeNodesRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddValueTreeNodesRow(ValueTreeNodesRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public ValueTreeNodesRow AddValueTreeNodesRow(string Title, int ImageIndex, int SelectedImageIndex, string TimeSpanValueCheckerId) {
-                ValueTreeNodesRow rowValueTreeNodesRow = ((ValueTreeNodesRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        null,
-                        Title,
-                        ImageIndex,
-                        SelectedImageIndex,
-                        TimeSpanValueCheckerId};
-                rowValueTreeNodesRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowValueTreeNodesRow);
-                return rowValueTreeNodesRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3275,42 +2266,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(ValueTreeNodesRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.ValueTreeNodesRowChanged != null)) {
-                    this.ValueTreeNodesRowChanged(this, new ValueTreeNodesRowChangeEvent(((ValueTreeNodesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.ValueTreeNodesRowChanging != null)) {
-                    this.ValueTreeNodesRowChanging(this, new ValueTreeNodesRowChangeEvent(((ValueTreeNodesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.ValueTreeNodesRowDeleted != null)) {
-                    this.ValueTreeNodesRowDeleted(this, new ValueTreeNodesRowChangeEvent(((ValueTreeNodesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.ValueTreeNodesRowDeleting != null)) {
-                    this.ValueTreeNodesRowDeleting(this, new ValueTreeNodesRowChangeEvent(((ValueTreeNodesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveValueTreeNodesRow(ValueTreeNodesRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -3342,28 +2297,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal DateCheckersDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected DateCheckersDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3437,34 +2370,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event DateCheckersRowChangeEventHandler DateCheckersRowChanging;
-
-            public event DateCheckersRowChangeEventHandler DateCheckersRowChanged;
-
-            public event DateCheckersRowChangeEventHandler DateCheckersRowDeleting;
-
-            public event DateCheckersRowChangeEventHandler DateCheckersRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddDateCheckersRow(DateCheckersRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public DateCheckersRow AddDateCheckersRow(string Id, string DataTypeId, int CheckingIntervalSeconds, int LocalPeriodSeconds, bool UsePeriodStart, string Format, int PeriodShiftSeconds, int UTCOffSetMinutes) {
-                DateCheckersRow rowDateCheckersRow = ((DateCheckersRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        Id,
-                        DataTypeId,
-                        CheckingIntervalSeconds,
-                        LocalPeriodSeconds,
-                        UsePeriodStart,
-                        Format,
-                        PeriodShiftSeconds,
-                        UTCOffSetMinutes};
-                rowDateCheckersRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowDateCheckersRow);
-                return rowDateCheckersRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3535,42 +2443,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(DateCheckersRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.DateCheckersRowChanged != null)) {
-                    this.DateCheckersRowChanged(this, new DateCheckersRowChangeEvent(((DateCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.DateCheckersRowChanging != null)) {
-                    this.DateCheckersRowChanging(this, new DateCheckersRowChangeEvent(((DateCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.DateCheckersRowDeleted != null)) {
-                    this.DateCheckersRowDeleted(this, new DateCheckersRowChangeEvent(((DateCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.DateCheckersRowDeleting != null)) {
-                    this.DateCheckersRowDeleting(this, new DateCheckersRowChangeEvent(((DateCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveDateCheckersRow(DateCheckersRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -3592,28 +2464,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal TimeSpanValueCheckersDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected TimeSpanValueCheckersDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3652,29 +2502,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event TimeSpanValueCheckersRowChangeEventHandler TimeSpanValueCheckersRowChanging;
-
-            public event TimeSpanValueCheckersRowChangeEventHandler TimeSpanValueCheckersRowChanged;
-
-            public event TimeSpanValueCheckersRowChangeEventHandler TimeSpanValueCheckersRowDeleting;
-
-            public event TimeSpanValueCheckersRowChangeEventHandler TimeSpanValueCheckersRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddTimeSpanValueCheckersRow(TimeSpanValueCheckersRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public TimeSpanValueCheckersRow AddTimeSpanValueCheckersRow(string Id, string DataTypeId, long DataRangeMinutes) {
-                TimeSpanValueCheckersRow rowTimeSpanValueCheckersRow = ((TimeSpanValueCheckersRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        Id,
-                        DataTypeId,
-                        DataRangeMinutes};
-                rowTimeSpanValueCheckersRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowTimeSpanValueCheckersRow);
-                return rowTimeSpanValueCheckersRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3731,42 +2561,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(TimeSpanValueCheckersRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.TimeSpanValueCheckersRowChanged != null)) {
-                    this.TimeSpanValueCheckersRowChanged(this, new TimeSpanValueCheckersRowChangeEvent(((TimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.TimeSpanValueCheckersRowChanging != null)) {
-                    this.TimeSpanValueCheckersRowChanging(this, new TimeSpanValueCheckersRowChangeEvent(((TimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.TimeSpanValueCheckersRowDeleted != null)) {
-                    this.TimeSpanValueCheckersRowDeleted(this, new TimeSpanValueCheckersRowChangeEvent(((TimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.TimeSpanValueCheckersRowDeleting != null)) {
-                    this.TimeSpanValueCheckersRowDeleting(this, new TimeSpanValueCheckersRowChangeEvent(((TimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveTimeSpanValueCheckersRow(TimeSpanValueCheckersRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -3824,28 +2618,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal TeeChartsDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected TeeChartsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4010,47 +2782,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event TeeChartsRowChangeEventHandler TeeChartsRowChanging;
-
-            public event TeeChartsRowChangeEventHandler TeeChartsRowChanged;
-
-            public event TeeChartsRowChangeEventHandler TeeChartsRowDeleting;
-
-            public event TeeChartsRowChangeEventHandler TeeChartsRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddTeeChartsRow(TeeChartsRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public TeeChartsRow AddTeeChartsRow(string Title, string DisplayTitle, string TitleBackColour, string TitleForeColour, int Size, string Dock, bool ShowTitle, string LeftAxisFormat, string RightAxisFormat, string BottomAxisFormat, string BottomAxisDateTimeFormat, bool LeftAxisVisible, bool RightAxisVisible, bool BottomAxisVisible, bool Legend, bool Checkboxes, bool PrettyGraph, string LegendPosition, string PriceAxis, string ParentTab, string ShortDisplayName) {
-                TeeChartsRow rowTeeChartsRow = ((TeeChartsRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        Title,
-                        DisplayTitle,
-                        TitleBackColour,
-                        TitleForeColour,
-                        Size,
-                        Dock,
-                        ShowTitle,
-                        LeftAxisFormat,
-                        RightAxisFormat,
-                        BottomAxisFormat,
-                        BottomAxisDateTimeFormat,
-                        LeftAxisVisible,
-                        RightAxisVisible,
-                        BottomAxisVisible,
-                        Legend,
-                        Checkboxes,
-                        PrettyGraph,
-                        LegendPosition,
-                        PriceAxis,
-                        ParentTab,
-                        ShortDisplayName};
-                rowTeeChartsRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowTeeChartsRow);
-                return rowTeeChartsRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4168,42 +2902,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(TeeChartsRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.TeeChartsRowChanged != null)) {
-                    this.TeeChartsRowChanged(this, new TeeChartsRowChangeEvent(((TeeChartsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.TeeChartsRowChanging != null)) {
-                    this.TeeChartsRowChanging(this, new TeeChartsRowChangeEvent(((TeeChartsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.TeeChartsRowDeleted != null)) {
-                    this.TeeChartsRowDeleted(this, new TeeChartsRowChangeEvent(((TeeChartsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.TeeChartsRowDeleting != null)) {
-                    this.TeeChartsRowDeleting(this, new TeeChartsRowChangeEvent(((TeeChartsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveTeeChartsRow(TeeChartsRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -4237,28 +2935,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SeriesDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected SeriesDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4339,35 +3015,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event SeriesRowChangeEventHandler SeriesRowChanging;
-
-            public event SeriesRowChangeEventHandler SeriesRowChanged;
-
-            public event SeriesRowChangeEventHandler SeriesRowDeleting;
-
-            public event SeriesRowChangeEventHandler SeriesRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddSeriesRow(SeriesRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SeriesRow AddSeriesRow(string Title, string TimeSpanValueCheckerId, string Axis, string Style, string Colour, int Alpha, bool Stacked, bool ShowToolTip) {
-                SeriesRow rowSeriesRow = ((SeriesRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        Title,
-                        TimeSpanValueCheckerId,
-                        Axis,
-                        Style,
-                        Colour,
-                        Alpha,
-                        Stacked,
-                        null,
-                        ShowToolTip};
-                rowSeriesRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowSeriesRow);
-                return rowSeriesRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4441,42 +3091,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(SeriesRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.SeriesRowChanged != null)) {
-                    this.SeriesRowChanged(this, new SeriesRowChangeEvent(((SeriesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.SeriesRowChanging != null)) {
-                    this.SeriesRowChanging(this, new SeriesRowChangeEvent(((SeriesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.SeriesRowDeleted != null)) {
-                    this.SeriesRowDeleted(this, new SeriesRowChangeEvent(((SeriesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.SeriesRowDeleting != null)) {
-                    this.SeriesRowDeleting(this, new SeriesRowChangeEvent(((SeriesRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSeriesRow(SeriesRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -4496,28 +3110,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal MapLabelsDateCheckersDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected MapLabelsDateCheckersDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4549,28 +3141,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event MapLabelsDateCheckersRowChangeEventHandler MapLabelsDateCheckersRowChanging;
-
-            public event MapLabelsDateCheckersRowChangeEventHandler MapLabelsDateCheckersRowChanged;
-
-            public event MapLabelsDateCheckersRowChangeEventHandler MapLabelsDateCheckersRowDeleting;
-
-            public event MapLabelsDateCheckersRowChangeEventHandler MapLabelsDateCheckersRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddMapLabelsDateCheckersRow(MapLabelsDateCheckersRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public MapLabelsDateCheckersRow AddMapLabelsDateCheckersRow(string MapLabelId, string DateCheckerId) {
-                MapLabelsDateCheckersRow rowMapLabelsDateCheckersRow = ((MapLabelsDateCheckersRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        MapLabelId,
-                        DateCheckerId};
-                rowMapLabelsDateCheckersRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowMapLabelsDateCheckersRow);
-                return rowMapLabelsDateCheckersRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4621,42 +3194,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(MapLabelsDateCheckersRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.MapLabelsDateCheckersRowChanged != null)) {
-                    this.MapLabelsDateCheckersRowChanged(this, new MapLabelsDateCheckersRowChangeEvent(((MapLabelsDateCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.MapLabelsDateCheckersRowChanging != null)) {
-                    this.MapLabelsDateCheckersRowChanging(this, new MapLabelsDateCheckersRowChangeEvent(((MapLabelsDateCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.MapLabelsDateCheckersRowDeleted != null)) {
-                    this.MapLabelsDateCheckersRowDeleted(this, new MapLabelsDateCheckersRowChangeEvent(((MapLabelsDateCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.MapLabelsDateCheckersRowDeleting != null)) {
-                    this.MapLabelsDateCheckersRowDeleting(this, new MapLabelsDateCheckersRowChangeEvent(((MapLabelsDateCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveMapLabelsDateCheckersRow(MapLabelsDateCheckersRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -4676,28 +3213,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal MapLabelsTimeSpanValueCheckersDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected MapLabelsTimeSpanValueCheckersDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4729,28 +3244,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event MapLabelsTimeSpanValueCheckersRowChangeEventHandler MapLabelsTimeSpanValueCheckersRowChanging;
-
-            public event MapLabelsTimeSpanValueCheckersRowChangeEventHandler MapLabelsTimeSpanValueCheckersRowChanged;
-
-            public event MapLabelsTimeSpanValueCheckersRowChangeEventHandler MapLabelsTimeSpanValueCheckersRowDeleting;
-
-            public event MapLabelsTimeSpanValueCheckersRowChangeEventHandler MapLabelsTimeSpanValueCheckersRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddMapLabelsTimeSpanValueCheckersRow(MapLabelsTimeSpanValueCheckersRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public MapLabelsTimeSpanValueCheckersRow AddMapLabelsTimeSpanValueCheckersRow(string MapLabelId, string TimeSpanValueCheckerId) {
-                MapLabelsTimeSpanValueCheckersRow rowMapLabelsTimeSpanValueCheckersRow = ((MapLabelsTimeSpanValueCheckersRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        MapLabelId,
-                        TimeSpanValueCheckerId};
-                rowMapLabelsTimeSpanValueCheckersRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowMapLabelsTimeSpanValueCheckersRow);
-                return rowMapLabelsTimeSpanValueCheckersRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4801,42 +3297,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(MapLabelsTimeSpanValueCheckersRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.MapLabelsTimeSpanValueCheckersRowChanged != null)) {
-                    this.MapLabelsTimeSpanValueCheckersRowChanged(this, new MapLabelsTimeSpanValueCheckersRowChangeEvent(((MapLabelsTimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.MapLabelsTimeSpanValueCheckersRowChanging != null)) {
-                    this.MapLabelsTimeSpanValueCheckersRowChanging(this, new MapLabelsTimeSpanValueCheckersRowChangeEvent(((MapLabelsTimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.MapLabelsTimeSpanValueCheckersRowDeleted != null)) {
-                    this.MapLabelsTimeSpanValueCheckersRowDeleted(this, new MapLabelsTimeSpanValueCheckersRowChangeEvent(((MapLabelsTimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.MapLabelsTimeSpanValueCheckersRowDeleting != null)) {
-                    this.MapLabelsTimeSpanValueCheckersRowDeleting(this, new MapLabelsTimeSpanValueCheckersRowChangeEvent(((MapLabelsTimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveMapLabelsTimeSpanValueCheckersRow(MapLabelsTimeSpanValueCheckersRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -4856,28 +3316,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal DateCheckersTimeSpanValueCheckersDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected DateCheckersTimeSpanValueCheckersDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4909,28 +3347,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event DateCheckersTimeSpanValueCheckersRowChangeEventHandler DateCheckersTimeSpanValueCheckersRowChanging;
-
-            public event DateCheckersTimeSpanValueCheckersRowChangeEventHandler DateCheckersTimeSpanValueCheckersRowChanged;
-
-            public event DateCheckersTimeSpanValueCheckersRowChangeEventHandler DateCheckersTimeSpanValueCheckersRowDeleting;
-
-            public event DateCheckersTimeSpanValueCheckersRowChangeEventHandler DateCheckersTimeSpanValueCheckersRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddDateCheckersTimeSpanValueCheckersRow(DateCheckersTimeSpanValueCheckersRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public DateCheckersTimeSpanValueCheckersRow AddDateCheckersTimeSpanValueCheckersRow(string DateCheckerId, string TimeSpanValueCheckerId) {
-                DateCheckersTimeSpanValueCheckersRow rowDateCheckersTimeSpanValueCheckersRow = ((DateCheckersTimeSpanValueCheckersRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        DateCheckerId,
-                        TimeSpanValueCheckerId};
-                rowDateCheckersTimeSpanValueCheckersRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowDateCheckersTimeSpanValueCheckersRow);
-                return rowDateCheckersTimeSpanValueCheckersRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4981,42 +3400,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(DateCheckersTimeSpanValueCheckersRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.DateCheckersTimeSpanValueCheckersRowChanged != null)) {
-                    this.DateCheckersTimeSpanValueCheckersRowChanged(this, new DateCheckersTimeSpanValueCheckersRowChangeEvent(((DateCheckersTimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.DateCheckersTimeSpanValueCheckersRowChanging != null)) {
-                    this.DateCheckersTimeSpanValueCheckersRowChanging(this, new DateCheckersTimeSpanValueCheckersRowChangeEvent(((DateCheckersTimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.DateCheckersTimeSpanValueCheckersRowDeleted != null)) {
-                    this.DateCheckersTimeSpanValueCheckersRowDeleted(this, new DateCheckersTimeSpanValueCheckersRowChangeEvent(((DateCheckersTimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.DateCheckersTimeSpanValueCheckersRowDeleting != null)) {
-                    this.DateCheckersTimeSpanValueCheckersRowDeleting(this, new DateCheckersTimeSpanValueCheckersRowChangeEvent(((DateCheckersTimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveDateCheckersTimeSpanValueCheckersRow(DateCheckersTimeSpanValueCheckersRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -5046,28 +3429,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal FontsDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected FontsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5134,33 +3495,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event FontsRowChangeEventHandler FontsRowChanging;
-
-            public event FontsRowChangeEventHandler FontsRowChanged;
-
-            public event FontsRowChangeEventHandler FontsRowDeleting;
-
-            public event FontsRowChangeEventHandler FontsRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddFontsRow(FontsRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public FontsRow AddFontsRow(string Id, string Name, bool Bold, bool Italic, bool Strikeout, bool Underline, float Size) {
-                FontsRow rowFontsRow = ((FontsRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        Id,
-                        Name,
-                        Bold,
-                        Italic,
-                        Strikeout,
-                        Underline,
-                        Size};
-                rowFontsRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowFontsRow);
-                return rowFontsRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5238,42 +3575,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(FontsRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.FontsRowChanged != null)) {
-                    this.FontsRowChanged(this, new FontsRowChangeEvent(((FontsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.FontsRowChanging != null)) {
-                    this.FontsRowChanging(this, new FontsRowChangeEvent(((FontsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.FontsRowDeleted != null)) {
-                    this.FontsRowDeleted(this, new FontsRowChangeEvent(((FontsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.FontsRowDeleting != null)) {
-                    this.FontsRowDeleting(this, new FontsRowChangeEvent(((FontsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveFontsRow(FontsRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -5303,28 +3604,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal ScaleDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected ScaleDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5391,33 +3670,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event ScaleRowChangeEventHandler ScaleRowChanging;
-
-            public event ScaleRowChangeEventHandler ScaleRowChanged;
-
-            public event ScaleRowChangeEventHandler ScaleRowDeleting;
-
-            public event ScaleRowChangeEventHandler ScaleRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddScaleRow(ScaleRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public ScaleRow AddScaleRow(string Id, long Start, long End, byte Alpha, string Name, bool Locked, string Image) {
-                ScaleRow rowScaleRow = ((ScaleRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        Id,
-                        Start,
-                        End,
-                        Alpha,
-                        Name,
-                        Locked,
-                        Image};
-                rowScaleRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowScaleRow);
-                return rowScaleRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5486,42 +3741,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(ScaleRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.ScaleRowChanged != null)) {
-                    this.ScaleRowChanged(this, new ScaleRowChangeEvent(((ScaleRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.ScaleRowChanging != null)) {
-                    this.ScaleRowChanging(this, new ScaleRowChangeEvent(((ScaleRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.ScaleRowDeleted != null)) {
-                    this.ScaleRowDeleted(this, new ScaleRowChangeEvent(((ScaleRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.ScaleRowDeleting != null)) {
-                    this.ScaleRowDeleting(this, new ScaleRowChangeEvent(((ScaleRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveScaleRow(ScaleRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -5541,28 +3760,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SynchLabelsDateCheckersDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected SynchLabelsDateCheckersDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5594,28 +3791,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event SynchLabelsDateCheckersRowChangeEventHandler SynchLabelsDateCheckersRowChanging;
-
-            public event SynchLabelsDateCheckersRowChangeEventHandler SynchLabelsDateCheckersRowChanged;
-
-            public event SynchLabelsDateCheckersRowChangeEventHandler SynchLabelsDateCheckersRowDeleting;
-
-            public event SynchLabelsDateCheckersRowChangeEventHandler SynchLabelsDateCheckersRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddSynchLabelsDateCheckersRow(SynchLabelsDateCheckersRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SynchLabelsDateCheckersRow AddSynchLabelsDateCheckersRow(string SynchLabelId, string DateCheckerId) {
-                SynchLabelsDateCheckersRow rowSynchLabelsDateCheckersRow = ((SynchLabelsDateCheckersRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        SynchLabelId,
-                        DateCheckerId};
-                rowSynchLabelsDateCheckersRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowSynchLabelsDateCheckersRow);
-                return rowSynchLabelsDateCheckersRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5664,42 +3842,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(SynchLabelsDateCheckersRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.SynchLabelsDateCheckersRowChanged != null)) {
-                    this.SynchLabelsDateCheckersRowChanged(this, new SynchLabelsDateCheckersRowChangeEvent(((SynchLabelsDateCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.SynchLabelsDateCheckersRowChanging != null)) {
-                    this.SynchLabelsDateCheckersRowChanging(this, new SynchLabelsDateCheckersRowChangeEvent(((SynchLabelsDateCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.SynchLabelsDateCheckersRowDeleted != null)) {
-                    this.SynchLabelsDateCheckersRowDeleted(this, new SynchLabelsDateCheckersRowChangeEvent(((SynchLabelsDateCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.SynchLabelsDateCheckersRowDeleting != null)) {
-                    this.SynchLabelsDateCheckersRowDeleting(this, new SynchLabelsDateCheckersRowChangeEvent(((SynchLabelsDateCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSynchLabelsDateCheckersRow(SynchLabelsDateCheckersRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -5733,28 +3875,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SynchLabelsDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected SynchLabelsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5835,35 +3955,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event SynchLabelsRowChangeEventHandler SynchLabelsRowChanging;
-
-            public event SynchLabelsRowChangeEventHandler SynchLabelsRowChanged;
-
-            public event SynchLabelsRowChangeEventHandler SynchLabelsRowDeleting;
-
-            public event SynchLabelsRowChangeEventHandler SynchLabelsRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddSynchLabelsRow(SynchLabelsRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SynchLabelsRow AddSynchLabelsRow(string Id, string ScaleId, string Format, string FontId, bool FitText, int TimeSpanValueIndex, bool UseValue, string BorderStyle, bool ShowIndex) {
-                SynchLabelsRow rowSynchLabelsRow = ((SynchLabelsRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        Id,
-                        ScaleId,
-                        Format,
-                        FontId,
-                        FitText,
-                        TimeSpanValueIndex,
-                        UseValue,
-                        BorderStyle,
-                        ShowIndex};
-                rowSynchLabelsRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowSynchLabelsRow);
-                return rowSynchLabelsRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5945,42 +4039,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(SynchLabelsRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.SynchLabelsRowChanged != null)) {
-                    this.SynchLabelsRowChanged(this, new SynchLabelsRowChangeEvent(((SynchLabelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.SynchLabelsRowChanging != null)) {
-                    this.SynchLabelsRowChanging(this, new SynchLabelsRowChangeEvent(((SynchLabelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.SynchLabelsRowDeleted != null)) {
-                    this.SynchLabelsRowDeleted(this, new SynchLabelsRowChangeEvent(((SynchLabelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.SynchLabelsRowDeleting != null)) {
-                    this.SynchLabelsRowDeleting(this, new SynchLabelsRowChangeEvent(((SynchLabelsRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSynchLabelsRow(SynchLabelsRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
@@ -6004,28 +4062,6 @@ namespace lornelix.Plugins.Display {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SynchLabelsTimeSpanValueCheckersDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected SynchLabelsTimeSpanValueCheckersDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6071,30 +4107,9 @@ namespace lornelix.Plugins.Display {
                 }
             }
 
-            public event SynchLabelsTimeSpanValueCheckersRowChangeEventHandler SynchLabelsTimeSpanValueCheckersRowChanging;
-
-            public event SynchLabelsTimeSpanValueCheckersRowChangeEventHandler SynchLabelsTimeSpanValueCheckersRowChanged;
-
-            public event SynchLabelsTimeSpanValueCheckersRowChangeEventHandler SynchLabelsTimeSpanValueCheckersRowDeleting;
-
-            public event SynchLabelsTimeSpanValueCheckersRowChangeEventHandler SynchLabelsTimeSpanValueCheckersRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddSynchLabelsTimeSpanValueCheckersRow(SynchLabelsTimeSpanValueCheckersRow row) {
                 this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SynchLabelsTimeSpanValueCheckersRow AddSynchLabelsTimeSpanValueCheckersRow(string TimeSpanValueCheckerId, bool Subtract, int Offset, string Id) {
-                SynchLabelsTimeSpanValueCheckersRow rowSynchLabelsTimeSpanValueCheckersRow = ((SynchLabelsTimeSpanValueCheckersRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        TimeSpanValueCheckerId,
-                        Subtract,
-                        Offset,
-                        Id};
-                rowSynchLabelsTimeSpanValueCheckersRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowSynchLabelsTimeSpanValueCheckersRow);
-                return rowSynchLabelsTimeSpanValueCheckersRow;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6149,42 +4164,6 @@ namespace lornelix.Plugins.Display {
                 return typeof(SynchLabelsTimeSpanValueCheckersRow);
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.SynchLabelsTimeSpanValueCheckersRowChanged != null)) {
-                    this.SynchLabelsTimeSpanValueCheckersRowChanged(this, new SynchLabelsTimeSpanValueCheckersRowChangeEvent(((SynchLabelsTimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.SynchLabelsTimeSpanValueCheckersRowChanging != null)) {
-                    this.SynchLabelsTimeSpanValueCheckersRowChanging(this, new SynchLabelsTimeSpanValueCheckersRowChangeEvent(((SynchLabelsTimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.SynchLabelsTimeSpanValueCheckersRowDeleted != null)) {
-                    this.SynchLabelsTimeSpanValueCheckersRowDeleted(this, new SynchLabelsTimeSpanValueCheckersRowChangeEvent(((SynchLabelsTimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.SynchLabelsTimeSpanValueCheckersRowDeleting != null)) {
-                    this.SynchLabelsTimeSpanValueCheckersRowDeleting(this, new SynchLabelsTimeSpanValueCheckersRowChangeEvent(((SynchLabelsTimeSpanValueCheckersRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSynchLabelsTimeSpanValueCheckersRow(SynchLabelsTimeSpanValueCheckersRow row) {
-                this.Rows.Remove(row);
-            }
         }
         /// <summary>
         ///Represents strongly named DataRow class.
