@@ -138,19 +138,24 @@ namespace lornelix.Tests
 					if (f.Visible && seen.Add(f))
 					{
 						titles.Add(f.Text);
-						f.BeginInvoke(answer, f);
+						// An error is kept as a title: the windows then time out and the test fails instead of hanging.
+						f.BeginInvoke((MethodInvoker)delegate
+						{
+							try { answer(f); }
+							catch (Exception e) { titles.Add("error: " + e.Message); }
+						});
 					}
 				}
 			};
-			// Windows still open after 30 s are closed, so a fault fails the test instead of hanging it.
+			// Windows still open after 30 s are closed, newest first, so a fault fails the test instead of hanging it.
 			System.Threading.Timer deadline = new System.Threading.Timer(delegate
 			{
 				first.BeginInvoke((MethodInvoker)delegate
 				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().Except(before).ToList())
+					foreach (Form f in Application.OpenForms.Cast<Form>().Except(before).Reverse().ToList())
 					{
 						titles.Add("timed out: " + f.Text);
-						f.Dispose();
+						f.Close();
 					}
 				});
 			}, null, 30000, System.Threading.Timeout.Infinite);
@@ -168,11 +173,11 @@ namespace lornelix.Tests
 		}
 
 		/// <summary>
-		/// Opens WizardChooser for the load and goes through the CSV wizard (date and time in field 0,
-		/// load in field 1, header row) or the NEM12 wizard (first series); useNewSeries answers the
-		/// series selector when the file's readings overlap stored ones.
+		/// Opens WizardChooser for the load and goes through the CSV wizard (date in field 0, time in
+		/// timeField, load in the field after it, header row) or the NEM12 wizard (first series);
+		/// useNewSeries answers the series selector when the file's readings overlap stored ones.
 		/// </summary>
-		static List<string> RunWizard(LoadProfileInput lpi, bool newLoad, bool nem12, bool useNewSeries)
+		static List<string> RunWizard(LoadProfileInput lpi, bool newLoad, bool nem12, bool useNewSeries, int timeField = 0)
 		{
 			return RunDialogs(new WizardChooser(lpi, newLoad), f =>
 			{
@@ -181,8 +186,8 @@ namespace lornelix.Tests
 				else if (f is CSVImportWizard)
 				{
 					Field<ComboBox>(f, "cmbDate").SelectedIndex = 0;
-					Field<ComboBox>(f, "cmbTime").SelectedIndex = 0;
-					Field<ComboBox>(f, "cmbSeries").SelectedIndex = 1;
+					Field<ComboBox>(f, "cmbTime").SelectedIndex = timeField;
+					Field<ComboBox>(f, "cmbSeries").SelectedIndex = timeField + 1;
 					Field<Button>(f, "btnSaveProfile").PerformClick();
 				}
 				else if (f is NEMStandardCSV)
@@ -301,6 +306,20 @@ namespace lornelix.Tests
 
 			Assert.Equal("01 00:30=1 01 01:00=2", Readings(lpi.LoadDetails.LoadId));
 			Assert.Equal(1, LoadProfileManager.fillLoadData(lpi.LoadDetails.LoadId).LoadDetails.UnitsUsed);
+		}
+
+		[Fact]
+		public void CsvWizardSavesAFileWithSeparateDateAndTimeColumns()
+		{
+			LoadProfileInput lpi = NewLoad(NewName(), LoadDetailsInput.TypeOfLoads.CSVImport);
+			lpi.CSVFilename = WriteFile(new[] { "Date,Time,Load" }.Concat(Enumerable.Range(0, 48)
+				.Select(i => "2024-03-13," + new DateTime(2024, 3, 13).AddMinutes(30 * i).ToString("HH:mm") + "," + (100 + i))).ToArray());
+
+			RunWizard(lpi, true, false, false, 1);
+
+			DataTable stored = LoadProfileManager.fillLoadData(lpi.LoadDetails.LoadId).LData.Tables[0];
+			Assert.Equal(48, stored.Rows.Count);
+			Assert.Equal(new object[] { new DateTime(2024, 3, 13, 23, 30, 0), 147.0 }, stored.Rows.Cast<DataRow>().Last().ItemArray);
 		}
 
 		[Fact]

@@ -411,7 +411,7 @@ namespace lornelix.Plugins.LoadProfiles
 				newTime = Convert.ToDateTime(this.ImportedData.Rows[row][this.cmbTime.SelectedIndex]);
 				dt.AddMinutes(15);
 				result = new DateTime(dt.Year,dt.Month,dt.Day,newTime.Hour,newTime.Minute,0,0);
-				DateTime result3 = Convert.ToDateTime(result.ToString("dd/MM/yyyy HH:mm"));
+				DateTime result3 = DateTime.ParseExact(result.ToString("dd/MM/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture), "dd/MM/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture);
 				Console.WriteLine(result3);
 			}
 			return result;

@@ -342,6 +342,7 @@ namespace lornelix.Plugins.LoadProfiles
 
 
             DataTable dt = this.createNewConflictingDataTable();
+            dt.TableName = "ConflictingData";
 
 			// Only the two end timestamps are tested. If neither lies inside the stored range, the
 			// method returns false and btnSave_Click adds nothing.
