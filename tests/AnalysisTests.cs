@@ -244,7 +244,8 @@ namespace lornelix.Tests
 
 			usrc_AnalyserSheet sheet = Query(PDAnalyser.NAME,
 				Named(new PDInput(start, start.AddHours(5), "NSW1", AnalysisDataType.PRICE, 0, 100, double.NaN, 4), "bands"),
-				Named(new PDInput(start, start.AddHours(5), "NSW1", AnalysisDataType.PRICE, 0, 90, 40, 0), "width"));
+				Named(new PDInput(start, start.AddHours(5), "NSW1", AnalysisDataType.PRICE, 0, 90, 40, 0), "width"),
+				Named(new PDInput(start, start.AddHours(5), "NSW1", AnalysisDataType.PRICE, 10, 80, double.NaN, 3), "under"));
 
 			// Below 0, then the bands of $25 from $0 (the last one holds $100), then above $100.
 			Series bars = Series(sheet, "bands");
@@ -253,6 +254,8 @@ namespace lornelix.Tests
 			Assert.Equal(new double[] { -25, 0, 25, 50, 75, 100 }, new double[] { bars.XValues[0], bars.XValues[1], bars.XValues[2], bars.XValues[3], bars.XValues[4], bars.XValues[5] });
 			// Bands of $40 do not divide $0-$90: the last band, $80-$120, holds $80, so every half hour is in a bar.
 			Assert.Equal(new double[] { 0.5, 2, 0, 0.5, 2 }, Hours(Series(sheet, "width")));
+			// Three widths of $23.33 add up to a hair under $80: the last band still holds $80.
+			Assert.Equal(new double[] { 1, 1.5, 0, 0.5, 2 }, Hours(Series(sheet, "under")));
 		}
 
 		private static double[] Hours(Series bars)

@@ -515,9 +515,9 @@ namespace lornelix.Plugins.Analysis
             foreach (DataRow r in sorted)
             {
                 double rowVal = Convert.ToDouble(r[1]);
-                // A value at bandEnd belongs to the last band, so it neither opens a new band nor
-                // closes the last one.
-                if (rowVal < nextBand || (rowVal == bandEnd && nextBand == bandEnd))
+                // A value at bandEnd belongs to the last band, the one that ends within rounding of
+                // bandEnd, so it neither opens a new band nor closes the last one.
+                if (rowVal < nextBand || (rowVal == bandEnd && Math.Abs(bandEnd - nextBand) <= bandSize * 1e-9))
                 {
                     // if we're in the current band, add to the calculator
                     ac.AddData(rowVal);
@@ -526,7 +526,7 @@ namespace lornelix.Plugins.Analysis
                 {
                     // Each step closes one band, so gaps between values still produce a row per
                     // skipped band.
-                    while (nextBand <= rowVal && !(rowVal == bandEnd && nextBand == bandEnd))
+                    while (nextBand <= rowVal && !(rowVal == bandEnd && Math.Abs(bandEnd - nextBand) <= bandSize * 1e-9))
                     {
                         // new band, add the aggregated value
                         // calculate the aggregated value for the current band
@@ -538,8 +538,8 @@ namespace lornelix.Plugins.Analysis
                         bandVal = nextBand;
                         nextBand += bandSize;
 
-                        //band goes 3.4-3.6,3.6-3.8,3.8-4.0 etc.. want last band to go 4.0-4.2 so ">=bandStart and <nextBand || =bandEnd and =nextBand"
-                        if ((rowVal >= bandVal && rowVal < nextBand) || (rowVal == bandEnd && nextBand == bandEnd))
+                        //band goes 3.4-3.6,3.6-3.8,3.8-4.0 etc.. want last band to go 4.0-4.2 so ">=bandStart and <nextBand || =bandEnd and nextBand within rounding of bandEnd"
+                        if ((rowVal >= bandVal && rowVal < nextBand) || (rowVal == bandEnd && Math.Abs(bandEnd - nextBand) <= bandSize * 1e-9))
                         {
                             ac.AddData(rowVal);
                         }                        
