@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Threading;
 using Xunit;
 using lornelix.Utilities.Logging;
@@ -23,6 +24,25 @@ namespace lornelix.Tests
 			WaitForLog(message);
 			Assert.Contains(message, Logger.GetCurrentLog());
 			Assert.Contains(DateTime.Today.ToString("yyyyMMdd") + "_", Logger.PrintLogFileAndReturnLocation());
+
+			// A write that fails is reported
+			TextLogger logger = (TextLogger)Logger.InnerLogger;
+			string directory = logger.LogFileDirectory, failed = null;
+			EventHandler<LoggingErrorEventArgs> handler = delegate(object sender, LoggingErrorEventArgs e) { failed = e.LogMessage; };
+			Logger.LoggingErrorExperienced += handler;
+			logger.LogFileDirectory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			try
+			{
+				Logger.Log(message, LogPriority.Warning);
+				for (int i = 0; i < 50 && failed == null; i++)
+					Thread.Sleep(100);
+			}
+			finally
+			{
+				logger.LogFileDirectory = directory;
+				Logger.LoggingErrorExperienced -= handler;
+			}
+			Assert.Equal(message, failed);
 		}
 
 		[Fact]
@@ -47,6 +67,8 @@ namespace lornelix.Tests
 		public void SetLoggerTypeChoosesTheLoggerAndFallsBackToTheDefault()
 		{
 			Logger.SetLoggerType("System.String");
+			Assert.Equal("DefaultLogger", Logger.InnerLogger.GetType().Name);
+			Logger.SetLoggerType("No.Such.Logger");
 			Assert.Equal("DefaultLogger", Logger.InnerLogger.GetType().Name);
 
 			Logger.SetLoggerType("lornelix.Utilities.Logging.TextWithTextLoggedEventLogger");

@@ -56,8 +56,9 @@ namespace lornelix.Utilities.Logging
             {
                 this.LogMessage(message);
             }
-            catch
+            catch (Exception e)
             {
+                doLoggingErrorOccured(message, e);
             }
             finally
             {
@@ -113,9 +114,9 @@ namespace lornelix.Utilities.Logging
 
         private static InnerLogger GetLoggerFromType(Type loggerType)
         {
-            if (!loggerType.IsSubclassOf(typeof(InnerLogger)))
+            if (loggerType == null || !loggerType.IsSubclassOf(typeof(InnerLogger)))
             {
-                preLoggerLogs.Add(loggerType.ToString() + " is not a type of logger. (Will load default logger instead)");
+                preLoggerLogs.Add((loggerType == null ? "The named type was not found and" : loggerType.ToString()) + " is not a type of logger. (Will load default logger instead)");
                 loggerType = typeof(DefaultLogger);
             }
             ConstructorInfo ctorInfo = loggerType.GetConstructor(System.Type.EmptyTypes);

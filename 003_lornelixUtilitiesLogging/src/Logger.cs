@@ -88,7 +88,7 @@ namespace lornelix.Utilities.Logging
 
         private static void LogMessage(LogMessage message)
         {
-            LogMessageDelegate del = new LogMessageDelegate(innerLogger.LogMessage);
+            LogMessageDelegate del = new LogMessageDelegate(innerLogger.Log);
             del.BeginInvoke(message, null, null);
         }
 

@@ -339,6 +339,10 @@ namespace lornelix.Utilities.Logging
                 WriteLineToLogFile(string.Format("{0} Clean up thread being aborted, probably took too long. Started: {1}.",
                     LogEntryAffix, _LastCleanUpStarted));
             }
+            catch (Exception)
+            {
+                // The folder stays as it is; the next log checks it again
+            }
             finally
             {
                 _InCleanUp = false;
@@ -482,23 +486,39 @@ namespace lornelix.Utilities.Logging
 
         public override string CurrentLog()
         {
-            if (File.Exists(FullPathToLogFile))
+            _FileAccessMutex.WaitOne();
+            try
             {
-                using (StreamReader reader = File.OpenText(FullPathToLogFile))
+                if (File.Exists(FullPathToLogFile))
                 {
-                    string log = reader.ReadToEnd();
-                    return log;
+                    using (StreamReader reader = File.OpenText(FullPathToLogFile))
+                    {
+                        string log = reader.ReadToEnd();
+                        return log;
+                    }
+                }
+                else
+                {
+                    return string.Empty;
                 }
             }
-            else
+            finally
             {
-                return string.Empty;
+                _FileAccessMutex.ReleaseMutex();
             }
         }
 
         public override string PrintLogAndReturnFile()
         {
-            return this.FullPathToLogFile;
+            _FileAccessMutex.WaitOne();
+            try
+            {
+                return this.FullPathToLogFile;
+            }
+            finally
+            {
+                _FileAccessMutex.ReleaseMutex();
+            }
         }
         #endregion
 
