@@ -156,8 +156,7 @@ namespace lornelix.Configuration
 			try
 			{
 				XmlElement elem;
-				// The leading // searches the whole document, not only inside appSettings.
-				elem = (XmlElement)node.SelectSingleNode(string.Format("//add[@key={0}]", toXPathLiteral(key)));
+				elem = (XmlElement)node.SelectSingleNode(string.Format("add[@key={0}]", toXPathLiteral(key)));
 				if (elem != null)
 				{
 					return (elem.GetAttribute("value"));
@@ -198,7 +197,7 @@ namespace lornelix.Configuration
 			try
 			{
 				XmlElement elem;
-				elem = (XmlElement)node.SelectSingleNode(string.Format("//add[@key={0}]", toXPathLiteral(key)));
+				elem = (XmlElement)node.SelectSingleNode(string.Format("add[@key={0}]", toXPathLiteral(key)));
 				if (elem != null)
 				{
 					elem.SetAttribute("value", value);
@@ -234,7 +233,7 @@ namespace lornelix.Configuration
 				{
 					// A missing key reaches the NullReferenceException handler below, which
 					// reports it by name.
-					node.RemoveChild(node.SelectSingleNode(string.Format("//add[@key={0}]", toXPathLiteral(key))));
+					node.RemoveChild(node.SelectSingleNode(string.Format("add[@key={0}]", toXPathLiteral(key))));
 					doc.Save(getConfigFilePath());
 				}
 			}
