@@ -288,5 +288,18 @@ namespace lornelix.Tests
 			Assert.Equal(new string[] { "unsaved", "file-newer", "db-newer" }, thresholds.ConvertAll(t => t.ID).ToArray());
 			Assert.Equal(new decimal[] { 1m, 20m, 300m }, thresholds.ConvertAll(t => t.Value).ToArray());
 		}
+
+		[Fact]
+		public void ChartSettingsAndPairsCompareByValue()
+		{
+			Assert.NotEqual(new ChartSettings(null, null, new Dictionary<string, bool> { { "VoLL", true } }), new ChartSettings(null, null, new Dictionary<string, bool> { { "VoLL", false } }));
+			// A missing price axis differs from a set one, on either side.
+			ChartSettings withAxis = new ChartSettings(new AxisSettings(0m, 100m, ChartAxisMode.Static), null, null);
+			Assert.False(new ChartSettings().Equals(withAxis));
+			Assert.False(withAxis.Equals(new ChartSettings()));
+			lornelix.Plugins.Display.Tuple<string, string> pair = new lornelix.Plugins.Display.Tuple<string, string>(null, "b");
+			Assert.Equal(pair, new lornelix.Plugins.Display.Tuple<string, string>(null, "b"));
+			Assert.Equal(pair.GetHashCode(), new lornelix.Plugins.Display.Tuple<string, string>(null, "b").GetHashCode());
+		}
 	}
 }

@@ -142,9 +142,8 @@ namespace lornelix.Plugins.Display
                 return false;
 
             ChartSettings rhs = (ChartSettings)obj;
-            // The axis is only compared when this side has one; a null axis here matches any axis
-            // on the other side.
-            if ((!ReferenceEquals(this._PriceAxis, null)) && (!this._PriceAxis.Equals(rhs._PriceAxis)))
+            // Axes are equal when both are null, or both hold the same range and mode.
+            if (!Equals(this._PriceAxis, rhs._PriceAxis))
                 return false;
 
             // Templates are equal when both are null, or both hold the same bytes in the same
@@ -169,10 +168,10 @@ namespace lornelix.Plugins.Display
                     return false;
                 if (this._PriceThresholdDisplayStatuses.Count != rhs._PriceThresholdDisplayStatuses.Count)
                     return false;
-                // Only threshold IDs are compared; the shown or hidden flags are not, so {"a":
-                // true} equals {"a": false}.
+                // The threshold IDs and their shown or hidden flags are compared, so {"a": true}
+                // differs from {"a": false}.
                 foreach (string id in this._PriceThresholdDisplayStatuses.Keys)
-                    if (!rhs._PriceThresholdDisplayStatuses.ContainsKey(id))
+                    if (!rhs._PriceThresholdDisplayStatuses.ContainsKey(id) || rhs._PriceThresholdDisplayStatuses[id] != this._PriceThresholdDisplayStatuses[id])
                         return false;
                 foreach (string id in rhs._PriceThresholdDisplayStatuses.Keys)
                     if (!this._PriceThresholdDisplayStatuses.ContainsKey(id))

@@ -34,8 +34,8 @@ namespace lornelix.Plugins.Display
 
       public bool Equals(Tuple<T1, T2> other)
       {
-         // Throws if other is null or if this pair's First or Second is null.
-         return this._First.Equals(other._First) && this._Second.Equals(other._Second);
+         // Null members are equal to null members only; a null other is not equal.
+         return !ReferenceEquals(other, null) && object.Equals(this._First, other._First) && object.Equals(this._Second, other._Second);
       }
 
 
@@ -48,7 +48,8 @@ namespace lornelix.Plugins.Display
       public override int GetHashCode()
       {
          // XOR makes (a, b) and (b, a) hash alike, and any pair with equal members hashes to zero.
-         return this._First.GetHashCode() ^ this._Second.GetHashCode();
+         // A null member hashes as zero.
+         return (this._First == null ? 0 : this._First.GetHashCode()) ^ (this._Second == null ? 0 : this._Second.GetHashCode());
       }
 
    }
