@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -300,6 +301,32 @@ namespace lornelix.Tests
 			lornelix.Plugins.Display.Tuple<string, string> pair = new lornelix.Plugins.Display.Tuple<string, string>(null, "b");
 			Assert.Equal(pair, new lornelix.Plugins.Display.Tuple<string, string>(null, "b"));
 			Assert.Equal(pair.GetHashCode(), new lornelix.Plugins.Display.Tuple<string, string>(null, "b").GetHashCode());
+		}
+
+		[Fact]
+		public void ChartSettingsEditorGroupsTheChartsAndShowsTheTabsOfEach()
+		{
+			ChartSettingsEditor editor = new ChartSettingsEditor();
+			Form form = new Form();
+			forms.Add(form);
+			form.Controls.Add(editor);
+			form.Show();
+			editor.PriceThresholds = new List<PriceThreshold>();
+			Dictionary<ChartInfo, ChartSettings> charts = new Dictionary<ChartInfo, ChartSettings>();
+			charts.Add(new ChartInfo(new List<string> { "Prices", "NSW" }, "a", "A"), new ChartSettings(new AxisSettings(), null, null));
+			charts.Add(new ChartInfo(new List<string> { "Prices", "VIC" }, "b", "B"), new ChartSettings());
+			charts.Add(new ChartInfo(new List<string> { "Prices" }, "c", "C"), new ChartSettings(null, null, new Dictionary<string, bool>()));
+			charts.Add(new ChartInfo(new List<string>(), "d", "D"), new ChartSettings());
+			editor.ChartToChartSettingsMappings = charts;
+
+			TreeView tree = Find<TreeView>(editor, "trevCharts");
+			Assert.Equal(new string[] { "Prices", "D" }, new string[] { tree.Nodes[0].Text, tree.Nodes[1].Text });
+			Assert.Equal(3, tree.Nodes[0].Nodes.Count);
+			// A (axis tab only), then B (no tab), then C (thresholds tab only).
+			Assert.Equal("A", tree.SelectedNode.Text);
+			tree.SelectedNode = tree.Nodes.Find("Prices:VIC:B", true)[0];
+			tree.SelectedNode = tree.Nodes.Find("Prices:C", true)[0];
+			Assert.Equal("tabpDisplayedPriceThresholds", Assert.Single(Find<TabControl>(editor, "tabcChartSettings_ChartOptions").TabPages.Cast<TabPage>()).Name);
 		}
 	}
 }

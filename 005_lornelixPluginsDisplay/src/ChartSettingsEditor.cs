@@ -267,14 +267,21 @@ namespace lornelix.Plugins.Display
                 
                 string parentName = GetParentNodeName(chartInfo.Nodes, NODE_NAME_SEPARATOR);
                 // When the full parent path is not found, a chain of group nodes is built from the
-                // root, one per segment. A single match takes the chart as a child, and more than
-                // one match is rejected.
-                TreeNode[] nodes = toLoadInto.Nodes.Find(parentName,true);
+                // root, one per segment, reusing the groups that already exist. A chart with no
+                // groups sits at the root. A single match takes the chart as a child, and more
+                // than one match is rejected.
+                TreeNode[] nodes = parentName == string.Empty ? new TreeNode[0] : toLoadInto.Nodes.Find(parentName,true);
                 if (nodes.Length <= 0)
                 {
                     TreeNode parent = null;
                     foreach(string[] namePair in GetAllParentNodeNames(chartInfo.Nodes, NODE_NAME_SEPARATOR))
                     {
+                        TreeNode[] existing = (object.ReferenceEquals(parent, null) ? toLoadInto.Nodes : parent.Nodes).Find(namePair[1], false);
+                        if (existing.Length > 0)
+                        {
+                            parent = existing[0];
+                            continue;
+                        }
                         TreeNode toAdd = new TreeNode(namePair[0]);
                         toAdd.Name = namePair[1];
                         if (object.ReferenceEquals(parent, null))
@@ -442,13 +449,14 @@ namespace lornelix.Plugins.Display
             if (!tabControl.TabPages.Contains(toEnable))
             {
                 int index = 0;
-                // A page never disabled before is inserted at the front.
+                // A page never disabled before is inserted at the front; one whose old position
+                // is past the pages now shown goes at the end.
                 if (_TabPageToOriginalPositionMappings.ContainsKey(toEnable))
                 {
                     index = _TabPageToOriginalPositionMappings[toEnable];
                 }
                 tabControl.Visible = true;
-                tabControl.TabPages.Insert(index, toEnable);
+                tabControl.TabPages.Insert(Math.Min(index, tabControl.TabPages.Count), toEnable);
                 tabControl.Invalidate(true);
             }
         }
