@@ -328,5 +328,22 @@ namespace lornelix.Tests
 			tree.SelectedNode = tree.Nodes.Find("Prices:C", true)[0];
 			Assert.Equal("tabpDisplayedPriceThresholds", Assert.Single(Find<TabControl>(editor, "tabcChartSettings_ChartOptions").TabPages.Cast<TabPage>()).Name);
 		}
+
+		[Fact]
+		public void ColourScaleEditorKeepsTheMinAtMostTheMax()
+		{
+			ColourScale scale = new ColourScale("Price", "Price", false, 0, 300, 255, "");
+			ColourScaleEditor editor = new ColourScaleEditor();
+			editor.ColourScales = new List<ColourScale> { scale };
+			NumericUpDown min = Find<NumericUpDown>(editor, "numColourScales_ScaleInfo_Min"), max = Find<NumericUpDown>(editor, "numColourScales_ScaleInfo_Max");
+
+			min.Value = 400;
+			Assert.Equal(new long[] { 300, 300 }, new long[] { scale.Min, scale.Max });
+			Assert.Equal(300, min.Value);
+			min.Value = 100;
+			max.Value = 50;
+			Assert.Equal(new long[] { 100, 100 }, new long[] { scale.Min, scale.Max });
+			Assert.Equal(100, max.Value);
+		}
 	}
 }

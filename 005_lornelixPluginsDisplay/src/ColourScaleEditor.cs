@@ -417,6 +417,13 @@ namespace lornelix.Plugins.Display
                     newMin = Convert.ToInt64(ColourScaleEditor.SCALE_VALUE_MINIMUM_MAX);
                 }
 
+                // A Min above the scale's Max is held at the Max, and the up-down is set back to it.
+                if (newMin > currentMax)
+                {
+                    newMin = currentMax;
+                    this.numColourScales_ScaleInfo_Min.Value = Convert.ToDecimal(newMin);
+                }
+
                 // The edit marker is added only when the stored value actually changes, so
                 // reloading a scale with its own values leaves it unmarked.
                 if (oldMin != newMin)
@@ -449,6 +456,13 @@ namespace lornelix.Plugins.Display
                 if (newMax > Convert.ToInt64(ColourScaleEditor.SCALE_VALUE_MAXIMUM_MAX))
                 {
                     newMax = Convert.ToInt64(ColourScaleEditor.SCALE_VALUE_MAXIMUM_MAX);
+                }
+
+                // A Max below the scale's Min is held at the Min, and the up-down is set back to it.
+                if (newMax < currentMin)
+                {
+                    newMax = currentMin;
+                    this.numColourScales_ScaleInfo_Max.Value = Convert.ToDecimal(newMax);
                 }
 
                 if (oldMax != newMax)
