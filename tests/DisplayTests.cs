@@ -80,6 +80,13 @@ namespace lornelix.Tests
 			Execute("AEMO Database Connection", "INSERT INTO time_span_value (data_name, value_time, value) VALUES (@p0, @p1, @p2)", dataName, time, value);
 		}
 
+		private static void InsertPriceThreshold(PriceThreshold threshold, DateTime lastChanged)
+		{
+			MemoryStream xml = new MemoryStream();
+			new XmlSerializer(typeof(PriceThreshold)).Serialize(xml, threshold);
+			Execute("deSide Settings Database Connection", "INSERT INTO DisplayPlugin_Settings VALUES ('PriceThreshold', @p0, @p1, @p2)", threshold.ID, System.Text.Encoding.UTF8.GetString(xml.ToArray()), lastChanged);
+		}
+
 		// The plugin as the host makes it: created by its type, its interface shown in a window.
 		private DisplayPlugin StartPlugin()
 		{
@@ -189,7 +196,11 @@ namespace lornelix.Tests
 			user.Start();
 			tools.MenuItems[0].PerformClick();
 			user.Dispose();
+			Control shown = plugin.Interface;
 			plugin.Dispose();
+			// The disposed display is no longer held by the data access's event.
+			Delegate handlers = (Delegate)typeof(DataAccessManager).GetField("ActiveConnectionStringChanged", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			Assert.DoesNotContain(shown, handlers == null ? new object[0] : Array.ConvertAll(handlers.GetInvocationList(), h => h.Target));
 			// The thresholds come back from the database alone.
 			File.Delete(PriceThresholdsFile);
 
@@ -268,13 +279,8 @@ namespace lornelix.Tests
 		public void SavedPriceThresholdsMergeByLastChanged()
 		{
 			DateTime older = new DateTime(2024, 1, 1, 0, 0, 0), newer = new DateTime(2024, 2, 1, 0, 0, 0);
-			XmlSerializer serializer = new XmlSerializer(typeof(PriceThreshold));
-			foreach (PriceThreshold threshold in new PriceThreshold[] { new PriceThreshold("db-newer", "High", 300m, Color.Red), new PriceThreshold("file-newer", "Low", 10m, Color.Blue) })
-			{
-				MemoryStream xml = new MemoryStream();
-				serializer.Serialize(xml, threshold);
-				Execute("deSide Settings Database Connection", "INSERT INTO DisplayPlugin_Settings VALUES ('PriceThreshold', @p0, @p1, @p2)", threshold.ID, System.Text.Encoding.UTF8.GetString(xml.ToArray()), threshold.ID == "db-newer" ? newer : older);
-			}
+			InsertPriceThreshold(new PriceThreshold("db-newer", "High", 300m, Color.Red), newer);
+			InsertPriceThreshold(new PriceThreshold("file-newer", "Low", 10m, Color.Blue), older);
 			List<lornelix.Plugins.Display.Tuple<PriceThreshold, SettingsInfo>> local = new List<lornelix.Plugins.Display.Tuple<PriceThreshold, SettingsInfo>>();
 			local.Add(new lornelix.Plugins.Display.Tuple<PriceThreshold, SettingsInfo>(new PriceThreshold("db-newer", "High", 250m, Color.Red), new SettingsInfo(older, SettingsState.Unchanged)));
 			local.Add(new lornelix.Plugins.Display.Tuple<PriceThreshold, SettingsInfo>(new PriceThreshold("file-newer", "Low", 20m, Color.Blue), new SettingsInfo(newer, SettingsState.Unchanged)));
@@ -288,6 +294,21 @@ namespace lornelix.Tests
 			List<PriceThreshold> thresholds = display.GetEditablePriceThresholds();
 			Assert.Equal(new string[] { "unsaved", "file-newer", "db-newer" }, thresholds.ConvertAll(t => t.ID).ToArray());
 			Assert.Equal(new decimal[] { 1m, 20m, 300m }, thresholds.ConvertAll(t => t.Value).ToArray());
+		}
+
+		[Fact]
+		public void ThresholdsRefreshedByTheTimerRedrawTheChartOnTheUIThread()
+		{
+			DisplayPlugin_Interface display = (DisplayPlugin_Interface)StartPlugin().Interface;
+			List<int> threads = new List<int>();
+			Find<DisplayTChart>(display, "PriceChart").TChart.Invalidated += delegate { lock (threads) threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); };
+			InsertPriceThreshold(new PriceThreshold("VoLL", 300m, Color.Red), DateTime.Now);
+
+			// As the settings timer does: the refresh runs off the UI thread.
+			System.Threading.ThreadPool.QueueUserWorkItem(delegate { display.RefreshSettings(); });
+			WaitFor(() => { lock (threads) return threads.Count > 0; });
+			lock (threads)
+				Assert.All(threads, id => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, id));
 		}
 
 		[Fact]

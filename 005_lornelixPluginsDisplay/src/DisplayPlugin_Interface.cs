@@ -90,9 +90,10 @@ namespace lornelix.Plugins.Display
             get
             {
                 List<PriceThreshold> thresholds = new List<PriceThreshold>();
-                foreach (Tuple<PriceThreshold, SettingsInfo> thresholdAndInfo in _PriceThresholdsAndInfo)
-                    if (thresholdAndInfo.Second.State != SettingsState.Deleted)
-                        thresholds.Add(thresholdAndInfo.First);
+                lock (_PriceThresholdsLock)
+                    foreach (Tuple<PriceThreshold, SettingsInfo> thresholdAndInfo in _PriceThresholdsAndInfo)
+                        if (thresholdAndInfo.Second.State != SettingsState.Deleted)
+                            thresholds.Add(thresholdAndInfo.First);
                 thresholds.Sort(delegate(PriceThreshold a, PriceThreshold b)
                 {
                     return Decimal.Compare(a.Value, b.Value);
@@ -187,6 +188,12 @@ namespace lornelix.Plugins.Display
                 {
                     components.Dispose();
                 }
+
+                // Release the refresh on a connection-string change and the refresh timer.
+                DataAccessManager.ActiveConnectionStringChanged -= new EventHandler<lornelix.Data.DatabaseAccess.EventArgs.ActiveConnectionStringChangedEventArgs>(DataAccessManager_ActiveConnectionStringChanged);
+                if (settingsRefresh != null)
+                    settingsRefresh.Dispose();
+                settingsRefresh = null;
 
                 // Settings are saved on dispose. Any failure is swallowed so that disposal always
                 // finishes.
@@ -1146,9 +1153,17 @@ namespace lornelix.Plugins.Display
 
             if (priceThresholdsWereChanged)
             {
-                // Make sure the charts are displaying the latest set of price thresholds.
-                foreach (KeyValuePair<string, DisplayTChart> idAndChart in _Charts)
-                    idAndChart.Value.PriceThresholds = _PriceThresholds;
+                // Make sure the charts are displaying the latest set of price thresholds, on the
+                // UI thread when the timer runs this.
+                MethodInvoker showPriceThresholds = delegate
+                {
+                    foreach (KeyValuePair<string, DisplayTChart> idAndChart in _Charts)
+                        idAndChart.Value.PriceThresholds = _PriceThresholds;
+                };
+                if (this.InvokeRequired)
+                    this.BeginInvoke(showPriceThresholds);
+                else
+                    showPriceThresholds();
 
                 try
                 {
