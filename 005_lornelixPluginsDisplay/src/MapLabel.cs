@@ -171,8 +171,7 @@ namespace lornelix.Plugins.Display
          Font testFont = null;
          Font fontToUse = null;
 
-         // This Graphics and each trial Font are never disposed, so every fit leaves GDI handles
-         // to the finaliser.
+         // This Graphics and each trial Font that is not returned are disposed here.
          Graphics g = CreateGraphics();
 
          //loop through font sizes until you find one that is just big enough
@@ -192,6 +191,7 @@ namespace lornelix.Plugins.Display
             {
                if (fontToUse != null)
                {
+                  testFont.Dispose();
                   break;
                }
 
@@ -204,14 +204,20 @@ namespace lornelix.Plugins.Display
                   fontToUse = testFont;
                   break;
                }
+               testFont.Dispose();
             }
             else
             {
                currentFontSize += incrementSize;
+               if (fontToUse != null)
+               {
+                  fontToUse.Dispose();
+               }
                fontToUse = testFont;
             }
          }
 
+         g.Dispose();
          return fontToUse;
       }
 

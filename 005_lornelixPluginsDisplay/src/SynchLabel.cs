@@ -224,26 +224,32 @@ namespace lornelix.Plugins.Display
 				{
 					if( result != null)
 					{
+						test.Dispose();
 						break;
 					}
 
 					fontSizeToTry -= dFontSize;
-					// This exact zero test stops the shrinking, since 0.25 steps from a size that
-					// is a multiple of 0.25 land exactly on zero. Otherwise, sizes that never fit
-					// would keep getting smaller.
-					if( fontSizeToTry == 0)
+					// The shrinking stops at zero or below, so a size that is not a multiple of
+					// 0.25 ends on its last positive step and sizes that never fit stop there.
+					if( fontSizeToTry <= 0)
 					{
 						result = test;
 						break;
 					}
+					test.Dispose();
 				}
 				else
 				{
 					fontSizeToTry += dFontSize;
+					if( result != null)
+					{
+						result.Dispose();
+					}
 					result = test;
 				}
 			}
 
+			g.Dispose();
 			return result;
 		}	// FindFontToFit()
 
