@@ -248,7 +248,8 @@ namespace lornelix.Plugins.Display
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			// Equal scales share an ID, so they hash alike.
+			return this.ID==null?0:this.ID.GetHashCode();
 		}
 
 		#endregion
