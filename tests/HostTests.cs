@@ -116,6 +116,16 @@ namespace lornelix.Tests
 		}
 
 		[Fact]
+		public void TheSupportEmailKeepsSubjectAndBodyWhateverTheyHold()
+		{
+			string command = FeedbackManager.GenerateSupportEmailCommand(new Exception("Rates & fees #2 up 5%\nretry"), "deSide & Co", true);
+			string[] fields = command.Split('#')[0].Split('?')[1].Split('&');
+			Assert.Equal(2, fields.Length);
+			Assert.Equal("subject=Error Report: Unrecoverable error in deSide & Co", Uri.UnescapeDataString(fields[0]));
+			Assert.EndsWith("\nRates & fees #2 up 5%\nretry", Uri.UnescapeDataString(fields[1]));
+		}
+
+		[Fact]
 		public void PluginsSortBySortKey()
 		{
 			ArrayList plugins = new ArrayList { new TestPlugin("Analysis", "B"), new TestPlugin("Display", "A") };

@@ -9,9 +9,10 @@ namespace lornelix.deSideV2
 	internal static class FeedbackManager
 	{
 		/// <summary>
-		/// Percent-encoded line feed, so the line breaks survive inside a mailto body.
+		/// Line feed; it is percent-encoded with the rest of the body, so the line breaks survive
+		/// inside a mailto body.
 		/// </summary>
-		private const string _newLine		= "%0A"; 
+		private const string _newLine		= "\n"; 
 		private const int	 _maxUrlLength	= 1000;
 
 		#region method GenerateSupportEmailCommand
@@ -53,7 +54,7 @@ namespace lornelix.deSideV2
 			}
 			catch{}//it's all emails, if this fails do nothing
 
-			message = "mailto:support@vendor.example?subject=" + subject + "&body=" + message;
+			message = "mailto:support@vendor.example?subject=" + Uri.EscapeDataString(subject) + "&body=" + Uri.EscapeDataString(message);
 
 			return message;
 		}
@@ -66,6 +67,9 @@ namespace lornelix.deSideV2
 			// the exception text.
 			if (command.Length > _maxUrlLength)
 				command = command.Substring(0, _maxUrlLength);
+			// A percent escape that the cut split is dropped whole.
+			if (command.LastIndexOf('%') > command.Length - 3)
+				command = command.Substring(0, command.LastIndexOf('%'));
 
 			// A mailto command opens the default mail program through the shell.
 			Process.Start(command);        
