@@ -100,6 +100,18 @@ namespace lornelix.Tests
 				Assert.Equal("Display", tabs.TabPages[1].Text);
 				Assert.Equal(4, form.Menu.MenuItems[2].MenuItems.Count);
 			}
+
+			// A DLL that does not load, in a folder with a plugin DLL, adds no plugin of its own.
+			string folder = Path.Combine(Path.GetTempPath(), "deSideBrokenPlugin");
+			Directory.CreateDirectory(folder);
+			File.Copy(Path.Combine(Application.StartupPath, "lornelix.Plugins.Analysis.dll"), Path.Combine(folder, "lornelix.Plugins.Analysis.dll"), true);
+			File.WriteAllText(Path.Combine(folder, "Broken.dll"), "not an assembly");
+			using (FrameworkForm form = (FrameworkForm)typeof(Startup).GetMethod("LoadFrameworkForm", Private).Invoke(null, null))
+			{
+				typeof(FrameworkForm).GetField("pluginFolder", Private).SetValue(form, folder);
+				form.Initialise();
+				Assert.Single(Find<TabControl>(form, "plugins_TabControl").TabPages);
+			}
 		}
 
 		[Fact]

@@ -207,6 +207,7 @@ namespace lornelix.deSideV2
                 {
                     // A DLL that fails to load or reflect is reported and skipped, and scanning
                     // goes on with the next file.
+                    plugins=null;
                     Trace.Fail("Could not load Assembly " + file, err.ToString());
                 }
                 if (plugins!=null && plugins.Length>0)
