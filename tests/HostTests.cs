@@ -138,6 +138,32 @@ namespace lornelix.Tests
 		}
 
 		[Fact]
+		public void TakeScreenshotOpensTheSaveDialogOnTheWindowsThread()
+		{
+			using (FrameworkForm form = NewFrameworkForm())
+			{
+				form.Show();
+				string thread = null;
+				Timer timer = new Timer { Interval = 100 };
+				timer.Tick += delegate
+				{
+					foreach (Form open in Application.OpenForms)
+						if (open.Text == "Save As" && thread == null)
+						{
+							thread = open.InvokeRequired ? "another" : "the window's";
+							open.BeginInvoke(new MethodInvoker(delegate { open.DialogResult = DialogResult.Cancel; }));
+						}
+				};
+				timer.Start();
+				form.Menu.MenuItems[4].MenuItems[0].PerformClick();
+				for (DateTime end = DateTime.Now.AddSeconds(20); thread == null && DateTime.Now < end; )
+					Application.DoEvents();
+				timer.Dispose();
+				Assert.Equal("the window's", thread);
+			}
+		}
+
+		[Fact]
 		public void PluginsSortBySortKey()
 		{
 			ArrayList plugins = new ArrayList { new TestPlugin("Analysis", "B"), new TestPlugin("Display", "A") };

@@ -1042,6 +1042,11 @@ namespace lornelix.deSideV2
 
         private void TakeScreenShot()
         {
+            if (this.InvokeRequired)
+            {
+                BeginInvoke(new System.Threading.ThreadStart(TakeScreenShot));
+                return;
+            }
             //Need to add this condition to OK running RemoteDesk
             if (!this.Focused)
             {
@@ -1065,9 +1070,8 @@ namespace lornelix.deSideV2
 
         private void menuItem3_Click(object sender, System.EventArgs e)
         {
-            // The screenshot runs on its own thread, set to STA because SaveFileDialog needs a
-            // single-threaded apartment. The thread is not a background thread, so it keeps the
-            // process alive until it returns.
+            // The screenshot is started from its own STA thread, which hands it back to the
+            // window's thread, where the window and its SaveFileDialog may be used.
             System.Threading.ThreadStart ts = new System.Threading.ThreadStart(TakeScreenShot);
             System.Threading.Thread t = new System.Threading.Thread(ts);
             t.SetApartmentState(System.Threading.ApartmentState.STA);
