@@ -626,8 +626,6 @@ namespace lornelix.deSideV2
             this.plugins_TabControl.ShowToolTips = true;
             this.plugins_TabControl.Size = new System.Drawing.Size(1016, 555);
             this.plugins_TabControl.TabIndex = 0;
-            this.plugins_TabControl.Click += new System.EventHandler(this.plugins_TabControl_Click);
-            this.plugins_TabControl.SelectedIndexChanged += new System.EventHandler(this.plugins_TabControl_SelectedIndexChanged);
             // 
             // MainMenu
             // 

@@ -364,9 +364,9 @@ namespace lornelix.deSideV2
 			string managerBackup = Path.Combine(backupXmlDir, managerFI.Name);
 			if (managerFI.Exists)
 			{
+				XmlTextReader	xtr	= new XmlTextReader(managerCfg);
 				try
 				{
-					XmlTextReader	xtr	= new XmlTextReader(managerCfg);
 					do
 					{
 					}
@@ -376,9 +376,11 @@ namespace lornelix.deSideV2
 				}
 				catch(Exception)
 				{
+					xtr.Close();
 					try
 					{
 						FileInfo backupFI	= new FileInfo(managerBackup);
+						backupFI.CopyTo(managerCfg, true);
 					}
 					catch(Exception)
 					{
