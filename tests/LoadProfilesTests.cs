@@ -205,11 +205,16 @@ namespace lornelix.Tests
 		[Fact]
 		public void SavesSimpleAndCsvLoadsAndListsThem()
 		{
+			// A base the database refuses, and then a name saved before, fail and leave nothing for the next save to resend.
+			LoadProfileInput refused = NewLoad(NewName(), LoadDetailsInput.TypeOfLoads.Simple);
+			refused.SimpleBaseComponent = double.NaN;
+			Assert.Equal(1, LoadProfileManager.saveLoadProfile(refused));
 			string simple = NewName();
 			LoadProfileInput lpi = NewLoad(simple, LoadDetailsInput.TypeOfLoads.Simple);
 			lpi.SimpleBaseComponent = 2;
 			lpi.SimplePeakComponent = 5;
 			Assert.Equal(0, LoadProfileManager.saveLoadProfile(lpi));
+			Assert.Equal(1, LoadProfileManager.saveLoadProfile(lpi));
 			string csv = SaveCsvLoad(3, 1, 3);
 
 			ArrayList loads = LoadProfileManager.readAllLoadDetails();

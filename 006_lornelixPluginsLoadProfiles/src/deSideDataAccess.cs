@@ -12,7 +12,7 @@ namespace lornelix.Plugins.LoadProfiles
 		/// <summary>
 		/// This dataset is shared by every call and kept for the life of the process. Rows added by
 		/// the write methods stay in its tables until deleteLoadProfile removes the detail rows
-		/// with a matching name.
+		/// with a matching name; a row whose insert fails leaves them again.
 		/// </summary>
 		static dsLoadProfiles currentProfiles = new dsLoadProfiles();
 
@@ -21,9 +21,8 @@ namespace lornelix.Plugins.LoadProfiles
 		}
 
 		/// <summary>
-		/// Returns 0 on success and 1 when any exception is thrown. For CSV imports it passes on
-		/// the result of the reading insert. The return value of the simple write is ignored, so a
-		/// failed base/peak insert still reports 0.
+		/// Returns 0 on success and 1 when any exception is thrown. For CSV imports and simple
+		/// loads it passes on the result of the reading or base/peak insert.
 		/// </summary>
 		public static int writeLoadProfile(LoadProfileInput lpi) 
 		{
@@ -39,8 +38,8 @@ namespace lornelix.Plugins.LoadProfiles
 
 			string insertProc = "Insert_Load_Details";			
 
-			// The detail row goes into the shared table before the procedure runs, and it stays
-			// there even if the update throws.
+			// The detail row goes into the shared table before the procedure runs, and leaves it
+			// again if the update throws, so that it is not sent with the next write.
 			currentProfiles.Tables["LoadDetails"].Rows.Add(loadRow);
 
 			try
@@ -51,7 +50,7 @@ namespace lornelix.Plugins.LoadProfiles
 				switch (lpi.LoadDetails.loadType)
 				{
 					case LoadDetailsInput.TypeOfLoads.Simple:
-						writeSimpleLoadTable(lpi);
+						returnedInt = writeSimpleLoadTable(lpi);
 						break;
 					case LoadDetailsInput.TypeOfLoads.CSVImport:
 						returnedInt = writeCSVImportedTable(lpi);
@@ -67,6 +66,7 @@ namespace lornelix.Plugins.LoadProfiles
 			}
 			catch(Exception) 
 			{
+				loadRow.RejectChanges();
 				return 1;
 			}
 		}
@@ -344,6 +344,7 @@ namespace lornelix.Plugins.LoadProfiles
 			}
 			catch(Exception) 
 			{
+				simpleRow.RejectChanges();
 				return 1;
 			}
 		}
