@@ -278,7 +278,11 @@ namespace lornelix.Tests
 		[Fact]
 		public void ReadCSVFileGivesEveryLineAsARowOfFields()
 		{
-			DataTable dt = CSVImportedLoad.readCSVFile(WriteFile("When,Load", "2024-01-01 00:30,1.5", "2024-01-01 01:00,2.5"));
+			string file = WriteFile("When,Load", "2024-01-01 00:30,1.5", "2024-01-01 01:00,2.5");
+			DataTable dt = CSVImportedLoad.readCSVFile(file);
+			// The file is left closed, also by the NEM12 reader when it finds no NEM12 file.
+			Assert.Null(CSVImportedLoad.readNEM12CSVFile(file));
+			File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
 
 			Assert.Equal(new[] { "Field 0", "Field 1" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
 			Assert.Equal(new object[] { "When", "2024-01-01 00:30", "2024-01-01 01:00" }, dt.Rows.Cast<DataRow>().Select(r => r[0]));
@@ -291,6 +295,9 @@ namespace lornelix.Tests
 			string file = WriteNem12(Nem12Block("E1", "KWH", 30, Day, 1, 1.5), Nem12Block("B1", "KWH", 15, Day, 1, 9));
 
 			DataSet ds = CSVImportedLoad.readNEM12CSVFile(file);
+			// Both NEM12 readers leave the file closed.
+			CSVImportedLoad.readNEM12CSVFile(file, NewLoad(NewName(), LoadDetailsInput.TypeOfLoads.CSVImport));
+			File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
 
 			Assert.Equal(new object[] { "E130KWH", "E1", "KWH", "30" }, ds.Tables["Meta_Data"].Rows.Cast<DataRow>().Single().ItemArray);
 			Assert.Equal(2, ds.Tables.Count);

@@ -59,9 +59,9 @@ namespace lornelix.Plugins.LoadProfiles
             commaSeparator[0] = char.Parse(",");
             if (File.Exists(Filename))
             {
+                StreamReader sr = new StreamReader(Filename);
                 try
                 {
-                    StreamReader sr = new StreamReader(Filename);
                     // read first line in
                     string line = sr.ReadLine();
                     // only need to do 2 checkes - first column always the where you detect the type of csv/NEM
@@ -116,6 +116,11 @@ namespace lornelix.Plugins.LoadProfiles
                     throw;
 
                 }
+                finally
+                {
+                    // The file is closed on every path, the early returns and errors included.
+                    sr.Close();
+                }
             }
             return dt;
         }
@@ -153,9 +158,9 @@ namespace lornelix.Plugins.LoadProfiles
             string Current_Table = null;
             if (File.Exists(FileName))
             {
+                StreamReader sr = new StreamReader(FileName);
                 try
                 {
-                    StreamReader sr = new StreamReader(FileName);
                     // read first line in
                     string line = sr.ReadLine();
                     // only need to do 2 checkes - first column always the where you detect the type of csv/NEM
@@ -268,6 +273,11 @@ namespace lornelix.Plugins.LoadProfiles
                     throw;
 
                 }
+                finally
+                {
+                    // The file is closed on every path, the early returns and errors included.
+                    sr.Close();
+                }
                 // A file that exists always gives a DataSet, even one holding only an empty
                 // Meta_Data table.
                 return ds;
@@ -308,11 +318,11 @@ namespace lornelix.Plugins.LoadProfiles
             string Current_Table = null;
             if (File.Exists(FileName))
             {
+                // Unlike the overload above, the first line is not checked for NEM12. Null is
+                // returned only when the file is missing.
+                StreamReader sr = new StreamReader(FileName);
                 try
                 {
-                    // Unlike the overload above, the first line is not checked for NEM12. Null is
-                    // returned only when the file is missing.
-                    StreamReader sr = new StreamReader(FileName);
                     // read first line in
                     string line = sr.ReadLine();
                     bool Is_30min_Interval = false;
@@ -401,6 +411,11 @@ namespace lornelix.Plugins.LoadProfiles
                     // signal error
                     throw;
 
+                }
+                finally
+                {
+                    // The file is closed on every path, the early returns and errors included.
+                    sr.Close();
                 }
                 return ds;
             }
