@@ -174,10 +174,10 @@ namespace lornelix.Tests
 
 		/// <summary>
 		/// Opens WizardChooser for the load and goes through the CSV wizard (date in field 0, time in
-		/// timeField, load in the field after it, header row) or the NEM12 wizard (first series);
-		/// useNewSeries answers the series selector when the file's readings overlap stored ones.
+		/// timeField, load in loadField, header row) or the NEM12 wizard (first series); useNewSeries
+		/// answers the series selector when the file's readings overlap stored ones (null: Cancel).
 		/// </summary>
-		static List<string> RunWizard(LoadProfileInput lpi, bool newLoad, bool nem12, bool useNewSeries, int timeField = 0)
+		static List<string> RunWizard(LoadProfileInput lpi, bool newLoad, bool nem12, bool? useNewSeries, int timeField = 0, int loadField = 1)
 		{
 			return RunDialogs(new WizardChooser(lpi, newLoad), f =>
 			{
@@ -187,8 +187,10 @@ namespace lornelix.Tests
 				{
 					Field<ComboBox>(f, "cmbDate").SelectedIndex = 0;
 					Field<ComboBox>(f, "cmbTime").SelectedIndex = timeField;
-					Field<ComboBox>(f, "cmbSeries").SelectedIndex = timeField + 1;
+					Field<ComboBox>(f, "cmbSeries").SelectedIndex = loadField;
 					Field<Button>(f, "btnSaveProfile").PerformClick();
+					if (!f.IsDisposed)
+						f.Close();
 				}
 				else if (f is NEMStandardCSV)
 				{
@@ -196,7 +198,7 @@ namespace lornelix.Tests
 					Field<Button>(f, "btnSave").PerformClick();
 				}
 				else if (f is SeriesSelector)
-					Field<Button>(f, useNewSeries ? "btnNewSeries" : "btnOldSeries").PerformClick();
+					Field<Button>(f, useNewSeries == null ? "button2" : useNewSeries.Value ? "btnNewSeries" : "btnOldSeries").PerformClick();
 				else
 					f.Close();
 			});
@@ -327,23 +329,26 @@ namespace lornelix.Tests
 			lpi.CSVFilename = WriteFile(new[] { "Date,Time,Load" }.Concat(Enumerable.Range(0, 48)
 				.Select(i => "2024-03-13," + new DateTime(2024, 3, 13).AddMinutes(30 * i).ToString("HH:mm") + "," + (100 + i))).ToArray());
 
-			RunWizard(lpi, true, false, false, 1);
+			RunWizard(lpi, true, false, false, 1, 2);
 
 			DataTable stored = LoadProfileManager.fillLoadData(lpi.LoadDetails.LoadId).LData.Tables[0];
 			Assert.Equal(48, stored.Rows.Count);
 			Assert.Equal(new object[] { new DateTime(2024, 3, 13, 23, 30, 0), 147.0 }, stored.Rows.Cast<DataRow>().Last().ItemArray);
 		}
 
-		[Fact]
-		public void CsvWizardRefusesATimeNotOnTheHourOrHalfHour()
+		[Theory]
+		// A time not on the hour or half hour, or no load field chosen.
+		[InlineData("2024-01-01 00:45,2", 1)]
+		[InlineData("2024-01-01 01:00,2", -1)]
+		public void CsvWizardSavesNoLoadFromAFileItCannotImport(string secondLine, int loadField)
 		{
 			LoadProfileInput lpi = NewLoad(NewName(), LoadDetailsInput.TypeOfLoads.CSVImport);
-			lpi.CSVFilename = WriteFile("When,Load", "2024-01-01 00:30,1", "2024-01-01 00:45,2");
+			lpi.CSVFilename = WriteFile("When,Load", "2024-01-01 00:30,1", secondLine);
 
-			List<string> titles = RunWizard(lpi, true, false, false);
+			List<string> titles = RunWizard(lpi, true, false, false, 0, loadField);
 
-			Assert.Contains("Data not in half hour alotments", titles);
-			Assert.Equal("", Readings(lpi.LoadDetails.LoadId));
+			Assert.Equal(loadField == 1, titles.Contains("Data not in half hour alotments"));
+			Assert.False(LoadProfileManager.keyExists(lpi.LoadDetails.LoadId));
 		}
 
 		[Theory]
@@ -353,7 +358,9 @@ namespace lornelix.Tests
 		// ... or its last one does (00:30-02:00 onto 01:30-03:00).
 		[InlineData(true, true, "01 00:30=10 01 01:00=20 01 01:30=30 01 02:00=40 01 02:30=5 01 03:00=6")]
 		[InlineData(true, false, "01 00:30=10 01 01:00=20 01 01:30=3 01 02:00=4 01 02:30=5 01 03:00=6")]
-		public void CsvWizardAddsAFileToALoadKeepingTheChosenReadingsWhereTheyOverlap(bool fileFirst, bool useNew, string expected)
+		// Cancel in the series selector adds nothing.
+		[InlineData(true, null, "01 01:30=3 01 02:00=4 01 02:30=5 01 03:00=6")]
+		public void CsvWizardAddsAFileToALoadKeepingTheChosenReadingsWhereTheyOverlap(bool fileFirst, bool? useNew, string expected)
 		{
 			string name = fileFirst ? SaveCsvLoad(4, 3, 3) : SaveCsvLoad(4, 1, 3);
 			LoadProfileInput lpi = LoadProfileManager.readAllLoadDetails().Cast<LoadProfileInput>().Single(l => l.LoadDetails.LoadId == name);
@@ -385,6 +392,11 @@ namespace lornelix.Tests
 			DataTable stored = LoadProfileManager.fillLoadData(lpi.LoadDetails.LoadId).LData.Tables[0];
 			Assert.Equal(48, stored.Rows.Count);
 			Assert.All(stored.Rows.Cast<DataRow>(), r => Assert.Equal(2.5, r[1]));
+
+			// A file of the next day, which overlaps nothing stored, is added whole.
+			lpi.CSVFilename = WriteNem12(Nem12Block("E1", "KWH", 30, Day.AddDays(1), 1, 2.5));
+			RunWizard(lpi, false, true, true);
+			Assert.Equal(96, LoadProfileManager.fillLoadData(lpi.LoadDetails.LoadId).LData.Tables[0].Rows.Count);
 		}
 	}
 }

@@ -274,9 +274,9 @@ namespace lornelix.Plugins.LoadProfiles
 			//does no fields conflict?
 			if (this.cmbSeries.SelectedIndex!=this.cmbDate.SelectedIndex &&
 				this.cmbSeries.SelectedIndex!=this.cmbTime.SelectedIndex &&
-				this.cmbDate.SelectedIndex!=-1 && this.cmbTime.SelectedIndex!=-1)
+				this.cmbDate.SelectedIndex!=-1 && this.cmbTime.SelectedIndex!=-1 && this.cmbSeries.SelectedIndex!=-1)
 			{
-				// The import runs only when date and time columns are chosen and the load column
+				// The import runs only when date, time and load columns are chosen and the load column
 				// differs from both; date and time may share one column.
 				int result = -1;
 				if (this.newLoad)
@@ -285,23 +285,27 @@ namespace lornelix.Plugins.LoadProfiles
 					// 4.
 					lpi.LoadDetails.UnitsUsed = this.cmbLoadUnits.SelectedIndex+1;
 					lpi.LData = ImportSeries(true);
-					result = LoadProfileManager.saveLoadProfile(this.lpi);
+					//only save when rows were parsed.
+					if (lpi.LData!=null)
+						result = LoadProfileManager.saveLoadProfile(this.lpi);
 				}
 				else
 				{
 					// Conflicts must be resolved first, because resolving them removes rows from
-					// ImportedData before ImportSeries reads it.
+					// ImportedData before ImportSeries reads it; nothing is imported when the user
+					// cancels the series selector.
+					bool save = true;
 					if (!this.newLoad)
-						manageConflicteddata();
+						save = manageConflicteddata();
 					//set the cursor to wait, the import may be large.
 					Cursor.Current = Cursors.WaitCursor;
-					LoadData LD = ImportSeries(false);
+					LoadData LD = save ? ImportSeries(false) : null;
 					//only save when rows were parsed.
 					if (LD!=null)
 						result = deSideDataAccess.addtoCSVImports(lpi.LoadDetails.LoadId, LD);
 					//turn the cursor back to normal (an arrow)
 					Cursor.Current = Cursors.Arrow;
-					// result stays -1 when ImportSeries returned null, so the message appears only
+					// result stays -1 when nothing was imported, so the message appears only
 					// after a save that returned 0.
 					if (result==0)
 						MessageBox.Show("Saving Load Profile is Complete. The Wizard will now close.");
@@ -520,7 +524,9 @@ namespace lornelix.Plugins.LoadProfiles
 					return true;
 				}
 			}
-			// False when neither end overlaps stored data or when the user cancels the selector.
+			else
+				return true;
+			// False when the user cancels the selector.
 			return false;
 		}
 		/// <summary>

@@ -345,7 +345,7 @@ namespace lornelix.Plugins.LoadProfiles
             dt.TableName = "ConflictingData";
 
 			// Only the two end timestamps are tested. If neither lies inside the stored range, the
-			// method returns false and btnSave_Click adds nothing.
+			// method returns true and btnSave_Click adds the whole series.
 			if (this.datesConflict(minCSV))
 			{
 				LoadProfileInput lpi = LoadProfileManager.fillLoadData(load.LoadDetails.LoadId,minCSV,maxCSV,false);
@@ -459,6 +459,8 @@ namespace lornelix.Plugins.LoadProfiles
 				}
 			
 			}
+			else
+				return true;
 			
 			return false;
 
