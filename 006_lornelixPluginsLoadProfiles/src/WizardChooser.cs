@@ -150,6 +150,7 @@ namespace lornelix.Plugins.LoadProfiles
         {
             ExamplePicture ep = new ExamplePicture();
             ep.ShowDialog();
+            ep.Dispose();
         }
 
         private void btnStartNormal_Click(object sender, System.EventArgs e)
