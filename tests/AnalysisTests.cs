@@ -10,10 +10,16 @@ using lornelix.Configuration;
 using lornelix.Data.DatabaseAccess;
 using lornelix.Plugins.Analysis;
 using lornelix.Plugins.Analysis.Calculators;
+using lornelix.Plugins.Analysis.CurtailmentSummary;
 using lornelix.Plugins.Analysis.DataTrends;
+using lornelix.Plugins.Analysis.Efficiency;
+using lornelix.Plugins.Analysis.EnergyCostPrice;
+using lornelix.Plugins.Analysis.EnergyCostTime;
 using lornelix.Plugins.Analysis.Filters;
+using lornelix.Plugins.Analysis.LoadTrends;
 using lornelix.Plugins.Analysis.PredispatchVariance;
 using lornelix.Plugins.Analysis.PriceDuration;
+using lornelix.Plugins.LoadProfiles;
 using Steema.TeeChart.Styles;
 
 namespace lornelix.Tests
@@ -185,6 +191,12 @@ namespace lornelix.Tests
 			timer.Dispose();
 		}
 
+		// Reaches a control that a form keeps to itself (its fragment shows it in a popup).
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
 		private static DataTable Table(params object[] xy)
 		{
 			DataTable table = new DataTable();
@@ -323,6 +335,27 @@ namespace lornelix.Tests
 			ClickAndAnswer(sheet, "tlbrInputCommands", "Delete Input");
 			Assert.Equal(1, sheet.GetInputs().Count);
 			Assert.Equal("demand", sheet.GetInputs()[0].sName);
+		}
+
+		[Fact]
+		public void CurtailmentHoursAreKeptWithinThePeriodWhenTheHoursBoxLosesFocus()
+		{
+			CSControl control = new CSControl();
+			NumericUpDown hours = Field<NumericUpDown>(control, "maxHoursCurtailedUpDown");
+			DateTimePicker start = Field<DateTimePicker>(control, "startDateTimePicker");
+			DateTime day = new DateTime(2001, 7, 1);
+			start.Value = day;
+			Field<DateTimePicker>(control, "endDateTimePicker").Value = day.AddHours(6);
+			MethodInfo loseFocus = typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance);
+
+			hours.Value = 8.3m;
+			loseFocus.Invoke(hours, new object[] { EventArgs.Empty });
+			Assert.Equal(6m, hours.Value);
+			// An end before the start leaves the least value, half an hour.
+			start.Value = day.AddHours(7);
+			loseFocus.Invoke(hours, new object[] { EventArgs.Empty });
+			Assert.Equal(0.5m, hours.Value);
+			control.Dispose();
 		}
 
 		[Fact]

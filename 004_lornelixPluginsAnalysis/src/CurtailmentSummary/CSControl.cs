@@ -344,10 +344,10 @@ namespace lornelix.Plugins.Analysis.CurtailmentSummary
 			//Check maxHours isnt greater than the time period selected.
 			TimeSpan ts = endDateTimePicker.Value.Subtract(startDateTimePicker.Value);
 			// The value may not exceed the hours between start and end. A 6-hour range caps a
-			// value of 8 at 6.
+			// value of 8 at 6; a range under the 0.5 minimum, or reversed, gives 0.5.
 			if(maxHours > (decimal)ts.TotalHours)
 			{
-				maxHours = (decimal)ts.TotalHours;
+				maxHours = Math.Max((decimal)ts.TotalHours, maxHoursCurtailedUpDown.Minimum);
 			}
 			maxHoursCurtailedUpDown.Value = maxHours;
 		}
