@@ -338,6 +338,23 @@ namespace lornelix.Tests
 		}
 
 		[Fact]
+		public void LoadFormsAskForALoadWhileNoneIsDefined()
+		{
+			System.Collections.ArrayList listed = LoadProfileManager.currentLoads;
+			AnalyserControl[] controls = { new ECPControl(), new ECTControl(), new LoadTrendsControl(), new CSControl() };
+			LoadProfileManager.currentLoads = new System.Collections.ArrayList();
+			LoadProfileManager.OnChanged(new LoadListEventArgs());
+			foreach (AnalyserControl control in controls)
+			{
+				control.ResetInputForm();
+				Assert.Equal("Please define one or more loads using the Tools menu.", control.Controls[0].Text.Trim());
+				Assert.Contains("loads", Assert.ThrowsAny<Exception>(() => control.GetInput()).Message);
+				control.Dispose();
+			}
+			LoadProfileManager.currentLoads = listed;
+		}
+
+		[Fact]
 		public void CurtailmentHoursAreKeptWithinThePeriodWhenTheHoursBoxLosesFocus()
 		{
 			CSControl control = new CSControl();

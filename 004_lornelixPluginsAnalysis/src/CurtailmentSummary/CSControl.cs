@@ -168,8 +168,8 @@ namespace lornelix.Plugins.Analysis.CurtailmentSummary
 		public override void ResetInputForm()
 		{
 
-			// The full query is put back before anything else, so a reset always shows the normal
-			// sentence.
+			// The full query, or the request to define loads while there are none, is put back
+			// before anything else.
 			this.setTheQueryTextBoxContents();
 			DateTime now = DateTime.Today;
 			
@@ -308,7 +308,7 @@ namespace lornelix.Plugins.Analysis.CurtailmentSummary
 		#region private_methods
 			private void setTheQueryTextBoxContents()
 			{
-				this.theQueryTextBox.Fragments = this.goodFrags;
+				this.theQueryTextBox.Fragments = this.loadListBox.Items.Count > 0 ? this.goodFrags : this.errorFrags;
 			}
 		#endregion private_methods
 		#region event_methods

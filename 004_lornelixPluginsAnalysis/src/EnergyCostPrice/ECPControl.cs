@@ -174,7 +174,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 			theQueryTextBox.AddFragment(sFrag7);
 
 			// This keeps the full query so that setTheQueryTextBoxContents can restore it.
-			// errorFrags is built but never displayed in this file.
+			// errorFrags is shown instead while no loads are defined.
 			goodFrags = theQueryTextBox.Fragments;
 			
 			errorFrags = new FragmentList();
@@ -345,8 +345,10 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 
 			LoadProfileInput li = null;
 
-			// This line throws NullReferenceException when no load is selected, for example when
-			// the list is empty.
+			// With no load selected, for example when the list is empty, the user is asked to
+			// define one.
+			if(loadListBox.SelectedItem == null)
+				throw new Exception(errorFrag.Text);
 			if(((LoadProfileInput)(loadListBox.SelectedItem)).LoadDetails.loadType == LoadDetailsInput.TypeOfLoads.CSVImport)
 			{
 				// Metered data is only read when the chosen range lies within the stored data.
@@ -449,7 +451,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 		// -------------------------------------------------------------
 		private void setTheQueryTextBoxContents()
 		{
-			theQueryTextBox.Fragments = goodFrags;
+			theQueryTextBox.Fragments = loadListBox.Items.Count > 0 ? goodFrags : errorFrags;
 		}
 		#region Event Handlers
 

@@ -154,9 +154,8 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 		public override void ResetInputForm()
 		{
 			DateTime tod = DateTime.Today;
-			// Swapping to the error fragments and then back to the full fragment list makes the
-			// QueryTextBox redraw with the current control values.
-			setTheQueryTextBoxContents();		// We must have at least one load defined for "set" to work properly !!!!
+			// Shows the full query, or the request to define loads while there are none.
+			setTheQueryTextBoxContents();
 			if (loadListBox.Items.Count > 0)
 			{
 				loadListBox.SelectedIndex = 0;
@@ -216,8 +215,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 		}
 
 		/// <summary>
-		/// Requires a selected load; with an empty load list SelectedItem is null and the cast
-		/// throws.
+		/// Requires a selected load; with an empty load list the user is asked to define one.
 		/// </summary>
 		public override AnalysisInput GetInput()
 		{
@@ -228,6 +226,8 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 			DateTime end = endDateTimePicker.Value;
 			lornelix.Plugins.LoadProfiles.LoadProfileInput lpi = null;
 
+			if (loadListBox.SelectedItem == null)
+				throw new Exception(errorFrag.Text);
 			if(((lornelix.Plugins.LoadProfiles.LoadProfileInput)loadListBox.SelectedItem).LoadDetails.loadType == lornelix.Plugins.LoadProfiles.LoadDetailsInput.TypeOfLoads.CSVImport)
 			{
 				
@@ -289,13 +289,11 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 		#region Custom Methods
 
 		/// <summary>
-		/// Assigning errorFrags first forces a change, so reassigning goodFrags takes effect even
-		/// when it is already the current list.
+		/// The request to define loads stands in for the query while no loads are defined.
 		/// </summary>
 		private void setTheQueryTextBoxContents()
 		{
-			theQueryTextBox.Fragments = errorFrags;
-			theQueryTextBox.Fragments = goodFrags;
+			theQueryTextBox.Fragments = loadListBox.Items.Count > 0 ? goodFrags : errorFrags;
 		}
 		#endregion
 

@@ -201,8 +201,10 @@ namespace lornelix.Plugins.Analysis.LoadTrends
 				end = swap;
 			}
 						
-			// A load must be selected. With none, load is null and reading LoadId below throws.
+			// A load must be selected. With none, the user is asked to define one.
 			lornelix.Plugins.LoadProfiles.Load load = (lornelix.Plugins.LoadProfiles.Load)loadListBox.SelectedItem;
+			if (load == null)
+				throw new Exception(errorFrag.Text);
 			AnalysisPeriodType period = (AnalysisPeriodType)periodListBox.SelectedValue;		
 			StatisticType stat = (StatisticType)statListBox.SelectedValue;
 			string key = load.LoadId + "-" +
@@ -263,8 +265,7 @@ namespace lornelix.Plugins.Analysis.LoadTrends
 		
 		private void setTheQueryTextBoxContents()
 		{
-			theQueryTextBox.Fragments = errorFrags;
-			theQueryTextBox.Fragments = goodFrags;
+			theQueryTextBox.Fragments = loadListBox.Items.Count > 0 ? goodFrags : errorFrags;
 		}
 		
 		/// <summary>
