@@ -355,6 +355,42 @@ namespace lornelix.Tests
 		}
 
 		[Fact]
+		public void LoadFormsAreFilledWithTheLoadOfTheInput()
+		{
+			DateTime day = new DateTime(2001, 7, 1);
+			EfficiencyControl efficiency = new EfficiencyControl();
+			string[] names = { "t004-" + Guid.NewGuid().ToString("N"), "t004-" + Guid.NewGuid().ToString("N") };
+			foreach (string name in names)
+			{
+				LoadProfilesData.addLoadDetails(name, "NSW1", "NSUB", 1, 1);
+				LoadProfilesData.addUserDefinedLoads(name, 10, 20);
+			}
+			efficiency.FillInputForm(new EfficiencyInput(day, day.AddDays(1), LoadProfilesData.buildLoad(1), 10, 100, true));
+			// Band sizes typed as zero or less become the least positive size.
+			Field<NumericUpDown>(efficiency, "dollarBandNumericUpDown").Text = "0";
+			Field<NumericUpDown>(efficiency, "mwBandNumericUpDown").Text = "-5";
+			EfficiencyInput input = (EfficiencyInput)efficiency.GetInput();
+			efficiency.Dispose();
+			foreach (string name in names)
+				deSideDataAccess.deleteLoadProfile(name);
+			Assert.Equal(names[1], input.Load.LoadId);
+			Assert.Equal(new double[] { 0.01, 0.1 }, new double[] { input.DollarBandSize, input.MWBandSize });
+
+			// The time curtailment form after a change of the load list.
+			ECTControl time = new ECTControl();
+			System.Collections.ArrayList listed = LoadProfileManager.currentLoads;
+			LoadProfileInput first = new LoadProfileInput(), second = new LoadProfileInput();
+			first.LoadDetails.LoadId = "first";
+			second.LoadDetails.LoadId = "second";
+			LoadProfileManager.currentLoads = new System.Collections.ArrayList(new object[] { first, second });
+			LoadProfileManager.OnChanged(new LoadListEventArgs());
+			time.FillInputForm(new ECTInput(day, day.AddDays(1), second, 1, 100, AnalysisPeriodType.DAY, true));
+			Assert.Same(second, Field<ListBox>(time, "loadListBox").SelectedItem);
+			LoadProfileManager.currentLoads = listed;
+			time.Dispose();
+		}
+
+		[Fact]
 		public void CurtailmentHoursAreKeptWithinThePeriodWhenTheHoursBoxLosesFocus()
 		{
 			CSControl control = new CSControl();

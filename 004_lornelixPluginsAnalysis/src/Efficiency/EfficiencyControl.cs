@@ -76,9 +76,9 @@ namespace lornelix.Plugins.Analysis.Efficiency
 			dollarBandNumericUpDown.Name = "dollarBandNumericUpDown";
 			dollarBandNumericUpDown.Size = new System.Drawing.Size(80, 20);
 			dollarBandNumericUpDown.TextAlign = HorizontalAlignment.Right;
-			// Decimal built from all-ones bits with the sign set, i.e. decimal.MinValue, so the
-			// spinner is effectively unbounded; the next line gives decimal.MaxValue.
-			dollarBandNumericUpDown.Minimum = new Decimal(-1, -1, -1, true, (byte) 0);
+			// Bands need a positive size: the least is one step of the shown decimals ($0.01);
+			// all-ones bits on the next line give decimal.MaxValue.
+			dollarBandNumericUpDown.Minimum = new Decimal(1, 0, 0, false, (byte) 2);
 			dollarBandNumericUpDown.Maximum = new Decimal(-1, -1, -1, false, (byte) 0);
 
 			mwBandNumericUpDown.DecimalPlaces = 1;
@@ -86,7 +86,7 @@ namespace lornelix.Plugins.Analysis.Efficiency
 			mwBandNumericUpDown.Name = "mwBandNumericUpDown";
 			mwBandNumericUpDown.Size = new System.Drawing.Size(80, 20);
 			mwBandNumericUpDown.TextAlign = HorizontalAlignment.Right;
-			mwBandNumericUpDown.Minimum = new Decimal(-1, -1, -1, true, (byte) 0);
+			mwBandNumericUpDown.Minimum = new Decimal(1, 0, 0, false, (byte) 1);
 			mwBandNumericUpDown.Maximum = new Decimal(-1, -1, -1, false, (byte) 0);
 
 			sFrag1 = new StringQueryFragment("Between");
@@ -136,13 +136,15 @@ namespace lornelix.Plugins.Analysis.Efficiency
 			EfficiencyInput ei = (EfficiencyInput) ai;
 			startDateTimePicker.Value = ei.StartDate;
 			endDateTimePicker.Value = ei.EndDate;
-			// Always selects the first load, not the load stored in the input.
+			// Selects the listed load named in the input, else the first load.
 			if(loadListBox.Items.Count > 0)
 			{
 				loadListBox.SelectedIndex = 0;
+				for(int i = 0; ei.Load != null && i < loadListBox.Items.Count; i++)
+					if(((DataRowView)loadListBox.Items[i])["Load_Name"].ToString() == ei.Load.LoadId)
+						loadListBox.SelectedIndex = i;
 			}
-			// Assigning outside Minimum and Maximum throws, but those limits here are the full
-			// decimal range.
+			// Assigning outside Minimum and Maximum throws, so a stored band size must be positive.
 			dollarBandNumericUpDown.Value = (decimal)ei.DollarBandSize;
 			mwBandNumericUpDown.Value = (decimal)ei.MWBandSize;
 		}

@@ -217,8 +217,8 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 
 			// Loads are matched by LoadId rather than by reference, because the input may hold a
 			// copy of the load. If several entries share the id, the last one stays selected; if
-			// none match, the selection is left unchanged.
-			for(int i=0; i<loadListBox.Items.Count; i++)
+			// none match or the input has no load, the selection is left unchanged.
+			for(int i=0; input.Load != null && i<loadListBox.Items.Count; i++)
 			{
 				// The cast assumes the list's DataSource is an ArrayList of LoadProfileInput,
 				// which readAllLoadDetails and currentLoads must keep supplying.

@@ -129,16 +129,16 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 		#region Implementation of AnalyserControl
 		/// <summary>
 		/// The ai argument must be an ECTInput; any other AnalysisInput throws on the cast. If no
-		/// row's first column matches the load id, the load selection is left unchanged.
+		/// listed load has the input's load id, or it has none, the load selection is left unchanged.
 		/// </summary>
 		public override void FillInputForm(lornelix.Plugins.Analysis.AnalysisInput ai)
 		{
 			ECTInput ectin = (ECTInput) ai;
 			// Fill the components with info from the ECTInput
 			 
-			for (int i = 0; i < ((DataTable) loadListBox.DataSource).Rows.Count; i++)
+			for (int i = 0; ectin.Load != null && i < loadListBox.Items.Count; i++)
 			{
-				if (ectin.Load.LoadDetails.LoadId == ((DataTable) loadListBox.DataSource).Rows[i][0].ToString())
+				if (ectin.Load.LoadDetails.LoadId == ((lornelix.Plugins.LoadProfiles.LoadProfileInput)loadListBox.Items[i]).LoadDetails.LoadId)
 				{
 					loadListBox.SelectedIndex = i;
 				}
