@@ -270,6 +270,20 @@ namespace lornelix.Tests
 			Assert.Equal(new double[] { 1, 1.5, 0, 0.5, 2 }, Hours(Series(sheet, "under")));
 		}
 
+		[Fact]
+		public void EfficiencyGivesNoChartForALoadWithoutReadings()
+		{
+			DateTime start = new DateTime(2001, 11, 17, 0, 30, 0);
+			SetValues(PRICE, start, 30, 40);
+			Execute("REPLACE INTO connection_point (con_point_id, mlf, price_data_name, predispatch_price_data_name) VALUES ('TEFF1', 1, @p0, @p0)", PRICE);
+			Load load = new Load();
+			load.LoadId = "TEFF1.NOREADINGS";
+			load.ConnectionPointId = "TEFF1";
+			load.IsFeed = true;
+
+			Assert.Null(new EfficiencyAnalyser().Calculate(new EfficiencyInput(start, start.AddMinutes(30), load, 10, 100, true)));
+		}
+
 		private static double[] Hours(Series bars)
 		{
 			double[] hours = new double[bars.Count];

@@ -44,7 +44,7 @@ namespace lornelix.Plugins.Analysis.Efficiency
 
 			//Firstly determine the effective price band
 			DataTable prices = this.GetMLFData(ei.Load.ConnectionPointId, ei.StartDate, ei.EndDate);
-			// The sorted views below read row 0, which an empty table lacks.
+			// The sorted views below read row 0, which an empty table lacks (so too for the load).
 			if (prices.Rows.Count == 0) {return null;}
 			DataView dv = new DataView(prices);
 			// Reads column 1 as the value, so YValue must be the second column of the MLF table.
@@ -68,6 +68,7 @@ namespace lornelix.Plugins.Analysis.Efficiency
 				data = MakeDummyLoad(ei.Load.Capacity, ei.Load.PeakPriceCapacity, ei.Load.RegionId, ei.StartDate, ei.EndDate);
 			}
 			DataTable energy = AggregateDateTime(data, AnalysisPeriodType.RAW, new lornelix.Plugins.Analysis.Calculators.AverageCalculator());
+			if (energy.Rows.Count == 0) {return null;}
 			DataView energyv = new DataView(energy);
 			energyv.Sort = "YValue ASC";
 			double minEnergy = Convert.ToDouble(energyv[0][1]);
