@@ -231,7 +231,8 @@ namespace lornelix.Plugins.Analysis.CurtailmentSummary
 						loadProfile = LoadProfileManager.fillLoadData(((LoadProfileInput) this.loadListBox.SelectedItem).LoadDetails.LoadId, startDate, endDate, true, ((LoadProfileInput) this.loadListBox.SelectedItem).LoadDetails.UnitsUsed);
 				
 						//Set the primary key on the loaded datatable
-						loadProfile.LData.Tables[0].PrimaryKey = new DataColumn[] {loadProfile.LData.Tables[0].Columns[0]};
+						if(loadProfile != null)
+							loadProfile.LData.Tables[0].PrimaryKey = new DataColumn[] {loadProfile.LData.Tables[0].Columns[0]};
 					} else
 					{
 						throw new Exception("You have Selected a CSV Load which does not have data for the date range selected. "
@@ -246,8 +247,8 @@ namespace lornelix.Plugins.Analysis.CurtailmentSummary
 					loadProfile = LoadProfileManager.fillLoadData(((LoadProfileInput) this.loadListBox.SelectedItem).LoadDetails.LoadId);
 				}
 			}
-			// loadProfile stays null only when the list box is empty, because the CSV branch
-			// either sets it or throws.
+			// loadProfile stays null when the list box is empty or the selected load is no longer
+			// stored.
 			if(loadProfile != null)
 				{
 			

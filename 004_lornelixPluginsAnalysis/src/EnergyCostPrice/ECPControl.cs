@@ -360,7 +360,8 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 						startTime, endTime, true, ((LoadProfileInput)(loadListBox.SelectedItem)).LoadDetails.UnitsUsed);
 					// Keying the first column enables lookups by row key. This assumes the first
 					// column is the timestamp or row key.
-					li.LData.Tables[0].PrimaryKey = new DataColumn[]{li.LData.Tables[0].Columns[0]};
+					if(li != null)
+						li.LData.Tables[0].PrimaryKey = new DataColumn[]{li.LData.Tables[0].Columns[0]};
 				}
 				else
 				{

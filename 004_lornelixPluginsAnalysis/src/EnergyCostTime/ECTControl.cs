@@ -237,7 +237,8 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 					
 					// Keys the first table on its first column so that rows can be found by that
 					// value.
-					lpi.LData.Tables[0].PrimaryKey = new DataColumn [] {lpi.LData.Tables[0].Columns[0]};
+					if (lpi != null)
+						lpi.LData.Tables[0].PrimaryKey = new DataColumn [] {lpi.LData.Tables[0].Columns[0]};
 				
 				}
 				else
