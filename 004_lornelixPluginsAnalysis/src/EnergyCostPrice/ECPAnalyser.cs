@@ -270,7 +270,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
         /// </summary>
         private AnalysisSeries Market(DataTable rawTrade, DataTable loadData, ECPInput ecpi, SeriesParameters sp)
         {
-            DataTable validRawTrade = Analyser.Filter(rawTrade, "YValue <= " + ecpi.Threshold, 
+            DataTable validRawTrade = Analyser.Filter(rawTrade, "YValue <= " + ecpi.Threshold.ToString(System.Globalization.CultureInfo.InvariantCulture), 
                 "XValue DESC");
             // With no affordable prices or no load, the series returns with no rows multiplied.
             if(validRawTrade.Rows.Count == 0 || loadData.Rows.Count == 0)
@@ -341,7 +341,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 		{
 			// Only intervals priced strictly above the threshold count as curtailed; an exactly
 			// equal price stays uncurtailed, matching Market's "<=" filter.
-			DataTable validRawTrade = Analyser.Filter(rawTrade, "YValue > " + ecpi.Threshold, 
+			DataTable validRawTrade = Analyser.Filter(rawTrade, "YValue > " + ecpi.Threshold.ToString(System.Globalization.CultureInfo.InvariantCulture), 
                 "XValue DESC");
 			
             DataTable tempResult = rawTrade.Clone();
@@ -374,7 +374,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 
 		private AnalysisSeries HoursUncurtailed(DataTable rawTrade, DataTable loadData, ECPInput ecpi, SeriesParameters sp)
 		{
-			DataTable validRawTrade = Analyser.Filter(rawTrade, "YValue <= " + ecpi.Threshold, 
+			DataTable validRawTrade = Analyser.Filter(rawTrade, "YValue <= " + ecpi.Threshold.ToString(System.Globalization.CultureInfo.InvariantCulture), 
                 "XValue DESC");
 			
             // Every load row produces a row, either 0.5 or 0.0, so each period sums to hours of
@@ -400,7 +400,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 
 		private AnalysisSeries MWhCurtailed(DataTable rawTrade, DataTable loadData, ECPInput ecpi, SeriesParameters sp)
 		{
-			DataTable validRawTrade = Analyser.Filter(rawTrade, "YValue > " + ecpi.Threshold, 
+			DataTable validRawTrade = Analyser.Filter(rawTrade, "YValue > " + ecpi.Threshold.ToString(System.Globalization.CultureInfo.InvariantCulture), 
                 "XValue DESC");
 			
             DataTable tempResult = loadData.Clone();
@@ -428,7 +428,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 
 		private AnalysisSeries MWhUncurtailed(DataTable rawTrade, DataTable loadData, ECPInput ecpi, SeriesParameters sp)
 		{
-			DataTable validRawTrade = Analyser.Filter(rawTrade, "YValue <= " + ecpi.Threshold, 
+			DataTable validRawTrade = Analyser.Filter(rawTrade, "YValue <= " + ecpi.Threshold.ToString(System.Globalization.CultureInfo.InvariantCulture), 
                 "XValue DESC");
 			
             DataTable tempResult = loadData.Clone();
@@ -459,7 +459,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 			ECPInput ecpi, SeriesParameters sp)
 		{
 			DataTable validRawTrade = Analyser.Filter(rawTrade, 
-				"YValue <= " + ecpi.Threshold, "XValue DESC");
+				"YValue <= " + ecpi.Threshold.ToString(System.Globalization.CultureInfo.InvariantCulture), "XValue DESC");
 
 			DataTable result = AggregateDateTime(validRawTrade, ecpi.Period, 
 				new AverageCalculator());
