@@ -263,6 +263,7 @@ namespace lornelix.Plugins.Analysis.CurtailmentSummary
 		{
 			if( disposing )
 			{
+				LoadProfileManager.Changed -= new LoadListChangedEventHandler(this.Loads_Changed);
 				if(components != null)
 				{
 					components.Dispose();

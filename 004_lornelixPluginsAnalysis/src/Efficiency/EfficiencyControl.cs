@@ -124,8 +124,7 @@ namespace lornelix.Plugins.Analysis.Efficiency
             this.loadListBox.DisplayMember = "Load_Name";
 			DataTable loadDetails = new System.Data.DataTable("Load_Details");
 			DataTable availableLoads = lornelix.Plugins.LoadProfiles.LoadProfilesData.getAvailableLoads();
-            // The handler keeps this control alive for as long as the static Changed event holds
-            // it, and nothing here removes it.
+            // Dispose removes the handler from the static Changed event.
             global::lornelix.Plugins.LoadProfiles.LoadProfilesData.Changed += new global::lornelix.Plugins.LoadProfiles.LoadListChangedEventHandler(Loads_Changed);
 
 			ResetInputForm();
@@ -185,6 +184,7 @@ namespace lornelix.Plugins.Analysis.Efficiency
 		{
 			if( disposing )
 			{
+				global::lornelix.Plugins.LoadProfiles.LoadProfilesData.Changed -= new global::lornelix.Plugins.LoadProfiles.LoadListChangedEventHandler(Loads_Changed);
 				if(components != null)
 				{
 					components.Dispose();

@@ -406,6 +406,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 		{
 			if( disposing )
 			{
+				LoadProfileManager.Changed -= new LoadListChangedEventHandler( Loads_Changed );
 				if(components != null)
 				{
 					components.Dispose();

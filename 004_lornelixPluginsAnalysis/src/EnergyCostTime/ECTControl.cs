@@ -279,6 +279,8 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
+			if(disposing)
+				lornelix.Plugins.LoadProfiles.LoadProfileManager.Changed -= new lornelix.Plugins.LoadProfiles.LoadListChangedEventHandler(Loads_Changed);
 			if(disposing && (components != null))
 			{
 				components.Dispose();
