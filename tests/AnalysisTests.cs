@@ -422,6 +422,21 @@ namespace lornelix.Tests
 			start.Value = day.AddHours(7);
 			loseFocus.Invoke(hours, new object[] { EventArgs.Empty });
 			Assert.Equal(0.5m, hours.Value);
+
+			// A reset to a CSV load with one reading: its data spans no time.
+			LoadProfileInput single = new LoadProfileInput();
+			single.LoadDetails.LoadId = "t004-" + Guid.NewGuid().ToString("N");
+			single.LoadDetails.loadType = LoadDetailsInput.TypeOfLoads.CSVImport;
+			single.LData = new LoadData();
+			single.LData.Tables[0].Rows.Add(day, 5.0);
+			System.Collections.ArrayList listed = LoadProfileManager.currentLoads;
+			LoadProfileManager.currentLoads = new System.Collections.ArrayList();
+			LoadProfileManager.saveLoadProfile(single);
+			Exception reset = Record.Exception(() => control.ResetInputForm());
+			deSideDataAccess.deleteLoadProfile(single.LoadDetails.LoadId);
+			LoadProfileManager.currentLoads = listed;
+			Assert.Null(reset);
+			Assert.Equal(0.5m, hours.Value);
 			control.Dispose();
 		}
 

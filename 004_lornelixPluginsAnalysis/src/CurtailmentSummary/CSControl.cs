@@ -207,8 +207,8 @@ namespace lornelix.Plugins.Analysis.CurtailmentSummary
 
 			TimeSpan ts = this.endDateTimePicker.Value.Subtract(this.startDateTimePicker.Value);
 			// The default is 1% of the period in hours, rounded up. For example, 24 hours gives
-			// 0.24, which becomes 1. A range of 240 hours gives 3.
-			this.maxHoursCurtailedUpDown.Value = (decimal)Math.Ceiling(ts.TotalHours*0.01) ; //1% curtailment
+			// 0.24, which becomes 1. A range of 240 hours gives 3, and no range at all 0.5.
+			this.maxHoursCurtailedUpDown.Value = Math.Max((decimal)Math.Ceiling(ts.TotalHours*0.01), this.maxHoursCurtailedUpDown.Minimum) ; //1% curtailment
  		}
 		public override AnalysisInput GetInput()
 		{
