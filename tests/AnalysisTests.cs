@@ -3,6 +3,8 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
 using MySqlConnector;
 using Xunit;
@@ -155,7 +157,7 @@ namespace lornelix.Tests
 		}
 
 		// Clicks a toolbar button and answers the dialogs it opens in turn: a name dialog takes the
-		// answer as the name (null: as offered), a file dialog as the file; a message box is answered Yes.
+		// answer as the name (null: as offered), a file dialog as the file; a message box is answered Yes or OK.
 		private static void ClickAndAnswer(Control parent, string toolBar, string button, params string[] answers)
 		{
 			System.Collections.Queue queue = new System.Collections.Queue(answers);
@@ -179,7 +181,7 @@ namespace lornelix.Tests
 						if (c.GetType() == typeof(ComboBox) && !c.Text.StartsWith("deSide"))
 							c.Text = answer;
 					foreach (Control c in open.Controls)
-						if (c is Button && (c.Text == "Save" || c.Text == "Open" || c.Text == "Yes"))
+						if (c is Button && (c.Text == "Save" || c.Text == "Open" || c.Text == "Yes" || c.Text == "OK"))
 						{
 							((Button)c).PerformClick();
 							return;
@@ -470,6 +472,22 @@ namespace lornelix.Tests
 			int count = queries.TabPages.Count;
 			ClickAndAnswer(tab, "tlbrQueryCommands", "Remove Query");
 			Assert.Equal(count - 1, queries.TabPages.Count);
+
+			// A file that holds a type no query holds is refused before that type is made.
+			string foreign = Path.Combine(folder, "foreign.dsd");
+			using (FileStream stream = File.Create(foreign))
+				new SoapFormatter().Serialize(stream, new Foreign());
+			ClickAndAnswer(tab, "tlbrQueryCommands", "Load Query", foreign, null, null);
+			Assert.False(Foreign.Built);
+		}
+
+		[Serializable]
+		private class Foreign : ISerializable
+		{
+			public static bool Built;
+			public Foreign() { }
+			private Foreign(SerializationInfo info, StreamingContext context) { Built = true; }
+			public void GetObjectData(SerializationInfo info, StreamingContext context) { }
 		}
 
 		[Fact]

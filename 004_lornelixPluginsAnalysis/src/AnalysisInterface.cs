@@ -223,6 +223,7 @@ namespace lornelix.Plugins.Analysis
 
 				SoapFormatter formatter = new SoapFormatter();
 				formatter.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
+				formatter.Binder = new QueryFileBinder();
 
 				Analyser analyser = null;
 

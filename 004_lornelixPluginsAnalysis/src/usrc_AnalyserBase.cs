@@ -230,6 +230,7 @@ namespace lornelix.Plugins.Analysis
 								SoapFormatter formatter = new SoapFormatter();
 								formatter.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
 								formatter.SurrogateSelector = new DateTimeSurrogateSelector();
+								formatter.Binder = new QueryFileBinder();
 
 								try
 								{
