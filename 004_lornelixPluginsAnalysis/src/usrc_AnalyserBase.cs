@@ -255,6 +255,7 @@ namespace lornelix.Plugins.Analysis
 								{
 									MessageBox.Show(string.Format("The Query failed to Load.\n\nException:\n{0}\n\nStack Trace:\n{1}",exc.Message,exc.StackTrace),"Load Query Failed",MessageBoxButtons.OK,MessageBoxIcon.Error);
 									Trace.WriteLineIf(this.traswErrorLogging.TraceError,exc.Message,exc.ToString());
+									this.tabcQueries.TabPages.Remove(analyserSheet);
 								}
 							}
 						}
