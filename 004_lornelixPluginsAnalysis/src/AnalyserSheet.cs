@@ -816,6 +816,9 @@ namespace lornelix.Plugins.Analysis
 
 					AnalysisInput aiInput = this.theAnalyser.acInputForm.GetInput();
 					aiInput.sName = frmName.sName;
+					((ChartTabPage)(chartsTabControl.SelectedTab)).qlQueryInputs.Add(aiInput);
+					((ChartTabPage)(chartsTabControl.SelectedTab)).aiSelectedInput = aiInput;
+					this.FormatDisplay();
 				}
 			}
 			catch(Exception exInputAdd)
@@ -903,11 +906,14 @@ namespace lornelix.Plugins.Analysis
 				else
 				{
 					string name = refInput.sName;
+					int index = ((ChartTabPage)(chartsTabControl.SelectedTab)).qlQueryInputs.IndexOf(refInput);
 
 					((ChartTabPage)(chartsTabControl.SelectedTab)).RemoveInput(refInput);
 
 					AnalysisInput aiNewInput = this.theAnalyser.acInputForm.GetInput();
 					aiNewInput.sName = refInput.sName;
+					((ChartTabPage)(chartsTabControl.SelectedTab)).qlQueryInputs.Insert(index, aiNewInput);
+					((ChartTabPage)(chartsTabControl.SelectedTab)).aiSelectedInput = aiNewInput;
 
 					Cursor oldCursor = Cursor.Current;
 					Cursor.Current = Cursors.WaitCursor;
