@@ -25,7 +25,7 @@ namespace lornelix.Plugins.Analysis
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-			// The checkbox is loaded only here, from the global setting.
+			// The checkbox is loaded here from the global setting, and again on Cancel.
 			warningsCheckBox.Checked = AnalysisSettings.ShowDataWarnings;
 		}
 
@@ -164,7 +164,8 @@ namespace lornelix.Plugins.Analysis
 
 		private void cancelButton_Click(object sender, System.EventArgs e)
 		{
-			// Leaves the global setting unchanged.
+			// Leaves the global setting unchanged and shows it again in the checkbox.
+			warningsCheckBox.Checked = AnalysisSettings.ShowDataWarnings;
 			this.Hide();
 		}
 	}
