@@ -520,6 +520,10 @@ namespace lornelix.Tests
 			userData.WriteXml(Path.Combine(folder, "bad.xml"));
 			DataAccessManager.LoadSettings(new FileInfo(Path.Combine(folder, "config.xml")), new FileInfo(Path.Combine(folder, "bad.xml")), new FileInfo(Path.Combine(folder, "defaults.xml")), Mode.Development);
 			Assert.False(fresh.Interface.Enabled);
+
+			// Disposed, it follows the data sources no more.
+			fresh.Dispose();
+			DataAccessManager.DataSources[AEMOID].SetConnectionString(DataAccessManager.DataSources[AEMOID].ActiveDatabaseType.ActiveConnString.ConnectionString);
 		}
 
 		[Fact]

@@ -144,6 +144,9 @@ namespace lornelix.Plugins.Analysis
 
             AnalysisSettings.Save ();
 
+            DataAccessManager.ActiveConnectionStringChanged -= new EventHandler<ActiveConnectionStringChangedEventArgs>( DataAccessManager_ActiveConnectionStringChanged );
+            DataAccessManager.DataSourceStatusChanged -= new EventHandler<DataSourceStatusChangedEventArgs>( DataAccessManager_DataSourceStatusChanged );
+
             if ( _Interface != null )
             {
                 _Interface.Dispose ();
