@@ -580,6 +580,11 @@ namespace lornelix.Tests
 			DataTable kept = analyser.FilterPeriods(data, AnalysisPeriodType.DAY, new KeepWorstFilter(data, 1));
 			Assert.Equal(2, kept.Rows.Count);
 			Assert.Equal(new double[] { 9, 7 }, new double[] { (double)kept.Rows[0][1], (double)kept.Rows[1][1] });
+
+			// Midnight closes the period before it, as in the aggregation: that row is judged with the period's other rows.
+			DataTable midnight = Table(new DateTime(2002, 1, 1, 0, 0, 0), 8.0, new DateTime(2001, 12, 31, 12, 0, 0), 9.0);
+			foreach (AnalysisPeriodType period in new AnalysisPeriodType[] { AnalysisPeriodType.DAY, AnalysisPeriodType.WEEK, AnalysisPeriodType.MONTH, AnalysisPeriodType.YEAR })
+				Assert.Equal(8.0, analyser.FilterPeriods(midnight, period, new RemoveWorstFilter(midnight, 1)).Rows[0][1]);
 		}
 	}
 }

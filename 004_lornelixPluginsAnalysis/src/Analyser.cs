@@ -702,10 +702,10 @@ namespace lornelix.Plugins.Analysis
         /// <param name="f">Filter</param>
         private void FilterByDay(DataTable raw, DataTable filtered, AnalysisFilter f)
         {
-            // Period boundaries step backwards from the date of the first row, so the rows must
-            // run from newest to oldest. Each contiguous group within one boundary is judged by f
-            // as a whole.
-            DateTime firstRowDT = Convert.ToDateTime(raw.Rows[0][0]).Date;
+            // Period boundaries step backwards from the day of the first row, so the rows must
+            // run from newest to oldest. As in the aggregation, midnight closes the day before it.
+            // Each contiguous group within one boundary is judged by f as a whole.
+            DateTime firstRowDT = Convert.ToDateTime(raw.Rows[0][0]).AddMinutes(-1).Date;
 
             // start of the current period
             DateTime expectedPrevRowDT = firstRowDT;
@@ -715,7 +715,7 @@ namespace lornelix.Plugins.Analysis
             {
                 DateTime currRowDT = Convert.ToDateTime(dr[0]);
 
-                if (currRowDT < expectedPrevRowDT)
+                if (currRowDT <= expectedPrevRowDT)
                 {
                     // incomplete data, check and transfer data to filtered
                     f.Filter();
@@ -726,7 +726,7 @@ namespace lornelix.Plugins.Analysis
                     f.AddData(dr);
 
                     // reset expected date
-                    while (expectedPrevRowDT > Convert.ToDateTime(dr[0]))
+                    while (expectedPrevRowDT >= Convert.ToDateTime(dr[0]))
                     {
                         // find the expected value for the previous row
                         expectedPrevRowDT = expectedPrevRowDT.AddDays(-1);
@@ -751,7 +751,7 @@ namespace lornelix.Plugins.Analysis
         /// <param name="f">Filter</param>
         private void FilterByWeek(DataTable raw, DataTable filtered, AnalysisFilter f)
         {
-            DateTime firstRowDT = Convert.ToDateTime(raw.Rows[0][0]).Date;
+            DateTime firstRowDT = Convert.ToDateTime(raw.Rows[0][0]).AddMinutes(-1).Date;
 
             // start of the week
             firstRowDT = firstRowDT.AddDays((int)firstRowDT.DayOfWeek * -1);
@@ -764,7 +764,7 @@ namespace lornelix.Plugins.Analysis
             {
                 DateTime currRowDT = Convert.ToDateTime(dr[0]);
 
-                if (currRowDT < expectedPrevRowDT)
+                if (currRowDT <= expectedPrevRowDT)
                 {
                     // incomplete data, check and transfer data to filtered
                     f.Filter();
@@ -774,7 +774,7 @@ namespace lornelix.Plugins.Analysis
                     // new sequence
                     f.AddData(dr);
                     // reset expected date
-                    while (expectedPrevRowDT > Convert.ToDateTime(dr[0]))
+                    while (expectedPrevRowDT >= Convert.ToDateTime(dr[0]))
                     {
                         // find the expected value for the previous row
                         expectedPrevRowDT = expectedPrevRowDT.AddDays(-7);
@@ -799,7 +799,7 @@ namespace lornelix.Plugins.Analysis
         /// <param name="f">Filter</param>
         private void FilterByMonth(DataTable raw, DataTable filtered, AnalysisFilter f)
         {
-            DateTime firstRowDT = Convert.ToDateTime(raw.Rows[0][0]).Date;
+            DateTime firstRowDT = Convert.ToDateTime(raw.Rows[0][0]).AddMinutes(-1).Date;
 
             // start of the month
             firstRowDT = firstRowDT.AddDays(firstRowDT.Day * -1 + 1);
@@ -812,7 +812,7 @@ namespace lornelix.Plugins.Analysis
             {
                 DateTime currRowDT = Convert.ToDateTime(dr[0]);
 
-                if (currRowDT < expectedPrevRowDT)
+                if (currRowDT <= expectedPrevRowDT)
                 {
                     // incomplete data, check and transfer data to filtered
                     f.Filter();
@@ -823,7 +823,7 @@ namespace lornelix.Plugins.Analysis
                     f.AddData(dr);
 
                     // reset expected date
-                    while (expectedPrevRowDT > Convert.ToDateTime(dr[0]))
+                    while (expectedPrevRowDT >= Convert.ToDateTime(dr[0]))
                     {
                         // find the expected value for the previous row
                         expectedPrevRowDT = expectedPrevRowDT.AddMonths(-1);
@@ -848,7 +848,7 @@ namespace lornelix.Plugins.Analysis
         /// <param name="f">Filter</param>
         private void FilterByYear(DataTable raw, DataTable filtered, AnalysisFilter f)
         {
-            DateTime firstRowDT = Convert.ToDateTime(raw.Rows[0][0]).Date;
+            DateTime firstRowDT = Convert.ToDateTime(raw.Rows[0][0]).AddMinutes(-1).Date;
 
             // start of the year
             firstRowDT = firstRowDT.AddDays(firstRowDT.DayOfYear * -1 + 1);
@@ -860,7 +860,7 @@ namespace lornelix.Plugins.Analysis
             {
                 DateTime currRowDT = Convert.ToDateTime(dr[0]);
 
-                if (currRowDT < expectedPrevRowDT)
+                if (currRowDT <= expectedPrevRowDT)
                 {
                     // incomplete data, check and transfer data to filtered
                     f.Filter();
@@ -871,7 +871,7 @@ namespace lornelix.Plugins.Analysis
                     f.AddData(dr);
 
                     // reset expected date
-                    while (expectedPrevRowDT > Convert.ToDateTime(dr[0]))
+                    while (expectedPrevRowDT >= Convert.ToDateTime(dr[0]))
                     {
                         // find the expected value for the previous row
                         expectedPrevRowDT = expectedPrevRowDT.AddYears(-1);
