@@ -564,6 +564,9 @@ namespace lornelix.Tests
 			DataTable halfHours = analyser.AggregateDateTime(data, AnalysisPeriodType.HALFHOUR, new HalfHourDataSumCalculator());
 			Assert.Equal(3, halfHours.Rows.Count);
 			Assert.Equal(21.0, halfHours.Rows[2][1]);
+
+			// Values in bands: none gives no band.
+			Assert.Empty(analyser.AggregateNumerical(data.Clone(), 1, new AverageCalculator()).Rows);
 		}
 
 		[Fact]

@@ -434,6 +434,10 @@ namespace lornelix.Plugins.Analysis
 
             // sort by yValue
             DataRow[] sorted = raw.Select("", "YValue ASC");
+            if (sorted.Length == 0)
+            {
+                return aggregated;
+            }
 
             // set the current band as the lowest value
             DataRow dr = sorted[0];
