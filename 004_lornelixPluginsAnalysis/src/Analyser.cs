@@ -1036,8 +1036,8 @@ namespace lornelix.Plugins.Analysis
 			// In C#, % keeps the sign of the dividend, so negative values need one extra band step
 			// downward. For example, with val -0.1 and bandSize 0.25, -0.1 % 0.25 is -0.1, so the
 			// band is -0.1 - 0.25 + 0.1 = -0.25. For a positive value such as 0.6, 0.6 - 0.1 gives
-			// 0.5.
-			if (val < 0)
+			// 0.5. A negative multiple of bandSize, such as -0.5, is its own band.
+			if (val < 0 && val % bandSize != 0)
 			{
 				// special case for negatives - a value of -0.1 would be in a band of -0.02 
 				// (ie a lower band value)
