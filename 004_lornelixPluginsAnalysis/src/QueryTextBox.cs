@@ -179,6 +179,10 @@ namespace lornelix.Plugins.Analysis
 
 		public new void Clear()
 		{
+			foreach (QueryFragment frag in fragments)
+			{
+				frag.TextChanged -= new QueryFragmentTextChangedEventHandler(this.fragment_TextChanged);
+			}
 			fragments.Clear();
 			base.Clear();
 		}
