@@ -317,6 +317,44 @@ namespace lornelix.Tests
 		}
 
 		[Fact]
+		public void PredispatchConvergenceChartsEveryHighSensitivityAndAnIntervalWithoutData()
+		{
+			DateTime end = new DateTime(2001, 3, 20, 12, 0, 0);
+			SetValues(PRICE, end, 55);
+			DataRowCollection cases = RegionPredispatchPriceSensitivitiesMappingAccess.Data.Mappings.Rows;
+			DataRowCollection names = RegionMappingAccess.Data.Mapping.Rows;
+			// Nine cases: the fifth pair takes a shade past the four there are.
+			for (int n = 1; n <= 9; n++)
+			{
+				if (n > 4)
+				{
+					cases.Add("NSW1", n, false, "Case " + n);
+					names.Add("NSW1", "30MINPDS" + n + "_PRICE", "NSW1.30MINPDS" + n + "_PRICE");
+				}
+				SetValues("NSW1.30MINPDS" + n + "_PRICE", end.AddHours(-1), n);
+			}
+			try
+			{
+				PVInput input = new PVInput(end.AddDays(-1), end, "NSW1", true);
+				Assert.Equal(1, Series(Query(PVAnalyser.NAME, Named(input, "pv")), "Case 9 for 12:00 on Tuesday, 20/03/2001").Count);
+				// The actual price, the nine cases and the base case.
+				Assert.Equal(11, ((AnalysisSeriesGroup)new PVAnalyser().Calculate(input)[0]).Count);
+			}
+			finally
+			{
+				for (int n = 5; n <= 9; n++)
+				{
+					cases.Remove(cases.Find(new object[] { "NSW1", n }));
+					names.Remove(names.Find(new object[] { "NSW1", "30MINPDS" + n + "_PRICE" }));
+				}
+			}
+
+			// Neither an actual price nor a base case run: the hidden actual price point is at $0.
+			AnalysisSeriesGroup empty = (AnalysisSeriesGroup)new PVAnalyser().Calculate(new PVInput(end.AddDays(-1), end, "TAS1", false))[0];
+			Assert.Equal(0, Convert.ToDouble(empty[empty.Count - 1].Data.Rows[0][1]));
+		}
+
+		[Fact]
 		public void InputsAreMadeFromTheSentenceCalculatedHighlightedCopiedRenamedAndDeleted()
 		{
 			DateTime start = new DateTime(2001, 4, 1, 0, 30, 0);

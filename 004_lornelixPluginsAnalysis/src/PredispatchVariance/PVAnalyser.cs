@@ -92,8 +92,8 @@ namespace lornelix.Plugins.Analysis.PredispatchVariance
 								AnalysisSeries asPRSens = new AnalysisSeries(pvInput,dtPRSens,spPRSens,true);
 								// Each pair of sensitivity series shares a shade that gets paler
 								// per pair: step 0 gives (255,140,140), step 1 (255,170,170), step
-								// 3 (255,230,230).
-								asPRSens.Colour=Color.FromArgb(255,140+step*30,140+step*30);
+								// 3 (255,230,230); from step 4 the shades repeat.
+								asPRSens.Colour=Color.FromArgb(255,140+step%4*30,140+step%4*30);
 								sgBaseSeries.Add(asPRSens);
 
 								x++;
@@ -146,9 +146,9 @@ namespace lornelix.Plugins.Analysis.PredispatchVariance
 				//add a row for the endate with the first base case price
 				object[] modifiedRow = new object[2];
 				modifiedRow[0] = pvInput.EndDate;
-				// Needs at least one base-case row, or Rows[0] throws; the placeholder takes its
-				// price from the second column of the first forecast run.
-				modifiedRow[1] = dtPDV.Rows[0].ItemArray.GetValue(1);
+				// The placeholder takes its price from the second column of the first forecast
+				// run, or 0 when there is none.
+				modifiedRow[1] = dtPDV.Rows.Count > 0 ? dtPDV.Rows[0].ItemArray.GetValue(1) : 0;
 				ptPrice.Rows.Add(modifiedRow);
 
 				//Actual Price
@@ -263,7 +263,7 @@ namespace lornelix.Plugins.Analysis.PredispatchVariance
 							prSensLine.XValues.DataMember = "XValue";
 							prSensLine.XValues.DateTime = true;
 							prSensLine.YValues.DataMember = "YValue";
-							prSensLine.Color=Color.FromArgb(255,140+step*30,140+step*30);
+							prSensLine.Color=Color.FromArgb(255,140+step%4*30,140+step%4*30);
 							dtPRSens.TableName="DateTime";
 							prSensLine.DataSource=dtPRSens;
 							testseries.Add(prSensLine);
