@@ -289,11 +289,11 @@ namespace lornelix.Plugins.Analysis.PriceDuration
 			endDateTimePicker.Value = ipdi.EndDate;
 
 			// A NumBands of 0 is the sign for dynamic grouping, because NumBands() returns 0 in
-			// that mode. The band width is not carried back here, so the box falls back to 10.
+			// that mode; the box then takes the band width.
 			if (ipdi.NumBands == 0)
 			{
 				groupListBox.SelectedIndex = 1;
-			    groupNumericUpDown.Value = 10; // default
+			    groupNumericUpDown.Value = (decimal)ipdi.BandSize;
 			}
 			else
 			{
