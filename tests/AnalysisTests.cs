@@ -21,6 +21,7 @@ using lornelix.Plugins.Analysis.Filters;
 using lornelix.Plugins.Analysis.LoadTrends;
 using lornelix.Plugins.Analysis.PredispatchVariance;
 using lornelix.Plugins.Analysis.PriceDuration;
+using lornelix.Plugins.Analysis.WidgetCost;
 using lornelix.Plugins.LoadProfiles;
 using Steema.TeeChart.Styles;
 
@@ -357,6 +358,32 @@ namespace lornelix.Tests
 			// Neither an actual price nor a base case run: the hidden actual price point is at $0.
 			AnalysisSeriesGroup empty = (AnalysisSeriesGroup)new PVAnalyser().Calculate(new PVInput(end.AddDays(-1), end, "TAS1", false))[0];
 			Assert.Equal(0, Convert.ToDouble(empty[empty.Count - 1].Data.Rows[0][1]));
+		}
+
+		[Fact]
+		public void ProductionCostingTakesTheChosenUnitAndItsLoad()
+		{
+			if (LoadProfilesData.Loads == null)
+				LoadProfilesData.getAvailableLoads();
+			DataRowCollection loads = LoadProfilesData.Loads.LoadDetails.Rows, userLoads = LoadProfilesData.Loads.UserDefinedLoads.Rows;
+			DataRowCollection widgets = ProductionDataAccess.Data.Widget.Rows, production = ProductionDataAccess.Data.Production.Rows;
+			WidgetCostControl control = new WidgetCostControl();
+			DataRow[] rows = { loads.Add("WC load A", "NSW1", "WC1", 0, 1, null), loads.Add("WC load B", "NSW1", "WC1", 0, 1, null),
+				userLoads.Add("WC load A", 1.0, 2.0), userLoads.Add("WC load B", 3.0, 4.0),
+				widgets.Add("WC unit A"), widgets.Add("WC unit B"),
+				production.Add("WC unit A", "WC load A", 1.0, 1.0, 1), production.Add("WC unit B", "WC load A", 1.0, 1.0, 1), production.Add("WC unit B", "WC load B", 1.0, 1.0, 1) };
+			try
+			{
+				WCInput input = (WCInput)control.GetInput();
+				Assert.Equal("WC unit A", input.WidgetType);
+				Assert.Equal("WC load A", input.Load.LoadId);
+				Assert.Equal(1.0, input.Load.Capacity);
+			}
+			finally
+			{
+				foreach (DataRow row in rows)
+					row.Table.Rows.Remove(row);
+			}
 		}
 
 		[Fact]

@@ -194,13 +194,14 @@ namespace lornelix.Plugins.Analysis.WidgetCost
 			DateTime startDate = this.startDateTimePicker.Value;
 			DateTime endDate = this.endDateTimePicker.Value;
 			string	widgetType = null;
+			string	loadId = null;
 			Load	load = null;
 			try
 			{
 				// Both calls throw when nothing is selected, and that case is turned into a
 				// message and a null return. Callers must handle the null.
 				widgetType = this.widgetListBox.SelectedValue.ToString();
-				this.loadListBox.SelectedValue.ToString();
+				loadId = this.loadListBox.SelectedValue.ToString();
 			}catch(Exception)
 			{
 				MessageBox.Show(this.FindForm(), "Please select values for the type of widget and the plant." 
@@ -208,6 +209,12 @@ namespace lornelix.Plugins.Analysis.WidgetCost
 					+ "If no widgets or plants have been defined, "
 					+ "please define them by going to Configuration->Analysis on the menu.");
 				return null;
+			}
+			// The list holds the load's name; the analysis takes the load built from its details.
+			foreach (DataRow details in LoadProfilesData.Loads.LoadDetails.Rows)
+			{
+				if (details["Load_Name"].ToString() == loadId)
+					load = LoadProfilesData.buildLoad(LoadProfilesData.Loads.LoadDetails.Rows.IndexOf(details));
 			}
 			int numWidgets = (int)this.widgetsNumericUpDown.Value;
 			return new WCInput(startDate, endDate, load, numWidgets, widgetType);
@@ -278,6 +285,9 @@ namespace lornelix.Plugins.Analysis.WidgetCost
 		/// <param name="e"></param>
 		private void widgetListBox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			// Nothing is selected while the list is rebound or empty: the filter stays as it is.
+			if (widgetListBox.SelectedValue == null)
+				return;
 			// Binding is suspended while the filter changes, so the list box does not react to the
 			// view in a half-updated state.
 			loadListBox.BindingContext[loadView].SuspendBinding();
