@@ -361,7 +361,7 @@ namespace lornelix.Tests
 		}
 
 		[Fact]
-		public void ProductionCostingTakesTheChosenUnitAndItsLoad()
+		public void ProductionCostingTakesTheChosenUnitAndItsLoadAndFillsThemBack()
 		{
 			if (LoadProfilesData.Loads == null)
 				LoadProfilesData.getAvailableLoads();
@@ -374,10 +374,15 @@ namespace lornelix.Tests
 				production.Add("WC unit A", "WC load A", 1.0, 1.0, 1), production.Add("WC unit B", "WC load A", 1.0, 1.0, 1), production.Add("WC unit B", "WC load B", 1.0, 1.0, 1) };
 			try
 			{
+				DateTime start = new DateTime(2001, 7, 1);
+				Load load = new Load();
+				load.LoadId = "WC load B";
+				control.FillInputForm(new WCInput(start, start.AddDays(1), load, 3, "WC unit B"));
+
 				WCInput input = (WCInput)control.GetInput();
-				Assert.Equal("WC unit A", input.WidgetType);
-				Assert.Equal("WC load A", input.Load.LoadId);
-				Assert.Equal(1.0, input.Load.Capacity);
+				Assert.Equal("WC unit B", input.WidgetType);
+				Assert.Equal("WC load B", input.Load.LoadId);
+				Assert.Equal(3.0, input.Load.Capacity);
 			}
 			finally
 			{

@@ -171,10 +171,11 @@ namespace lornelix.Plugins.Analysis.WidgetCost
 			WCInput eai = (WCInput) ai;
 
 			this.widgetsNumericUpDown.Value = eai.NumWidgets;
-			// Selection works only if eai.WidgetType matches an item in the list. Otherwise the
-			// list is left unchanged.
-			this.widgetListBox.SelectedItem = eai.WidgetType;
-			this.loadListBox.SelectedItem = eai.Load;
+			// The lists are bound to the production rows, so the unit and the load are chosen by
+			// name; the unit first, because choosing it fills the load list.
+			this.widgetListBox.SelectedValue = eai.WidgetType;
+			if (eai.Load != null)
+				this.loadListBox.SelectedValue = eai.Load.LoadId;
 			this.startDateTimePicker.Value = eai.StartDate;
 			this.endDateTimePicker.Value = eai.EndDate;
 		}
