@@ -21,6 +21,7 @@ using lornelix.Plugins.Analysis.Filters;
 using lornelix.Plugins.Analysis.LoadTrends;
 using lornelix.Plugins.Analysis.PredispatchVariance;
 using lornelix.Plugins.Analysis.PriceDuration;
+using lornelix.Plugins.Analysis.ProductionPlanning;
 using lornelix.Plugins.Analysis.WidgetCost;
 using lornelix.Plugins.LoadProfiles;
 using Steema.TeeChart.Styles;
@@ -389,6 +390,59 @@ namespace lornelix.Tests
 				foreach (DataRow row in rows)
 					row.Table.Rows.Remove(row);
 			}
+		}
+
+		// Runs action, answering each message box it shows with OK.
+		private static void AnsweringOK(MethodInvoker action)
+		{
+			Timer timer = new Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				foreach (Form open in new System.Collections.ArrayList(Application.OpenForms))
+					if (open.Visible && open.Modal)
+						open.DialogResult = DialogResult.OK;
+			};
+			timer.Start();
+			action();
+			timer.Dispose();
+		}
+
+		[Fact]
+		public void ProductionPlanningNeedsARowForThePartialPeriodToo()
+		{
+			DateTime start = new DateTime(2001, 7, 10);
+			Execute("REPLACE INTO connection_point (con_point_id, mlf, price_data_name, predispatch_price_data_name) VALUES ('PP1', 1, @p0, @p0)", "NSW1.PP1_PRICE");
+			SetValues("NSW1.PP1_PRICE", start.AddMinutes(30), 40, 30, 20, 10);
+			Load load = new Load();
+			load.LoadId = "PP load";
+			load.ConnectionPointId = "PP1";
+			DataRow row = ProductionDataAccess.Data.Production.Rows.Add("PP unit", "PP load", 0.25, 1.0, 1);
+			try
+			{
+				// Nine units of a quarter hour: four whole periods and a half, with four prices.
+				System.Collections.ArrayList result = new System.Collections.ArrayList();
+				AnsweringOK(delegate { result = new PPAnalyser().Calculate(new PPInput(start, start.AddHours(2.25), 9, "PP unit", load, ProductionPlanningType.PD_PRICE, true)); });
+				Assert.Null(result);
+			}
+			finally
+			{
+				row.Table.Rows.Remove(row);
+			}
+		}
+
+		[Fact]
+		public void ProductionUnitsStayOpenUntilTheirChangesAreCommittedOrUndone()
+		{
+			WidgetForm units = new WidgetForm();
+			units.Show();
+			ProductionDataAccess.Data.Widget.Rows.Add("PP new unit");
+
+			AnsweringOK(delegate { ((Button)units.Controls.Find("btnClose", true)[0]).PerformClick(); });
+			Assert.True(units.Visible);
+			((Button)units.Controls.Find("btnCancelAll", true)[0]).PerformClick();
+			((Button)units.Controls.Find("btnClose", true)[0]).PerformClick();
+			Assert.False(units.Visible);
 		}
 
 		[Fact]

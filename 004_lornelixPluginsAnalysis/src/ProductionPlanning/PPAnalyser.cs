@@ -129,7 +129,8 @@ namespace lornelix.Plugins.Analysis.ProductionPlanning
 			iWholeWidgets = (int) Math.Floor(maxHalfHrs * 2);
 			dPart = (maxHalfHrs * 2) - iWholeWidgets;
 
-			if(iWholeWidgets > dtReturned.Rows.Count)
+			// A partial period takes a row of its own too.
+			if(Math.Ceiling(maxHalfHrs * 2) > dtReturned.Rows.Count)
 			{
 				MessageBox.Show(_acInputForm.FindForm(),"There is not enough available data for the calculation to complete.");
 				return null;

@@ -145,12 +145,12 @@ namespace lornelix.Plugins.Analysis.ProductionPlanning
 		}
 
 		/// <summary>
-		/// Closing is refused while the Production table has pending changes. GetChanges returns
-		/// null when there are none.
+		/// Closing is refused while the Widget table, which the grid edits, has pending changes.
+		/// GetChanges returns null when there are none.
 		/// </summary>
 		private void CheckClose()
 		{
-			DataTable checkChanged = ProductionDataAccess.Data.Production.GetChanges();
+			DataTable checkChanged = ProductionDataAccess.Data.Widget.GetChanges();
 			if (checkChanged != null)
 			{
 				MessageBox.Show("Please Commit or Undo your changes before closing.");
