@@ -209,6 +209,9 @@ namespace lornelix.Plugins.Analysis.ProductionPlanning
 				// $40/MWh × 0.5 × 2 MW = $40.
 				t_row[1] = Convert.ToDouble(t_row[1]) * 0.5 * PriceForWidget;
 			}
+			// The partial period is the last row taken and costs only its part of a period.
+			if(dPart != 0)
+				t_data.Rows[t_data.Rows.Count-1][1] = Convert.ToDouble(t_data.Rows[t_data.Rows.Count-1][1]) * dPart;
 
 			// Each distinct set of inputs yields a distinct series title.
 			String title = tpinput.Load.LoadId + "-" + tpinput.NumWidgets + "-" + tpinput.WidgetType + "-" + tpinput.StartDate + "-" + tpinput.EndDate;	// unique title
