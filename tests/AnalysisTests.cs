@@ -273,10 +273,13 @@ namespace lornelix.Tests
 			// Three widths of $23.33 add up to a hair under $80: the last band still holds $80.
 			Assert.Equal(new double[] { 1, 1.5, 0, 0.5, 2 }, Hours(Series(sheet, "under")));
 
-			// The form filled from the input with bands of $40 gives them back.
+			// The form filled from the input with bands of $40 gives them back; a width typed as 0,
+			// which would never end the bands, is taken as 1.
 			PriceDurationControl control = new PriceDurationControl();
 			control.FillInputForm(new PDInput(start, start.AddHours(5), "NSW1", AnalysisDataType.PRICE, 0, 90, 40, 0));
 			Assert.Equal(40, ((PDInput)control.GetInput()).BandSize);
+			Field<NumericUpDown>(control, "groupNumericUpDown").Text = "0";
+			Assert.Equal(1, ((PDInput)control.GetInput()).BandSize);
 		}
 
 		[Fact]

@@ -141,7 +141,7 @@ namespace lornelix.Plugins.Analysis.PriceDuration
 
 			groupNumericUpDown.DecimalPlaces = 0;
 			groupNumericUpDown.Increment = new decimal(1);
-			groupNumericUpDown.Minimum = new decimal(0);
+			groupNumericUpDown.Minimum = new decimal(1);
 			groupNumericUpDown.Maximum = new decimal(1000);
 			groupNumericUpDown.Name = "lowNumericUpDown";
 			groupNumericUpDown.Size = new System.Drawing.Size(50, 20);
@@ -289,11 +289,11 @@ namespace lornelix.Plugins.Analysis.PriceDuration
 			endDateTimePicker.Value = ipdi.EndDate;
 
 			// A NumBands of 0 is the sign for dynamic grouping, because NumBands() returns 0 in
-			// that mode; the box then takes the band width.
+			// that mode; the box then takes the band width (10 when none was given).
 			if (ipdi.NumBands == 0)
 			{
 				groupListBox.SelectedIndex = 1;
-			    groupNumericUpDown.Value = (decimal)ipdi.BandSize;
+			    groupNumericUpDown.Value = (double.IsNaN(ipdi.BandSize)?10:(decimal)ipdi.BandSize);
 			}
 			else
 			{
