@@ -25,18 +25,18 @@ namespace lornelix.Utilities.Logging
             get;
             set;
         }
-        public LogMessage(LogPriority piority, Exception exception) : this(piority, "", exception, Thread.CurrentThread.ManagedThreadId)
+        public LogMessage(LogPriority priority, Exception exception) : this(priority, "", exception, Thread.CurrentThread.ManagedThreadId)
         {
         }
         public LogMessage(LogPriority priority, string message) : this(priority, message, null, Thread.CurrentThread.ManagedThreadId)
         {
         }
-        public LogMessage(LogPriority priority, string message, Exception exception, int threadName) : this()
+        public LogMessage(LogPriority priority, string message, Exception exception, int threadID) : this()
         {
             Priority = priority;
             Message = message;
             Exception = exception;
-            ThreadID = threadName;
+            ThreadID = threadID;
         }
     }
 }

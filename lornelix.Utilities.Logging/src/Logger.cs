@@ -128,11 +128,11 @@ namespace lornelix.Utilities.Logging
             }
         }
 
-        private static void doLoggingErrorExperienced(Exception logMessage, Exception loggingException)
+        private static void doLoggingErrorExperienced(Exception logException, Exception loggingException)
         {
             if (LoggingErrorExperienced != null)
             {
-                LoggingErrorExperienced(null, new LoggingErrorEventArgs(logMessage, loggingException));
+                LoggingErrorExperienced(null, new LoggingErrorEventArgs(logException, loggingException));
             }
         }
 

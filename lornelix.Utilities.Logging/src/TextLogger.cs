@@ -441,20 +441,20 @@ namespace lornelix.Utilities.Logging
             WriteLineToLogFile("************************************");
         }
 
-        protected string CreateTextToWrite(string s, LogPriority priority, int ThreadName)
+        protected string CreateTextToWrite(string s, LogPriority priority, int threadID)
         {
             StringBuilder textToWriteBuilder = new StringBuilder(string.Empty);
             textToWriteBuilder.Append(this.LogEntryAffix);
             textToWriteBuilder.Append(priority.ToString());
             textToWriteBuilder.Append(LOG_DETAILS_SEPERATOR);
 
-            textToWriteBuilder.Append(ThreadName);
+            textToWriteBuilder.Append(threadID);
             textToWriteBuilder.Append(LOG_DETAILS_SEPERATOR);
             textToWriteBuilder.Append(s.Replace(Environment.NewLine, "\t"));
             return textToWriteBuilder.ToString();
         }
 
-        protected string CreateTextToWrite(Exception ex, LogPriority priority, int threadName)
+        protected string CreateTextToWrite(Exception ex, LogPriority priority, int threadID)
         {
             StringBuilder strBuilder = new StringBuilder(string.Empty);
 
@@ -462,7 +462,7 @@ namespace lornelix.Utilities.Logging
             strBuilder.Append(ex.Message + Environment.NewLine);
             strBuilder.Append(ex.StackTrace);
 
-            return this.CreateTextToWrite(strBuilder.ToString(), priority, threadName);
+            return this.CreateTextToWrite(strBuilder.ToString(), priority, threadID);
         }
 
         #region Abstract
