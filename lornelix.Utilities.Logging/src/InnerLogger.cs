@@ -120,8 +120,7 @@ namespace lornelix.Utilities.Logging
                 loggerType = typeof(DefaultLogger);
             }
             ConstructorInfo ctorInfo = loggerType.GetConstructor(System.Type.EmptyTypes);
-            InnerLogger retVal = (InnerLogger)ctorInfo.Invoke(null);
-            return retVal;
+            return (InnerLogger)ctorInfo.Invoke(null);
         }
 
         public static InnerLogger GetConcreteLogger()
@@ -144,7 +143,7 @@ namespace lornelix.Utilities.Logging
                 preLoggerLogs.Add("Could not get logger type. Exception: " + e.GetType().ToString() + ", " + e.Message + " (Will load default logger instead)");
                 logType = typeof(DefaultLogger);
             }
-            return GetLoggerFromType(logType); ;
+            return GetLoggerFromType(logType);
         }
 
         public static InnerLogger GetConcreteLogger(string loggerName)

@@ -48,9 +48,7 @@ namespace lornelix.Utilities.Logging
                 {
                     if (makeLogs)
                     {
-                        LogMessage lmsg = new LogMessage(priority, message);
-
-                        LogMessage(lmsg);
+                        LogMessage(new LogMessage(priority, message));
                     }
                 }
             }
@@ -73,8 +71,7 @@ namespace lornelix.Utilities.Logging
                 {
                     if (makeLogs)
                     {
-                        LogMessage lmsg = new LogMessage(priority, ex);
-                        LogMessage(lmsg);
+                        LogMessage(new LogMessage(priority, ex));
                     }
                 }
             }

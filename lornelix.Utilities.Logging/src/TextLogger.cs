@@ -174,8 +174,7 @@ namespace lornelix.Utilities.Logging
                     {
                         // Implicit file part roll over is okay. It just means the next wirtes
                         // happen in a brand new file
-                        Int32 partValue = _CurrentLogFilePart + 1;
-                        _CurrentLogFilePart = partValue % MAX_LOGFILE_PARTS;
+                        _CurrentLogFilePart = (_CurrentLogFilePart + 1) % MAX_LOGFILE_PARTS;
                         LogFileName = GenerateLogFileName();
                         WriteLogFileHeader();
                     }
@@ -493,8 +492,7 @@ namespace lornelix.Utilities.Logging
                 {
                     using (StreamReader reader = File.OpenText(FullPathToLogFile))
                     {
-                        string log = reader.ReadToEnd();
-                        return log;
+                        return reader.ReadToEnd();
                     }
                 }
                 else
