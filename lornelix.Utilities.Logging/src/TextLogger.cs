@@ -39,7 +39,7 @@ namespace lornelix.Utilities.Logging
         private TimeSpan _IntervalBetweenCleanUpChecks = TimeSpan.MinValue;
         private long _MaxDirectorySizeBytes = -1;
         private int _ProcessID;
-        private int _CurrentLogFilePart = 1;
+        private int _CurrentLogFilePart = MIN_LOGFILE_PARTS;
         private long _MaxLogFileSizeBytes = -1;
         private string _ProcessName = string.Empty;
         private DateTime _CurrentLogDate = DateTime.Today;
@@ -182,7 +182,7 @@ namespace lornelix.Utilities.Logging
                 if (_CurrentLogDate != DateTime.Today)
                 {
                     _CurrentLogDate = DateTime.Today;
-                    _CurrentLogFilePart = 1;
+                    _CurrentLogFilePart = MIN_LOGFILE_PARTS;
                     LogFileName = GenerateLogFileName();
                     WriteLogFileHeader();
                 }
