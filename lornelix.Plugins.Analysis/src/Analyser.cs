@@ -305,7 +305,7 @@ namespace lornelix.Plugins.Analysis
             foreach (DataRow r in dt.Rows)
             {
                 DateTime date = Convert.ToDateTime(r[0]);
-                ac.AddData((double)Convert.ToDouble(r[1]));
+                ac.AddData(Convert.ToDouble(r[1]));
             }
             // return the calculation result
             return ac.Calculate();
