@@ -1087,11 +1087,11 @@ namespace lornelix.Plugins.Analysis
             // returned.
             for (int i = table.Rows.Count - 1; i > 0; i--)
             {
-                DataRow dr1 = table.Rows[i];
-                DataRow dr2 = table.Rows[i - 1];
+                DataRow laterRow = table.Rows[i];
+                DataRow earlierRow = table.Rows[i - 1];
 
-                dr2[1] = Convert.ToDouble(dr2[1]) +
-                    Convert.ToDouble(dr1[1]);
+                earlierRow[1] = Convert.ToDouble(earlierRow[1]) +
+                    Convert.ToDouble(laterRow[1]);
             }
             return table;
         }
