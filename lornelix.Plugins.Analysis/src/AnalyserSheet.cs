@@ -292,8 +292,7 @@ namespace lornelix.Plugins.Analysis
 			Cursor.Current = Cursors.WaitCursor;
 			try
 			{
-				ArrayList seriesGroups = null;
-				seriesGroups = theAnalyser.Calculate();
+				ArrayList seriesGroups = theAnalyser.Calculate();
 
 				if (seriesGroups != null)
 				{
