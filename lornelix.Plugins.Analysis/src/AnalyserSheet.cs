@@ -904,7 +904,6 @@ namespace lornelix.Plugins.Analysis
 				}
 				else
 				{
-					string name = refInput.sName;
 					int index = ((ChartTabPage)(chartsTabControl.SelectedTab)).qlQueryInputs.IndexOf(refInput);
 
 					((ChartTabPage)(chartsTabControl.SelectedTab)).RemoveInput(refInput);
