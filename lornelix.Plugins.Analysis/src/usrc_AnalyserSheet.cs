@@ -795,8 +795,7 @@ namespace lornelix.Plugins.Analysis
                 {
                     foreach (Series series in scoll)
                     {
-                        int iOccurenceOfStringInString;
-                        iOccurenceOfStringInString = CountOccurencesOfStringInString(sInputName, series.Title);
+                        int iOccurenceOfStringInString = CountOccurencesOfStringInString(sInputName, series.Title);
 
                         // Titles holding the old name once are renamed in place. If any title
                         // holds it twice or more, both loops stop and the input is recalculated
