@@ -333,8 +333,7 @@ namespace lornelix.Plugins.Analysis
                     Steema.TeeChart.Styles.ValueList XVals = _seSelected.XValues;
                     Steema.TeeChart.Styles.ValueList YVals = _seSelected.YValues;
                     try {
-                        DataTable dt = ConvertValueListsToDataTable(XVals, YVals);
-                        dgridDataTable.DataSource   = dt;
+                        dgridDataTable.DataSource   = ConvertValueListsToDataTable(XVals, YVals);
                     }
                     catch (ArgumentException argex) {
                         System.Diagnostics.Trace.WriteLineIf(this.traswErrorLogging.TraceError, argex.Message, argex.ToString());

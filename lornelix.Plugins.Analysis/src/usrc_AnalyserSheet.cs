@@ -1075,8 +1075,7 @@ namespace lornelix.Plugins.Analysis
         {
             try
             {
-                AnalysisInputInfo aiInfo = (AnalysisInputInfo)cmbSelectedInput.SelectedItem;
-                LoadAnalysisInputInfo(aiInfo);
+                LoadAnalysisInputInfo((AnalysisInputInfo)cmbSelectedInput.SelectedItem);
             }
             catch (Exception ex)
             {
