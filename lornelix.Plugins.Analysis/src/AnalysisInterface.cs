@@ -57,9 +57,9 @@ namespace lornelix.Plugins.Analysis
 						{
 							TabPage tp = new TabPage(analyser.Name);
 							analysers.Add(analyser,tp);
-							usrc_AnalyserBase base1 = new usrc_AnalyserBase(this,t.FullName);
-							tp.Controls.Add(base1);
-							base1.Dock = DockStyle.Fill; //Dock the base control to the inner tab of all available GridTabs
+							usrc_AnalyserBase analyserBase = new usrc_AnalyserBase(this,t.FullName);
+							tp.Controls.Add(analyserBase);
+							analyserBase.Dock = DockStyle.Fill; //Dock the base control to the inner tab of all available GridTabs
 						}
 					}
 					catch(Exception ee)
@@ -74,12 +74,12 @@ namespace lornelix.Plugins.Analysis
 				analysisTabControl.TabPages.Add(tp);
 			}
 
-			foreach(Analyser a1 in analysers.Keys)
+			foreach(Analyser analyser in analysers.Keys)
 			{
-				if(a1.SettingsControl != null)
+				if(analyser.SettingsControl != null)
 				{
-					TabPage tp = new TabPage(a1.Name);
-					tp.Controls.Add(a1.SettingsControl);
+					TabPage tp = new TabPage(analyser.Name);
+					tp.Controls.Add(analyser.SettingsControl);
 				}
 			}
 		}
