@@ -194,10 +194,10 @@ namespace lornelix.Plugins.Analysis
 					frm.sName = string.Format("Query {0} - {1}",queryNumber,this._aDefault.Name);
 					if(frm.ShowDialog() == DialogResult.OK)
 					{
-						tabp_AnalyserSheet analyser = this.CreateQuery(frm.sName);
-						if(analyser != null)
+						tabp_AnalyserSheet analyserSheet = this.CreateQuery(frm.sName);
+						if(analyserSheet != null)
 						{
-							this.tabcQueries.SelectedTab = analyser;
+							this.tabcQueries.SelectedTab = analyserSheet;
 						}
 					}
 					CheckDisplayStatus();
