@@ -190,7 +190,7 @@ namespace lornelix.Plugins.Analysis
 				if(e.Button == this.tlbbNewQuery)
 				{
 					int queryNumber = this._iQueryNumber ++;
-					frm_NameInput frm = new frm_NameInput("Please enter a name for this New Query. This name will be displayed on the tab that contains this Query.");;
+					frm_NameInput frm = new frm_NameInput("Please enter a name for this New Query. This name will be displayed on the tab that contains this Query.");
 					frm.sName = string.Format("Query {0} - {1}",queryNumber,this._aDefault.Name);
 					if(frm.ShowDialog() == DialogResult.OK)
 					{
@@ -317,7 +317,7 @@ namespace lornelix.Plugins.Analysis
 				}
 				else if(e.Button == this.tlbbRenameQuery)
 				{
-					frm_NameInput frm = new frm_NameInput("Please enter a name for this Query. This name will be displayed on the tab that contains this Query.");;
+					frm_NameInput frm = new frm_NameInput("Please enter a name for this Query. This name will be displayed on the tab that contains this Query.");
 					tabp_AnalyserSheet analyserSheet = (tabp_AnalyserSheet)this.tabcQueries.SelectedTab;
 					frm.sName = analyserSheet.usrcAnalyserSheet.sQueryName;
 					if(frm.ShowDialog() == DialogResult.OK)
