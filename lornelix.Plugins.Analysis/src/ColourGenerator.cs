@@ -72,11 +72,11 @@ namespace lornelix.Plugins.Analysis
 				throw new ArgumentException("endColour must be Red, " + "Green or Blue", "endColour");
 			if (numColours <= 0)
 				throw new ArgumentException("numColours must be greater " + "than 0");
-			Color[] arr = new Color[numColours];
+			Color[] gradient = new Color[numColours];
 			if (numColours == 1) 
 			{
-				arr[0] = startColour;
-				return arr;
+				gradient[0] = startColour;
+				return gradient;
 			}
 
 			// This is the channel movement per step. It uses integer division, so the remainder is
@@ -155,7 +155,7 @@ namespace lornelix.Plugins.Analysis
 				}
 			}
 			// First and last colours are predefined
-			arr[0] = startColour;
+			gradient[0] = startColour;
 			// Index through colours.
 			for (int a = 1; a < numColours - 1; a++) 
 			{
@@ -210,12 +210,12 @@ namespace lornelix.Plugins.Analysis
 						}
 					}
 				}
-				arr[a] = Color.FromArgb(colors[first], colors[second], colors[third]);
+				gradient[a] = Color.FromArgb(colors[first], colors[second], colors[third]);
 			}
 			// The last colour is set explicitly, because dropped remainders can leave the stepped
 			// value short of endColour.
-			arr[numColours - 1] = endColour;
-			return arr;
+			gradient[numColours - 1] = endColour;
+			return gradient;
 		}
 		#endregion
 
@@ -245,12 +245,12 @@ namespace lornelix.Plugins.Analysis
 		{
 			// A negative numColours throws OverflowException when the array is created. Zero gives
 			// an empty array.
-			Color[] c = new Color[numColours];
+			Color[] colours = new Color[numColours];
 			for(int i = 0; i < numColours; i++)
 			{
-				c[i] = GenerateRandomColour(cKey);
+				colours[i] = GenerateRandomColour(cKey);
 			}
-			return c;
+			return colours;
 		}
 		#endregion
 		
