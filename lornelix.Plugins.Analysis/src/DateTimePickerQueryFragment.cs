@@ -29,7 +29,7 @@ namespace lornelix.Plugins.Analysis
 			this.TextChanged+=new QueryFragmentTextChangedEventHandler(controlFrag_TextChanged);
 			popup.Deactivate -=new EventHandler(popup_Deactivate);
 			// Reading Handle forces the picker's window handle to be created now.
-			IntPtr hWndOld = dtp.Handle; // forces creation of the control's window handle here
+			IntPtr hWnd = dtp.Handle;
 		}
 
 		/// <summary>
