@@ -1086,13 +1086,13 @@ namespace lornelix.deSideV2
         /// Passing true enables these menus. The File menu is never disabled here, so Lock/Unlock
         /// stays reachable while locked.
         /// </summary>
-        private  void EnableMenuItems(bool locked)
+        private  void EnableMenuItems(bool enabled)
         {
-            plugins_MenuItem.Enabled =locked;
-            tools_MenuItem.Enabled =locked;
-            help_menuItem.Enabled=locked;
-            screenshot_menuItem.Enabled=locked;
-            security_MenuItem.Enabled=locked;
+            plugins_MenuItem.Enabled =enabled;
+            tools_MenuItem.Enabled =enabled;
+            help_menuItem.Enabled=enabled;
+            screenshot_menuItem.Enabled=enabled;
+            security_MenuItem.Enabled=enabled;
         }
 
         private void pnlDefaultDBInUseWarning_Click(object sender, EventArgs e)
