@@ -39,9 +39,9 @@ namespace lornelix.deSideV2
         private System.Windows.Forms.MenuItem lock_menuItem;
         private ScreenCaptureDialog scd;
         private ScreenCapture sc=new ScreenCapture();
-        private System.Windows.Forms.MenuItem menuItem1;
+        private System.Windows.Forms.MenuItem options_MenuItem;
         private System.Windows.Forms.MenuItem screenshot_menuItem;
-        private System.Windows.Forms.MenuItem menuItem3;
+        private System.Windows.Forms.MenuItem takeScreenshot_menuItem;
         private System.Windows.Forms.MenuItem mnuiSupport;
         private string TitleBarText;
         private bool Locked;
@@ -593,7 +593,7 @@ namespace lornelix.deSideV2
             this.exit_MenuItem = new System.Windows.Forms.MenuItem();
             this.tools_MenuItem = new System.Windows.Forms.MenuItem();
             this.internetSettings_MenuItem = new System.Windows.Forms.MenuItem();
-            this.menuItem1 = new System.Windows.Forms.MenuItem();
+            this.options_MenuItem = new System.Windows.Forms.MenuItem();
             this.plugins_MenuItem = new System.Windows.Forms.MenuItem();
             this.unloadablePlugins_MenuItem = new System.Windows.Forms.MenuItem();
             this.separator1_MenuItem = new System.Windows.Forms.MenuItem();
@@ -601,7 +601,7 @@ namespace lornelix.deSideV2
             this.logOut_MenuItem = new System.Windows.Forms.MenuItem();
             this.manageUsers_MenuItem = new System.Windows.Forms.MenuItem();
             this.screenshot_menuItem = new System.Windows.Forms.MenuItem();
-            this.menuItem3 = new System.Windows.Forms.MenuItem();
+            this.takeScreenshot_menuItem = new System.Windows.Forms.MenuItem();
             this.help_menuItem = new System.Windows.Forms.MenuItem();
             this.contents_menuItem = new System.Windows.Forms.MenuItem();
             this.index_menuItem = new System.Windows.Forms.MenuItem();
@@ -663,7 +663,7 @@ namespace lornelix.deSideV2
             this.tools_MenuItem.Index = 1;
             this.tools_MenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.internetSettings_MenuItem,
-            this.menuItem1});
+            this.options_MenuItem});
             this.tools_MenuItem.MergeType = System.Windows.Forms.MenuMerge.MergeItems;
             this.tools_MenuItem.Text = "&Tools";
             // 
@@ -673,11 +673,11 @@ namespace lornelix.deSideV2
             this.internetSettings_MenuItem.Text = "&Internet Settings";
             this.internetSettings_MenuItem.Click += new System.EventHandler(this.internetSettings_MenuItem_Click);
             // 
-            // menuItem1
+            // options_MenuItem
             // 
-            this.menuItem1.Index = 1;
-            this.menuItem1.Text = "Options";
-            this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
+            this.options_MenuItem.Index = 1;
+            this.options_MenuItem.Text = "Options";
+            this.options_MenuItem.Click += new System.EventHandler(this.options_MenuItem_Click);
             // 
             // plugins_MenuItem
             // 
@@ -721,14 +721,14 @@ namespace lornelix.deSideV2
             // 
             this.screenshot_menuItem.Index = 4;
             this.screenshot_menuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-            this.menuItem3});
+            this.takeScreenshot_menuItem});
             this.screenshot_menuItem.Text = "Screenshot";
             // 
-            // menuItem3
+            // takeScreenshot_menuItem
             // 
-            this.menuItem3.Index = 0;
-            this.menuItem3.Text = "Take Screenshot";
-            this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click);
+            this.takeScreenshot_menuItem.Index = 0;
+            this.takeScreenshot_menuItem.Text = "Take Screenshot";
+            this.takeScreenshot_menuItem.Click += new System.EventHandler(this.takeScreenshot_menuItem_Click);
             // 
             // help_menuItem
             // 
@@ -1033,7 +1033,7 @@ namespace lornelix.deSideV2
             }
         }
 
-        private void menuItem1_Click(object sender, System.EventArgs e)
+        private void options_MenuItem_Click(object sender, System.EventArgs e)
         {
             ShowDBSettings();
         }
@@ -1066,7 +1066,7 @@ namespace lornelix.deSideV2
             this.BringToFront();
         }
 
-        private void menuItem3_Click(object sender, System.EventArgs e)
+        private void takeScreenshot_menuItem_Click(object sender, System.EventArgs e)
         {
             // The screenshot is started from its own STA thread, which hands it back to the
             // window's thread, where the window and its SaveFileDialog may be used.
