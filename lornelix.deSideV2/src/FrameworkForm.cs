@@ -37,8 +37,8 @@ namespace lornelix.deSideV2
         private System.Windows.Forms.MenuItem contents_menuItem;
         private System.Windows.Forms.MenuItem index_menuItem;
         private System.Windows.Forms.MenuItem lock_menuItem;
-        private ScreenCaptureDialog scd;
-        private ScreenCapture sc=new ScreenCapture();
+        private ScreenCaptureDialog screenCaptureDialog;
+        private ScreenCapture screenCapture=new ScreenCapture();
         private System.Windows.Forms.MenuItem options_MenuItem;
         private System.Windows.Forms.MenuItem screenshot_menuItem;
         private System.Windows.Forms.MenuItem takeScreenshot_menuItem;
@@ -59,7 +59,7 @@ namespace lornelix.deSideV2
         private static TraceSwitch tSwitch = new TraceSwitch("FrameworkTraceSwitch", "TraceSwitch for the deSideV2 Framework class");
         public static TraceSwitch ErrorLoggingTraceSwitch = new TraceSwitch("ErrorLoggingTraceSwitch","Errors due to Exception Handling");
 
-        private Options_Form fr;
+        private Options_Form optionsForm;
         #endregion Media declarations
 
         #region Construction and Initialisation Methods
@@ -103,8 +103,8 @@ namespace lornelix.deSideV2
             KeyPreview = true;
 
             label_Timer.Start();
-            scd = new ScreenCaptureDialog();
-            scd.Window = this;
+            screenCaptureDialog = new ScreenCaptureDialog();
+            screenCaptureDialog.Window = this;
 
             // Plugins start only after every tab and merged menu exists and the lock keys are
             // wired.
@@ -1051,7 +1051,7 @@ namespace lornelix.deSideV2
                 System.Threading.Thread.Sleep(0);// wait for other app to load window and take memory hit etc
             }
             //Capture the current Screen into an Image
-            using (Image img = sc.CaptureWindow(this.Handle))
+            using (Image img = screenCapture.CaptureWindow(this.Handle))
             {
                 //Display a SaveFile Dialog for the User to save it
                 SaveFileDialog SaveFile = new SaveFileDialog();
@@ -1103,17 +1103,17 @@ namespace lornelix.deSideV2
         private void ShowDBSettings()
         {
             // One Options form is created on first use and reused for every later call.
-            if (fr == null)
+            if (optionsForm == null)
             {
-                fr = new Options_Form();
+                optionsForm = new Options_Form();
             }
-            fr.GoToSection(OptionsSection.Database);
+            optionsForm.GoToSection(OptionsSection.Database);
 
             // The handler tidies the warning list after the dialog closes, whichever section the
             // user changed.
-            fr.FormClosed += new FormClosedEventHandler(CleanUpDAMSettings);
+            optionsForm.FormClosed += new FormClosedEventHandler(CleanUpDAMSettings);
 
-            fr.ShowDialog();
+            optionsForm.ShowDialog();
         }
 
         /// <summary>
