@@ -313,10 +313,10 @@ namespace lornelix.deSideV2
 		{
 			string[]	fileList	= new string[6] {"FrameworkSettings.xml", "deSide_Data.config.xml", "deSide.config.xml", "AnalysisSettings.xml", "DisplayPlugin.xml", "DisplayPlugin.config.xml"};
 			string		backupXmlDir		= Path.Combine(Directory.GetParent(Application.UserAppDataPath).FullName, "BackUpXML");
-			DirectoryInfo bxdI		= new DirectoryInfo(backupXmlDir);
-			if (!bxdI.Exists)
+			DirectoryInfo backupXmlDirInfo		= new DirectoryInfo(backupXmlDir);
+			if (!backupXmlDirInfo.Exists)
 			{
-				bxdI.Create();
+				backupXmlDirInfo.Create();
 			}
 
 			for (int i=0; i<fileList.Length; i++)
