@@ -146,7 +146,7 @@ namespace lornelix.deSideV2
 
             // The lock toggles only while Shift, Control and L are all held together. KeyUp clears
             // each flag separately, so releasing any one of them re-arms the combination.
-            if ((SftKeyDown && CtlKeyDown && LKeyDown))
+            if (SftKeyDown && CtlKeyDown && LKeyDown)
             {
                 ToggleDisplayLock();
             }
@@ -334,7 +334,7 @@ namespace lornelix.deSideV2
             pluginNamesCount = 1;
             while (true)
             {
-                if (!(this.displayedClientPluginNames.Contains(pluginTitle))) 
+                if (!this.displayedClientPluginNames.Contains(pluginTitle)) 
                 {
                     displayedClientPluginNames.Add(pluginTitle);
                     break;
