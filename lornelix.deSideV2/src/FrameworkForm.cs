@@ -1070,8 +1070,7 @@ namespace lornelix.deSideV2
         {
             // The screenshot is started from its own STA thread, which hands it back to the
             // window's thread, where the window and its SaveFileDialog may be used.
-            System.Threading.ThreadStart ts = new System.Threading.ThreadStart(TakeScreenShot);
-            System.Threading.Thread t = new System.Threading.Thread(ts);
+            System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ThreadStart(TakeScreenShot));
             t.SetApartmentState(System.Threading.ApartmentState.STA);
             t.Start();
         }
@@ -1174,8 +1173,7 @@ namespace lornelix.deSideV2
             // this call returns.
             if (this.InvokeRequired)
             {
-                ChangeDisplayForConnStringChangeDelegate deleg = new ChangeDisplayForConnStringChangeDelegate(ChangeDisplayForConnStringChange);
-                BeginInvoke(deleg, new object[] { changedDataSource, connection } );
+                BeginInvoke(new ChangeDisplayForConnStringChangeDelegate(ChangeDisplayForConnStringChange), new object[] { changedDataSource, connection } );
                 return;
             }
 
