@@ -11,7 +11,7 @@ using lornelix.Plugins;
 
 namespace lornelix.Tests
 {
-	// The host (002) from behind the licence: each test builds the main window as Startup would
+	// The host from behind the licence: each test builds the main window as Startup would
 	// once the licence let it through, with the configuration service stand-in up.
 	public class HostTests
 	{
