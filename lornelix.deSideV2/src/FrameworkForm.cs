@@ -29,7 +29,7 @@ namespace lornelix.deSideV2
 	/// </summary>
 	internal class FrameworkForm : System.Windows.Forms.Form
     {
-        #region Media decalarations
+        #region Member declarations
 
         private System.Windows.Forms.Label alert_Label;
         private System.Windows.Forms.Timer label_Timer;
@@ -60,7 +60,7 @@ namespace lornelix.deSideV2
         public static TraceSwitch ErrorLoggingTraceSwitch = new TraceSwitch("ErrorLoggingTraceSwitch","Errors due to Exception Handling");
 
         private Options_Form optionsForm;
-        #endregion Media declarations
+        #endregion Member declarations
 
         #region Construction and Initialisation Methods
 
