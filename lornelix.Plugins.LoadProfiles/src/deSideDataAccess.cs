@@ -84,14 +84,14 @@ namespace lornelix.Plugins.LoadProfiles
 				{
 					case LoadDetailsInput.TypeOfLoads.Simple:
 					{
-						DataTable dtMax = new DataTable();
-						dtMax = readSimpleLoadTable(retLoad);
-						if (dtMax.Rows.Count > 0)
+						DataTable dtSimple = new DataTable();
+						dtSimple = readSimpleLoadTable(retLoad);
+						if (dtSimple.Rows.Count > 0)
 						{
 							// Column 0 of the returned row is skipped. Columns 1 and 2 are read as
 							// base and peak in that order.
-							retLoad.SimpleBaseComponent = Convert.ToDouble(dtMax.Rows[0][1]);
-							retLoad.SimplePeakComponent = Convert.ToDouble(dtMax.Rows[0][2]);
+							retLoad.SimpleBaseComponent = Convert.ToDouble(dtSimple.Rows[0][1]);
+							retLoad.SimplePeakComponent = Convert.ToDouble(dtSimple.Rows[0][2]);
 						}
 						break;
 					}
@@ -188,21 +188,21 @@ namespace lornelix.Plugins.LoadProfiles
 
 		private static LoadData readCSVImportTable(LoadProfileInput load) 
 		{
-			LoadData simpleDT = new LoadData();
+			LoadData csvDT = new LoadData();
 
 			string sp = "Get_Specific_CSVImport";			
 			
 			HybridDictionary htbl = new HybridDictionary();
 			htbl.Add("Load_Name", load.LoadDetails.LoadId);
 
-			DataAccessManager.ReadData(sp, simpleDT.Tables[0], htbl);
+			DataAccessManager.ReadData(sp, csvDT.Tables[0], htbl);
 
-			return simpleDT;
+			return csvDT;
 		}
 
 		private static LoadData readCSVImportTable(string LoadName, DateTime startDate, DateTime endDate, bool orderDesc, int UnitsUsed) 
 		{
-			LoadData simpleDT = new LoadData();
+			LoadData csvDT = new LoadData();
 			string sp = null;
 			HybridDictionary htbl = new HybridDictionary();
 
@@ -254,18 +254,18 @@ namespace lornelix.Plugins.LoadProfiles
 
 			try 
 			{
-				DataAccessManager.ReadData(sp, simpleDT.Tables[0], htbl);
+				DataAccessManager.ReadData(sp, csvDT.Tables[0], htbl);
 			} 
 			catch(Exception e) 
 			{
 				Console.WriteLine(e.ToString());
 			}
-			return simpleDT;
+			return csvDT;
 		}
 
 		private static LoadData readCSVImportTable(string LoadName, DateTime startDate, DateTime endDate, bool orderDesc) 
 		{
-			LoadData simpleDT = new LoadData();
+			LoadData csvDT = new LoadData();
 			string sp = null;
 			HybridDictionary htbl = new HybridDictionary();
 
@@ -288,13 +288,13 @@ namespace lornelix.Plugins.LoadProfiles
 
 			try 
 			{
-				DataAccessManager.ReadData(sp, simpleDT.Tables[0], htbl);
+				DataAccessManager.ReadData(sp, csvDT.Tables[0], htbl);
 			} 
 			catch(Exception e) 
 			{
 				Console.WriteLine(e.ToString());
 			}
-			return simpleDT;
+			return csvDT;
 		}
 
 		private static LoadData readExternalDatabaseTable(LoadProfileInput load)
@@ -405,7 +405,7 @@ namespace lornelix.Plugins.LoadProfiles
 			for(int i=0; i < LoadDetailsDT.Rows.Count; i++) 
 			{
 				LoadProfileInput currentLoad = new LoadProfileInput();
-				DataTable multiloadDT = new DataTable();
+				DataTable userDefinedDT = new DataTable();
 
 				currentLoad.LoadDetails.LoadId = Convert.ToString(LoadDetailsDT.Rows[i][0]);
 				currentLoad.LoadDetails.RegionId = Convert.ToString(LoadDetailsDT.Rows[i][1]);
@@ -422,12 +422,12 @@ namespace lornelix.Plugins.LoadProfiles
 				if (Convert.ToInt32(LoadDetailsDT.Rows[i][3]) == 1) // Its a Simple Load
 				{
 					htbl.Add("Load_Name", Convert.ToString(LoadDetailsDT.Rows[i][0]));
-					DataAccessManager.ReadData("Get_Specific_User_Defined_Details", multiloadDT, htbl);
+					DataAccessManager.ReadData("Get_Specific_User_Defined_Details", userDefinedDT, htbl);
 				
-					if (multiloadDT.Rows.Count > 0)
+					if (userDefinedDT.Rows.Count > 0)
 					{
-						currentLoad.SimpleBaseComponent = Convert.ToInt32(multiloadDT.Rows[0][1]);
-						currentLoad.SimplePeakComponent = Convert.ToInt32(multiloadDT.Rows[0][2]);
+						currentLoad.SimpleBaseComponent = Convert.ToInt32(userDefinedDT.Rows[0][1]);
+						currentLoad.SimplePeakComponent = Convert.ToInt32(userDefinedDT.Rows[0][2]);
 					}
 				}
 				loadsArray.Add(currentLoad);
@@ -499,25 +499,25 @@ namespace lornelix.Plugins.LoadProfiles
 		/// </summary>
 		public static void deleteSelectedCSVValues(string LoadName, DateTime earliertime, DateTime latertime) 
 		{
-			string deletedData = "Insert_CSV_Data";
+			string sp = "Insert_CSV_Data";
 			HybridDictionary htbl = new HybridDictionary();
 			htbl.Add("Original_Load_Name", LoadName);
 			htbl.Add("Original_Timestamp", earliertime);
 			htbl.Add("OriginalLaterTimestamp", latertime);
-			DataAccessManager.DeleteData(deletedData, htbl);
+			DataAccessManager.DeleteData(sp, htbl);
 		}
 
 		public static DateTime getMinTimestamp(string LoadName) 
 		{
 			HybridDictionary htbl = new HybridDictionary();
 			htbl.Add("Load_Name", LoadName);
-			DataTable dtMax = new DataTable();
+			DataTable dtMin = new DataTable();
 
-			DataAccessManager.ReadData("Get_CSV_Min_Timestamp", dtMax, htbl);
+			DataAccessManager.ReadData("Get_CSV_Min_Timestamp", dtMin, htbl);
 
-			if (dtMax.Rows.Count > 0)
+			if (dtMin.Rows.Count > 0)
 			{
-				return Convert.ToDateTime(dtMax.Rows[0][0]);
+				return Convert.ToDateTime(dtMin.Rows[0][0]);
 			}
 
 			// When the load has no readings, this returns DateTime.MinValue, just like
@@ -539,12 +539,12 @@ namespace lornelix.Plugins.LoadProfiles
 				switch (retLoad.LoadDetails.loadType)
 				{
 					case LoadDetailsInput.TypeOfLoads.Simple:
-						DataTable dtMax = new DataTable();
-						dtMax = readSimpleLoadTable(retLoad);
-						if (dtMax.Rows.Count > 0)
+						DataTable dtSimple = new DataTable();
+						dtSimple = readSimpleLoadTable(retLoad);
+						if (dtSimple.Rows.Count > 0)
 						{
-							retLoad.SimpleBaseComponent = Convert.ToDouble(dtMax.Rows[0][1]);
-							retLoad.SimplePeakComponent = Convert.ToDouble(dtMax.Rows[0][2]);
+							retLoad.SimpleBaseComponent = Convert.ToDouble(dtSimple.Rows[0][1]);
+							retLoad.SimplePeakComponent = Convert.ToDouble(dtSimple.Rows[0][2]);
 						}
 						break;
 					case LoadDetailsInput.TypeOfLoads.CSVImport:
@@ -578,12 +578,12 @@ namespace lornelix.Plugins.LoadProfiles
 				switch (retLoad.LoadDetails.loadType)
 				{
 					case LoadDetailsInput.TypeOfLoads.Simple:
-						DataTable dtMax = new DataTable();
-						dtMax = readSimpleLoadTable(retLoad);
-						if (dtMax.Rows.Count > 0)
+						DataTable dtSimple = new DataTable();
+						dtSimple = readSimpleLoadTable(retLoad);
+						if (dtSimple.Rows.Count > 0)
 						{
-							retLoad.SimpleBaseComponent = Convert.ToDouble(dtMax.Rows[0][1]);
-							retLoad.SimplePeakComponent = Convert.ToDouble(dtMax.Rows[0][2]);
+							retLoad.SimpleBaseComponent = Convert.ToDouble(dtSimple.Rows[0][1]);
+							retLoad.SimplePeakComponent = Convert.ToDouble(dtSimple.Rows[0][2]);
 						}
 						break;
 					case LoadDetailsInput.TypeOfLoads.CSVImport:
@@ -612,7 +612,7 @@ namespace lornelix.Plugins.LoadProfiles
 			for(int i=0; i < LoadDetailsDT.Rows.Count; i++) 
 			{
 				LoadProfileInput currentLoad = new LoadProfileInput();
-				DataTable multiloadDT = new DataTable();
+				DataTable userDefinedDT = new DataTable();
 
 				currentLoad.LoadDetails.LoadId = Convert.ToString(LoadDetailsDT.Rows[i][0]);
 				currentLoad.LoadDetails.RegionId = Convert.ToString(LoadDetailsDT.Rows[i][1]);
@@ -627,12 +627,12 @@ namespace lornelix.Plugins.LoadProfiles
 				if (Convert.ToInt32(LoadDetailsDT.Rows[i][3]) == 1) // Its a Simple Load
 				{
 					htbl.Add("Load_Name", Convert.ToString(LoadDetailsDT.Rows[i][0]));
-					DataAccessManager.ReadData("Get_Specific_User_Defined_Details", multiloadDT, htbl);
+					DataAccessManager.ReadData("Get_Specific_User_Defined_Details", userDefinedDT, htbl);
 				
-					if (multiloadDT.Rows.Count > 0)
+					if (userDefinedDT.Rows.Count > 0)
 					{
-						currentLoad.SimpleBaseComponent = Convert.ToInt32(multiloadDT.Rows[0][1]);
-						currentLoad.SimplePeakComponent = Convert.ToInt32(multiloadDT.Rows[0][2]);
+						currentLoad.SimpleBaseComponent = Convert.ToInt32(userDefinedDT.Rows[0][1]);
+						currentLoad.SimplePeakComponent = Convert.ToInt32(userDefinedDT.Rows[0][2]);
 					}
 				}
 				loadsArray.Add(currentLoad);
