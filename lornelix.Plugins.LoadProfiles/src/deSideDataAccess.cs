@@ -73,9 +73,7 @@ namespace lornelix.Plugins.LoadProfiles
 
 		public static LoadProfileInput getLoadProfile(string LoadName) 
 		{
-			LoadProfileInput retLoad = new LoadProfileInput();
-
-			retLoad = readLoadDetails(LoadName);
+			LoadProfileInput retLoad = readLoadDetails(LoadName);
 			// If readLoadDetails found no row, LoadId keeps its default value, and a null LoadId
 			// means that no load exists under that name.
 			if (retLoad.LoadDetails.LoadId != null) 
@@ -84,8 +82,7 @@ namespace lornelix.Plugins.LoadProfiles
 				{
 					case LoadDetailsInput.TypeOfLoads.Simple:
 					{
-						DataTable dtSimple = new DataTable();
-						dtSimple = readSimpleLoadTable(retLoad);
+						DataTable dtSimple = readSimpleLoadTable(retLoad);
 						if (dtSimple.Rows.Count > 0)
 						{
 							// Column 0 of the returned row is skipped. Columns 1 and 2 are read as
@@ -209,11 +206,10 @@ namespace lornelix.Plugins.LoadProfiles
 			htbl.Add("Load_Name", LoadName);
 			htbl.Add("StartDate", startDate);
 			htbl.Add("EndDate", endDate);
-			int units = UnitsUsed;
 			// Each units code is passed to the procedure as a fixed pair of "Number" and
 			// "Number2": code 1 sends (1, 1000), code 2 sends (2, 1000), code 3 sends (1, 1), and
 			// any other code sends (0.5, 1).
-			switch(units)
+			switch(UnitsUsed)
 			{
 				case 1:
 				{
@@ -531,16 +527,13 @@ namespace lornelix.Plugins.LoadProfiles
 		/// </summary>
 		public static LoadProfileInput getLoadProfile(string LoadName, DateTime startDate, DateTime endDate, bool orderDesc) 
 		{
-			LoadProfileInput retLoad = new LoadProfileInput();
-
-			retLoad = readLoadDetails(LoadName);
+			LoadProfileInput retLoad = readLoadDetails(LoadName);
 			if (retLoad.LoadDetails.LoadId != null) 
 			{
 				switch (retLoad.LoadDetails.loadType)
 				{
 					case LoadDetailsInput.TypeOfLoads.Simple:
-						DataTable dtSimple = new DataTable();
-						dtSimple = readSimpleLoadTable(retLoad);
+						DataTable dtSimple = readSimpleLoadTable(retLoad);
 						if (dtSimple.Rows.Count > 0)
 						{
 							retLoad.SimpleBaseComponent = Convert.ToDouble(dtSimple.Rows[0][1]);
@@ -570,16 +563,13 @@ namespace lornelix.Plugins.LoadProfiles
 		/// </summary>
 		public static LoadProfileInput getLoadProfile(string LoadName, DateTime startDate, DateTime endDate, bool orderDesc, int UnitsUsed) 
 		{
-			LoadProfileInput retLoad = new LoadProfileInput();
-
-			retLoad = readLoadDetails(LoadName);
+			LoadProfileInput retLoad = readLoadDetails(LoadName);
 			if (retLoad.LoadDetails.LoadId != null) 
 			{
 				switch (retLoad.LoadDetails.loadType)
 				{
 					case LoadDetailsInput.TypeOfLoads.Simple:
-						DataTable dtSimple = new DataTable();
-						dtSimple = readSimpleLoadTable(retLoad);
+						DataTable dtSimple = readSimpleLoadTable(retLoad);
 						if (dtSimple.Rows.Count > 0)
 						{
 							retLoad.SimpleBaseComponent = Convert.ToDouble(dtSimple.Rows[0][1]);
