@@ -37,8 +37,7 @@ namespace lornelix.Plugins.LoadProfiles
         {
 
             // The writer's result is returned unchanged.
-            int result = deSideDataAccess.writeLoadProfile(lpi);
-            return result;
+            return deSideDataAccess.writeLoadProfile(lpi);
         }
 
         #region readFiles

@@ -35,8 +35,7 @@ namespace lornelix.Plugins.LoadProfiles
 			}
 			// Changed is raised only after the save, so handlers that read currentLoads see the
 			// new entry.
-			LoadListEventArgs lple = new LoadListEventArgs();
-			OnChanged(lple);
+			OnChanged(new LoadListEventArgs());
 			return result;
 		}
 		/// <summary>
@@ -51,8 +50,7 @@ namespace lornelix.Plugins.LoadProfiles
 		}
 		public static LoadProfileInput readLoadProfile(string LoadName)
 		{
-			LoadProfileInput lpi = new LoadProfileInput();
-			return lpi;
+			return new LoadProfileInput();
 		}
 		/// <summary>
 		/// index must be the position of LoadName in currentLoads; the cached entry is removed
@@ -63,19 +61,15 @@ namespace lornelix.Plugins.LoadProfiles
 			//delete all load information and references to it from the system.
 			allLoads.RemoveAt(index);
 			deSideDataAccess.deleteLoadProfile(LoadName);
-			LoadListEventArgs e = new LoadListEventArgs();
-			OnChanged(e);
+			OnChanged(new LoadListEventArgs());
 		}
 		public static LoadProfileInput retrieveLoadProfile(string LoadName)
 		{
-			LoadProfileInput loadData = new LoadProfileInput();
-			loadData = deSideDataAccess.getLoadProfile(LoadName);
-			return loadData;
+			return deSideDataAccess.getLoadProfile(LoadName);
 		}
 		public static DataTable retrieveAllLoadDetails()
 		{
-			DataTable result = new DataTable();
-			return result;
+			return new DataTable();
 		}
 		public static bool loadPeriodCheck(string LoadName, DateTime startDate, DateTime endDate)
 		{
@@ -90,8 +84,7 @@ namespace lornelix.Plugins.LoadProfiles
 		/// </summary>
 		public static bool keyExists(string LoadName)
 		{
-			LoadDetailsInput ldi = new LoadDetailsInput();
-			ldi = deSideDataAccess.getLoadDetails(LoadName);
+			LoadDetailsInput ldi = deSideDataAccess.getLoadDetails(LoadName);
 			if (ldi==null)
 				return false;
 			return true;
@@ -118,18 +111,15 @@ namespace lornelix.Plugins.LoadProfiles
 
 		public static LoadProfileInput fillLoadData(string LoadName)
 		{
-			LoadProfileInput lpi = deSideDataAccess.getLoadProfile(LoadName);
-			return lpi;
+			return deSideDataAccess.getLoadProfile(LoadName);
 		}
 		public static LoadProfileInput fillLoadData(string LoadName,DateTime startDate, DateTime endDate, bool orderDesc)
 		{
-			LoadProfileInput lpi = deSideDataAccess.getLoadProfile(LoadName, startDate,endDate,orderDesc);
-			return lpi;
+			return deSideDataAccess.getLoadProfile(LoadName, startDate,endDate,orderDesc);
 		}
 		public static LoadProfileInput fillLoadData(string LoadName,DateTime startDate, DateTime endDate, bool orderDesc,int UnitsUsed)
 		{
-			LoadProfileInput lpi = deSideDataAccess.getLoadProfile(LoadName, startDate,endDate,orderDesc, UnitsUsed);
-			return lpi;
+			return deSideDataAccess.getLoadProfile(LoadName, startDate,endDate,orderDesc, UnitsUsed);
 		}
 		public static void addToCSVImport(string LoadName,LoadData data)
 		{

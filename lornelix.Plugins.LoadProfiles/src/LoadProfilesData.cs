@@ -116,8 +116,7 @@ namespace lornelix.Plugins.LoadProfiles
                 profiles.LoadDetails.Rows.Add(newLoad);
 				
 				//tell all lisening that there is a change in the list
-                LoadListEventArgs args = new LoadListEventArgs();
-                OnChanged(args);	
+                OnChanged(new LoadListEventArgs());	
 
             }
             catch (Exception)
@@ -196,8 +195,7 @@ namespace lornelix.Plugins.LoadProfiles
             DataAccessManager.UpdateData(profiles.Tables["LoadDetails"], "Insert_Load_Details");
 
             //tell all lisening that there is a change in the list
-            LoadListEventArgs args = new LoadListEventArgs();
-            OnChanged(args);
+            OnChanged(new LoadListEventArgs());
 
             profiles.AcceptChanges();
         }

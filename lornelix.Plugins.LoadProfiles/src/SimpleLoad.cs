@@ -15,8 +15,7 @@ namespace lornelix.Plugins.LoadProfiles
 
             // The same call as CSVImportedLoad.saveLoadProfile. The writer's result is returned
             // unchanged.
-            int result = deSideDataAccess.writeLoadProfile(lpi);
-            return result;
+            return deSideDataAccess.writeLoadProfile(lpi);
         }
     }
 }

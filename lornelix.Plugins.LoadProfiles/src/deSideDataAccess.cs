@@ -139,9 +139,7 @@ namespace lornelix.Plugins.LoadProfiles
 
 		public static DataTable getAvailableLoads() 
 		{
-			DataTable loads = new DataTable();
-
-			return loads;
+			return new DataTable();
 		}
 
 		/// <summary>
@@ -295,9 +293,7 @@ namespace lornelix.Plugins.LoadProfiles
 
 		private static LoadData readExternalDatabaseTable(LoadProfileInput load)
 		{
-			LoadData externalDT = new LoadData();
-
-			return externalDT;
+			return new LoadData();
 		}
 
 		/// <summary>
