@@ -411,7 +411,7 @@ namespace lornelix.Plugins.LoadProfiles
 				// Type code 1 is treated as a simple load. The base and peak values go through
 				// Convert.ToInt32, which rounds them to whole numbers, while getLoadProfile keeps
 				// them as doubles.
-				if (Convert.ToInt32(LoadDetailsDT.Rows[i][3]) == 1) // Its a Simple Load
+				if (Convert.ToInt32(LoadDetailsDT.Rows[i][3]) == (int)LoadDetailsInput.TypeOfLoads.Simple) // Its a Simple Load
 				{
 					htbl.Add("Load_Name", Convert.ToString(LoadDetailsDT.Rows[i][0]));
 					DataAccessManager.ReadData("Get_Specific_User_Defined_Details", userDefinedDT, htbl);
@@ -610,7 +610,7 @@ namespace lornelix.Plugins.LoadProfiles
 				HybridDictionary htbl = new HybridDictionary();
 				// Type code 1 is treated as a simple load. Its base and peak values are rounded to
 				// whole numbers by Convert.ToInt32.
-				if (Convert.ToInt32(LoadDetailsDT.Rows[i][3]) == 1) // Its a Simple Load
+				if (Convert.ToInt32(LoadDetailsDT.Rows[i][3]) == (int)LoadDetailsInput.TypeOfLoads.Simple) // Its a Simple Load
 				{
 					htbl.Add("Load_Name", Convert.ToString(LoadDetailsDT.Rows[i][0]));
 					DataAccessManager.ReadData("Get_Specific_User_Defined_Details", userDefinedDT, htbl);
