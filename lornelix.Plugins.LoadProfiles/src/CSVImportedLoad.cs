@@ -240,11 +240,11 @@ namespace lornelix.Plugins.LoadProfiles
                             if (Is_30min_Interval)
                             {
                                 // A date not exactly in yyyyMMdd form throws FormatException.
-                                DateTime time_minHour = DateTime.ParseExact(split_line[1], "yyyyMMdd", CI);
+                                DateTime readingTime = DateTime.ParseExact(split_line[1], "yyyyMMdd", CI);
                                 // This reads the last Meta_Data row, not the row for
                                 // Current_Table. It still gives the right value because meta rows
                                 // are only created for interval 30.
-                                int minutesInMinuteInter = Convert.ToInt32(ds.Tables["Meta_Data"].Rows[ds.Tables["Meta_Data"].Rows.Count - 1]["Interval"]);
+                                int intervalMinutes = Convert.ToInt32(ds.Tables["Meta_Data"].Rows[ds.Tables["Meta_Data"].Rows.Count - 1]["Interval"]);
 
                                 // With interval 30 the bound is 1440 / 30 + 2 = 50, so fields 2 to
                                 // 49 give 48 readings. A 300 record with fewer than 50 fields
@@ -255,8 +255,8 @@ namespace lornelix.Plugins.LoadProfiles
                                     // Time is advanced before the row is stamped, so each reading
                                     // carries the end of its interval. The first is at 00:30 and
                                     // the 48th at midnight of the next day.
-                                    time_minHour = time_minHour.AddMinutes(minutesInMinuteInter);
-                                    dr["Date"] = time_minHour;
+                                    readingTime = readingTime.AddMinutes(intervalMinutes);
+                                    dr["Date"] = readingTime;
                                     dr["Value"] = split_line[i];
                                     ds.Tables[Current_Table].Rows.Add(dr);
                                 }
@@ -386,16 +386,16 @@ namespace lornelix.Plugins.LoadProfiles
                             // ie create row - loop for how ever many values are in one row of split_line, inserting the values.
                             if (Is_30min_Interval)
                             {
-                                DateTime time_minHour = DateTime.ParseExact(split_line[1], "yyyyMMdd", CI);
+                                DateTime readingTime = DateTime.ParseExact(split_line[1], "yyyyMMdd", CI);
                                 // As above, the last meta row's interval is always 30 here,
                                 // whichever table is current.
-                                int minutesInMinuteInter = Convert.ToInt32(ds.Tables["Meta_Data"].Rows[ds.Tables["Meta_Data"].Rows.Count - 1]["Interval"]);
+                                int intervalMinutes = Convert.ToInt32(ds.Tables["Meta_Data"].Rows[ds.Tables["Meta_Data"].Rows.Count - 1]["Interval"]);
 
                                 for (int i = 2; i < ((MINUTES_IN_DAY / Convert.ToInt32(ds.Tables["Meta_Data"].Rows[ds.Tables["Meta_Data"].Rows.Count - 1]["Interval"]) + 2)); i++)
                                 {
                                     DataRow dr = ds.Tables[Current_Table].NewRow();
-                                    time_minHour = time_minHour.AddMinutes(minutesInMinuteInter);
-                                    dr["Date"] = time_minHour;
+                                    readingTime = readingTime.AddMinutes(intervalMinutes);
+                                    dr["Date"] = readingTime;
                                     dr["Value"] = split_line[i];
                                     ds.Tables[Current_Table].Rows.Add(dr);
                                 }
