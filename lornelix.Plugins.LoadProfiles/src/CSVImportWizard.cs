@@ -415,8 +415,7 @@ namespace lornelix.Plugins.LoadProfiles
 				newTime = Convert.ToDateTime(this.ImportedData.Rows[row][this.cmbTime.SelectedIndex]);
 				dt.AddMinutes(15);
 				result = new DateTime(dt.Year,dt.Month,dt.Day,newTime.Hour,newTime.Minute,0,0);
-				DateTime result3 = DateTime.ParseExact(result.ToString("dd/MM/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture), "dd/MM/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture);
-				Console.WriteLine(result3);
+				Console.WriteLine(DateTime.ParseExact(result.ToString("dd/MM/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture), "dd/MM/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture));
 			}
 			return result;
 		}
@@ -456,8 +455,7 @@ namespace lornelix.Plugins.LoadProfiles
 					if (createDateTime(i)>=maxDate || createDateTime(i)<=minDate)
 					{
 						DataRow conflictingRow = conflictingData.NewRow();
-						DateTime ctTime = createDateTime(i);
-						conflictingRow[0] = ctTime.ToString("dd/MM/yyyy HH:mm");
+						conflictingRow[0] = createDateTime(i).ToString("dd/MM/yyyy HH:mm");
 						conflictingRow[1] = ImportedData.Rows[i][this.cmbSeries.SelectedIndex];
 						conflictingData.Rows.Add(conflictingRow);
 					}
@@ -499,8 +497,7 @@ namespace lornelix.Plugins.LoadProfiles
 					if (createDateTime(i)>=maxDate || createDateTime(i)<=minDate)
 					{
 						DataRow conflictingRow = conflictingData.NewRow();
-						DateTime ctTime = createDateTime(i);
-						conflictingRow[0] = ctTime;
+						conflictingRow[0] = createDateTime(i);
 						conflictingRow[1] = ImportedData.Rows[i][this.cmbSeries.SelectedIndex];
 						conflictingData.Rows.Add(conflictingRow);
 					}
