@@ -33,28 +33,28 @@ namespace lornelix.Plugins.LoadProfiles
 		private System.Data.DataTable newSeries;
 
 		/// <summary>
-		/// dt is the new series and dt2 the stored one; each needs at least two columns, time first
+		/// newData is the new series and oldData the stored one; each needs at least two columns, time first
 		/// and load value second, to match the column styles.
 		/// </summary>
-		public SeriesSelector(string LoadName, DataTable dt,  DateTime earliestDate, DateTime latestDate, bool orderDesc, DataTable dt2)
+		public SeriesSelector(string LoadName, DataTable newData,  DateTime earliestDate, DateTime latestDate, bool orderDesc, DataTable oldData)
 		{
 			//
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-			newSeries = dt;
-			dgOldSeries.DataSource = dt2;
+			newSeries = newData;
+			dgOldSeries.DataSource = oldData;
 			dgNewSeries.DataSource = newSeries;
 
 			// A table style applies only when its MappingName equals the bound table's name, so
 			// the designer's empty names are filled in here.
-			dgOldSeries.TableStyles[0].MappingName = dt2.TableName;
-			dgOldSeries.TableStyles[0].GridColumnStyles[0].MappingName = dt2.Columns[0].ColumnName;
-			dgOldSeries.TableStyles[0].GridColumnStyles[1].MappingName = dt2.Columns[1].ColumnName;
+			dgOldSeries.TableStyles[0].MappingName = oldData.TableName;
+			dgOldSeries.TableStyles[0].GridColumnStyles[0].MappingName = oldData.Columns[0].ColumnName;
+			dgOldSeries.TableStyles[0].GridColumnStyles[1].MappingName = oldData.Columns[1].ColumnName;
 
 			dgNewSeries.TableStyles[0].MappingName = newSeries.TableName;
-			dgNewSeries.TableStyles[0].GridColumnStyles[0].MappingName = dt.Columns[0].ColumnName;
-			dgNewSeries.TableStyles[0].GridColumnStyles[1].MappingName = dt.Columns[1].ColumnName;
+			dgNewSeries.TableStyles[0].GridColumnStyles[0].MappingName = newData.Columns[0].ColumnName;
+			dgNewSeries.TableStyles[0].GridColumnStyles[1].MappingName = newData.Columns[1].ColumnName;
 		}
 
 		/// <summary>
