@@ -231,9 +231,7 @@ namespace lornelix.Plugins.LoadProfiles
 				}
 				else
 				{
-					bool save = manageConflicteddata();
-
-					if (save)
+					if (manageConflicteddata())
 					{
 
 						Cursor.Current = Cursors.WaitCursor;
@@ -409,12 +407,12 @@ namespace lornelix.Plugins.LoadProfiles
 			}
 			else if (this.datesConflict(maxCSV))
 			{
-				LoadProfileInput lpi2 = LoadProfileManager.fillLoadData(load.LoadDetails.LoadId,minCSV,maxCSV,true);
+				LoadProfileInput lpi = LoadProfileManager.fillLoadData(load.LoadDetails.LoadId,minCSV,maxCSV,true);
 
 				// With the last argument true, the stored rows are read latest first, so the
 				// minimum comes from the last row and the maximum from the first.
-				tempMin = Convert.ToDateTime(lpi2.LData.Tables[0].Rows[lpi2.LData.Tables[0].Rows.Count-1][0]);
-				tempMax = Convert.ToDateTime(lpi2.LData.Tables[0].Rows[0][0]);
+				tempMin = Convert.ToDateTime(lpi.LData.Tables[0].Rows[lpi.LData.Tables[0].Rows.Count-1][0]);
+				tempMax = Convert.ToDateTime(lpi.LData.Tables[0].Rows[0][0]);
 
 				for (int i = 0; i < this.CSVData.Tables[tablename].Rows.Count; i++)
 				{
@@ -437,7 +435,7 @@ namespace lornelix.Plugins.LoadProfiles
 
                 // The bounds are passed as max then min, matching the latest-first order requested
                 // with true.
-                SeriesSelector ss = new SeriesSelector(load.LoadDetails.LoadId, dt, maxCSV, minCSV, true, lpi2.LData.Tables[0]);
+                SeriesSelector ss = new SeriesSelector(load.LoadDetails.LoadId, dt, maxCSV, minCSV, true, lpi.LData.Tables[0]);
 
 				ss.ShowDialog();
 
@@ -494,10 +492,10 @@ namespace lornelix.Plugins.LoadProfiles
 						
 			for (int i = 0; i< this.CSVData.Tables[tablename].Rows.Count; i++)
 			{
-				DateTime csvvalue = Convert.ToDateTime(this.CSVData.Tables[tablename].Rows[i][0]);
+				DateTime csvTime = Convert.ToDateTime(this.CSVData.Tables[tablename].Rows[i][0]);
 				// Both bounds are inclusive, so CSV rows on the first or last stored timestamp are
 				// also dropped.
-				if (csvvalue >= oldmindate && csvvalue <= oldmaxdate)
+				if (csvTime >= oldmindate && csvTime <= oldmaxdate)
 				{
 					this.CSVData.Tables[tablename].Rows.RemoveAt(i);
 					i--;
