@@ -1,4 +1,4 @@
--- Load profiles (006): the tables and stored procedures that deSideDataAccess and LoadProfilesData call,
+-- Load profiles: the tables and stored procedures that deSideDataAccess and LoadProfilesData call,
 -- in the database `deside` (data source "deSide Settings Database Connection"). Re-runnable.
 -- Parameter names are the keys of the HybridDictionary and the column names of the dsLoadProfiles rows
 -- that the code hands to DataAccessManager, so columns in the bodies are always qualified by a table alias.
