@@ -30,14 +30,14 @@ namespace lornelix.Plugins.LoadProfiles
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 
-		public NEMStandardCSV(LoadProfileInput lpi,bool newl)
+		public NEMStandardCSV(LoadProfileInput lpi,bool isNewLoad)
 		{
 			
-			newLoad=newl;
+			newLoad=isNewLoad;
 
 			InitializeComponent();
 			
-			if (newl)
+			if (isNewLoad)
 			{
 				try
 				{

@@ -30,15 +30,15 @@ namespace lornelix.Plugins.LoadProfiles
         private System.ComponentModel.Container components = null;
 
         /// <summary>
-        /// newl is only stored and passed on to the chosen wizard.
+        /// isNewLoad is only stored and passed on to the chosen wizard.
         /// </summary>
-        public WizardChooser(LoadProfileInput lpi, bool newl)
+        public WizardChooser(LoadProfileInput lpi, bool isNewLoad)
 		{
 			//
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-            newLoad = newl;
+            newLoad = isNewLoad;
             this.load = lpi;
 		}
 
