@@ -435,8 +435,8 @@ namespace lornelix.Plugins.LoadProfiles
 			DateTime maxLoad = this.createDateTime(this.ImportedData.Rows.Count-1);
 			//bit of a funny one, because we must assume the data is monotnic, see if we can locate
 			//the range for the current date/time entries.
-			DateTime maxDate;
 			DateTime minDate;
+			DateTime maxDate;
 			DataTable conflictingData = this.createNewConflictingDataTable();
 			conflictingData.TableName = "ConflictingData";
 			// The first row is checked first; the last row is checked only when the first does not
@@ -446,13 +446,13 @@ namespace lornelix.Plugins.LoadProfiles
 				//the minimum of today's new data is conflicting with the first chnk of old
 				LoadProfileInput lpiConflict = LoadProfileManager.fillLoadData(this.lpi.LoadDetails.LoadId,minLoad, maxLoad,false);
 				// The first and last stored rows in the import's period bound the test below.
-				maxDate = Convert.ToDateTime(lpiConflict.LData.Tables[0].Rows[0][0]);
-				minDate = Convert.ToDateTime(lpiConflict.LData.Tables[0].Rows[lpiConflict.LData.Tables[0].Rows.Count-1][0]);
+				minDate = Convert.ToDateTime(lpiConflict.LData.Tables[0].Rows[0][0]);
+				maxDate = Convert.ToDateTime(lpiConflict.LData.Tables[0].Rows[lpiConflict.LData.Tables[0].Rows.Count-1][0]);
 				for(int i=rowIndex;i<ImportedData.Rows.Count;i++)
 				{
-					// Rows at or past either bound go to conflictingData for the user to review;
-					// the rest are removed from the import.
-					if (createDateTime(i)>=maxDate || createDateTime(i)<=minDate)
+					// Rows at or after the first stored reading, or at or before the last, go to
+					// conflictingData for the user to review; the rest are removed from the import.
+					if (createDateTime(i)>=minDate || createDateTime(i)<=maxDate)
 					{
 						DataRow conflictingRow = conflictingData.NewRow();
 						conflictingRow[0] = createDateTime(i).ToString("dd/MM/yyyy HH:mm");
@@ -490,11 +490,11 @@ namespace lornelix.Plugins.LoadProfiles
 			else if (datesConflict(maxLoad))
 			{
 				LoadProfileInput lpiConflict = LoadProfileManager.fillLoadData(this.lpi.LoadDetails.LoadId,minLoad, maxLoad,true);
-				maxDate = Convert.ToDateTime(lpiConflict.LData.Tables[0].Rows[lpiConflict.LData.Tables[0].Rows.Count-1][0]);
-				minDate = Convert.ToDateTime(lpiConflict.LData.Tables[0].Rows[0][0]);
+				minDate = Convert.ToDateTime(lpiConflict.LData.Tables[0].Rows[lpiConflict.LData.Tables[0].Rows.Count-1][0]);
+				maxDate = Convert.ToDateTime(lpiConflict.LData.Tables[0].Rows[0][0]);
 				for(int i=rowIndex;i<ImportedData.Rows.Count;i++)
 				{
-					if (createDateTime(i)>=maxDate || createDateTime(i)<=minDate)
+					if (createDateTime(i)>=minDate || createDateTime(i)<=maxDate)
 					{
 						DataRow conflictingRow = conflictingData.NewRow();
 						conflictingRow[0] = createDateTime(i);
