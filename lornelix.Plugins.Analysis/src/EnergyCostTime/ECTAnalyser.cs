@@ -91,7 +91,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 			Color [] colours = ColourGenerator.GenerateRandomColours(5, this);
 
 			AnalysisSeries seriesA = Market(rawTrade, aggLoad, ecti, sp);
-			seriesA.Colour = colours[1];
+			seriesA.Colour = colours[CURTAILED];
             
 			// make a parameters for a non martket curtain
 			SeriesParameters spUC = (SeriesParameters) sp.Clone();
@@ -102,21 +102,21 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 			ECTInput uniCurt = new ECTInput( ecti.StartDate, ecti.EndDate, ecti.Load, 0, ecti.FlatLoad, ecti.Period, true);
 
 			AnalysisSeries seriesB = Market(rawTrade, aggLoad, uniCurt, spUC);
-			seriesB.Colour = colours[0];
+			seriesB.Colour = colours[UNCURTAILED];
 
 			// if there is data for the contract cost, calculate the contract view!
 			SeriesParameters spC = (SeriesParameters) sp.Clone();
 			spC.Name = "Contract Price-" + ecti.Load.LoadDetails.LoadId + 
                 "-" + ecti.Period + "-" + ecti.Curtailment.ToString("0.00") + "-" + ecti.StartDate + "-" + ecti.EndDate;
             AnalysisSeries seriesC = Contract(aggLoad, ecti, spC);
-			seriesC.Colour = colours[2];
+			seriesC.Colour = colours[CONTRACT];
 
 			// calculate the flat mw cost
 			SeriesParameters spF = (SeriesParameters) sp.Clone();
 			spF.Name = "Total Cost with no Curtailing at Flat " + ecti.FlatLoad + " MW-" + ecti.Period + 
 				"-" + ecti.Curtailment.ToString("0.00") + "-" + ecti.StartDate + "-" + ecti.EndDate;
 			AnalysisSeries seriesF = Flat(rawTrade, ecti, spF);
-			seriesF.Colour = colours[3];
+			seriesF.Colour = colours[FLAT];
 
 			// wrap it all up in to a group
 			seriesgroup = new AnalysisSeriesGroup("Cost per " + ((EnumMap)AnalysisPeriodMapper.EnumMapList[ecti.Period]).Singular);
@@ -140,7 +140,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 			// Each cumulative series is built from a copy of the per-period table, so the bar
 			// series keeps its own values.
 			AnalysisSeries seriesAC = new AnalysisSeries(ecti,MakeCumulative(CopyTable(seriesA.Data)),spCum,true);			
-			seriesAC.Colour = colours[1];
+			seriesAC.Colour = colours[CURTAILED];
 
 			// make a parameters for a non martket curtain
 			SeriesParameters spUCC = (SeriesParameters) spCum.Clone();
@@ -148,21 +148,21 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 				"-" + ecti.Period + "-" + ecti.Curtailment.ToString("0.00") + "-" + ecti.StartDate + "-" + ecti.EndDate;			
 
 			AnalysisSeries seriesBC = new AnalysisSeries(uniCurt, MakeCumulative(CopyTable(seriesB.Data)),spUCC,true);
-			seriesBC.Colour = colours[0];
+			seriesBC.Colour = colours[UNCURTAILED];
 
 			// if there is data for the contract cost, calculate the contract view!
 			SeriesParameters spCC = (SeriesParameters) spCum.Clone();
 			spCC.Name = "Cumulative Contract Price-" + ecti.Load.LoadDetails.LoadId + 
 				"-" + ecti.Period + "-" + ecti.Curtailment.ToString("0.00") + "-" + ecti.StartDate + "-" + ecti.EndDate;
 			AnalysisSeries seriesCC = new AnalysisSeries(ecti,MakeCumulative(CopyTable(seriesC.Data)),spCC,true);
-			seriesCC.Colour = colours[2];
+			seriesCC.Colour = colours[CONTRACT];
 
 			// calculate the flat mw cost
 			SeriesParameters spCF = (SeriesParameters) spCum.Clone();
 			spCF.Name = "Cumulative Cost with no Curtailing at Flat " + ecti.FlatLoad + " MW-" + ecti.Period + 
 				"-" + ecti.Curtailment.ToString("0.00") + "-" + ecti.StartDate + "-" + ecti.EndDate;
 			AnalysisSeries seriesCF = new AnalysisSeries(ecti,MakeCumulative(CopyTable(seriesF.Data)),spCF,true);
-			seriesCF.Colour = colours[3];
+			seriesCF.Colour = colours[FLAT];
 
 			// add these to the collection
 			seriesgroup = new AnalysisSeriesGroup("Cumulative Cost per " + ((EnumMap)AnalysisPeriodMapper.EnumMapList[ecti.Period]).Singular);
@@ -202,11 +202,11 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 			// MWhCurtailed keeps only the worst ones, so together they stack to the full
 			// consumption.
 			AnalysisSeries MWhUC = MWhUncurtailed(rawTrade, aggLoad, ecti, spMWhUC);
-			MWhUC.Colour = colours[0];
+			MWhUC.Colour = colours[UNCURTAILED];
 
 			// now the curtailed MWh
 			AnalysisSeries MWhC = MWhCurtailed(rawTrade, aggLoad, ecti, spMWhC);
-			MWhC.Colour = colours[1];
+			MWhC.Colour = colours[CURTAILED];
 
 			seriesgroup = new AnalysisSeriesGroup("MWh Consumed per " + ((EnumMap)AnalysisPeriodMapper.EnumMapList[ecti.Period]).Singular);
 			seriesgroup.Add(MWhUC);
@@ -223,7 +223,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 			spCumMWhC.VAxisTitle = "Cumulative Megawatt Hours";
 			// make the cumulative bar for the MWhC Bar
 			AnalysisSeries MWhCC = new AnalysisSeries(ecti,MakeCumulative(CopyTable(MWhC.Data)),spCumMWhC,true);
-			MWhCC.Colour = colours[1];
+			MWhCC.Colour = colours[CURTAILED];
 			
 			seriesgroup = new AnalysisSeriesGroup("Cumulative MWh Curtailed");
 			seriesgroup.Add(MWhCC);
@@ -236,7 +236,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 			spAvgP.VAxisTitle = "Average Price";
 			spAvgP.VAxisFormat = "$0.00";
 			AnalysisSeries seriesP = PriceAverage(rawTrade, ecti, spAvgP);
-			seriesP.Colour = colours[1];
+			seriesP.Colour = colours[CURTAILED];
 
 			SeriesParameters spRollAvgP = (SeriesParameters)sp.Clone();
 			spRollAvgP.Name = "Rolling Average $/MWh-" + ecti.StartDate + "-" + ecti.EndDate;
@@ -246,7 +246,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 			// The rolling average is worked out from the averaged price table, not from the raw
 			// trading data.
 			AnalysisSeries seriesRollAvgP = RollingPriceAverage(seriesP.Data, ecti, spRollAvgP);
-			seriesRollAvgP.Colour = colours[4];
+			seriesRollAvgP.Colour = colours[ROLLING];
 
 			seriesgroup = new AnalysisSeriesGroup("Average Price each " + ((EnumMap)AnalysisPeriodMapper.EnumMapList[ecti.Period]).Singular);
 			seriesgroup.Add(seriesP);
