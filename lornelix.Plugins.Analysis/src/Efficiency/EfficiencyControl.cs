@@ -78,16 +78,16 @@ namespace lornelix.Plugins.Analysis.Efficiency
 			dollarBandNumericUpDown.TextAlign = HorizontalAlignment.Right;
 			// Bands need a positive size: the least is one step of the shown decimals ($0.01);
 			// all-ones bits on the next line give decimal.MaxValue.
-			dollarBandNumericUpDown.Minimum = new Decimal(1, 0, 0, false, (byte) 2);
-			dollarBandNumericUpDown.Maximum = new Decimal(-1, -1, -1, false, (byte) 0);
+			dollarBandNumericUpDown.Minimum = new Decimal(1, 0, 0, false, 2);
+			dollarBandNumericUpDown.Maximum = new Decimal(-1, -1, -1, false, 0);
 
 			mwBandNumericUpDown.DecimalPlaces = 1;
 			mwBandNumericUpDown.Increment = new Decimal(10);
 			mwBandNumericUpDown.Name = "mwBandNumericUpDown";
 			mwBandNumericUpDown.Size = new System.Drawing.Size(80, 20);
 			mwBandNumericUpDown.TextAlign = HorizontalAlignment.Right;
-			mwBandNumericUpDown.Minimum = new Decimal(1, 0, 0, false, (byte) 1);
-			mwBandNumericUpDown.Maximum = new Decimal(-1, -1, -1, false, (byte) 0);
+			mwBandNumericUpDown.Minimum = new Decimal(1, 0, 0, false, 1);
+			mwBandNumericUpDown.Maximum = new Decimal(-1, -1, -1, false, 0);
 
 			sFrag1 = new StringQueryFragment("Between");
 			theQueryTextBox.AddFragment(sFrag1);
@@ -159,8 +159,8 @@ namespace lornelix.Plugins.Analysis.Efficiency
 			{
 				loadListBox.SelectedIndex = 0;
 			}
-			dollarBandNumericUpDown.Value = (decimal)10;
-			mwBandNumericUpDown.Value = (decimal)100;
+			dollarBandNumericUpDown.Value = 10;
+			mwBandNumericUpDown.Value = 100;
 		}
 		
 		public override AnalysisInput GetInput()

@@ -235,8 +235,8 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 			endDateTimePicker.Value			= input.EndDate;
 			// Both NumericUpDown values throw ArgumentOutOfRangeException if the stored value is
 			// outside Minimum and Maximum, for example a threshold below -2000 or above 10000.
-			priceNumericUpDown.Value		= (decimal)(double)input.Threshold;
-			flatLoadNumericUpDown.Value = (decimal)(double)input.FlatLoad;
+			priceNumericUpDown.Value		= (decimal)input.Threshold;
+			flatLoadNumericUpDown.Value = (decimal)input.FlatLoad;
 	  }
 
 		// -------------------------------------------------------------

@@ -134,7 +134,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 			// calculate the market view
 			SeriesParameters spCum = (SeriesParameters) sp.Clone();
 			spCum.Name = "Cumulative Cost with Curtailing at Flat " + ecti.Period + 
-				"-" + ecti.Curtailment.ToString("0.00") + "-" + ecti.StartDate + "-" + ecti.EndDate;;
+				"-" + ecti.Curtailment.ToString("0.00") + "-" + ecti.StartDate + "-" + ecti.EndDate;
 			spCum.SeriesType = AnalysisSeriesType.LINE;
 
 			// Each cumulative series is built from a copy of the per-period table, so the bar
@@ -381,7 +381,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 			{
 				// The flat load is charged in every interval at the market price, e.g. 20 MW at
 				// $40 for half an hour gives $400.
-				costFlat.Rows.Add(new object [] { r[0], Convert.ToDouble(r[1]) * 0.5 * (double) ecti.FlatLoad});
+				costFlat.Rows.Add(new object [] { r[0], Convert.ToDouble(r[1]) * 0.5 * ecti.FlatLoad});
 			}
 			DataTable total = AggregateDateTime(costFlat,ecti.Period, new SumCalculator());
 			return new AnalysisSeries(ecti,total,sp ,true);
