@@ -122,7 +122,6 @@ namespace lornelix.Plugins.Analysis.Efficiency
             // choose which sentence to show.
             this.loadListBox.DataSource = global::lornelix.Plugins.LoadProfiles.LoadProfilesData.getAvailableLoads();
             this.loadListBox.DisplayMember = "Load_Name";
-			DataTable loadDetails = new System.Data.DataTable("Load_Details");
 			DataTable availableLoads = lornelix.Plugins.LoadProfiles.LoadProfilesData.getAvailableLoads();
             // Dispose removes the handler from the static Changed event.
             global::lornelix.Plugins.LoadProfiles.LoadProfilesData.Changed += new global::lornelix.Plugins.LoadProfiles.LoadListChangedEventHandler(Loads_Changed);

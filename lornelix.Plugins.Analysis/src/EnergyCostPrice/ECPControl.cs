@@ -370,9 +370,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 						" and " + deSideDataAccess.getMaxTimestamp(((LoadProfileInput)(loadListBox.SelectedItem)).LoadDetails.LoadId) + 
 						". Please change the dates on the Analysis query and try again",
 						"Date Ranges Do Not Match", MessageBoxButtons.OK);
-					ECPInput icvi  = new ECPInput(startTime, endTime, li, dThresh, simpleBaseComponent, p, false);
-
-					return icvi;
+					return new ECPInput(startTime, endTime, li, dThresh, simpleBaseComponent, p, false);
 				}
 			}	
 			else
@@ -385,13 +383,11 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 			{
 				// The last argument tells callers whether a load was actually obtained, and so
 				// whether the input can be run.
-				ECPInput ai = new ECPInput(startTime, endTime, li, dThresh, simpleBaseComponent, p, true);
-				return ai;
+				return new ECPInput(startTime, endTime, li, dThresh, simpleBaseComponent, p, true);
 			}
 			else
 			{
-				ECPInput ai = new ECPInput(startTime, endTime, li, dThresh, simpleBaseComponent, p, false);
-				return ai;
+				return new ECPInput(startTime, endTime, li, dThresh, simpleBaseComponent, p, false);
 			}
 		}
 

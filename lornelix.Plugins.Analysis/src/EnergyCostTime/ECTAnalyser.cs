@@ -325,9 +325,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 				" hours-" + ecti.Load.LoadDetails.LoadId + "-" + ecti.Period + "--" + ecti.StartDate + "-" + ecti.EndDate;
 			SeriesParameters spCR = new SeriesParameters(seriesName, AnalysisSeriesType.BAR, AnalysisAxisType.BOTTOM, 
 				AnalysisAxisType.LEFT, "0.0 hours", "$0.00", "Number of hours curtailed", "Cost");
-			AnalysisSeries asCR = new AnalysisSeries(ecti, costRange, spCR, false);
-
-			return asCR;
+			return new AnalysisSeries(ecti, costRange, spCR, false);
 		}
 
 		/// <summary>

@@ -247,8 +247,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 					// returned instead of throwing.
 					System.Windows.Forms.MessageBox.Show("You have Selected a CSV Load which does not have data for the date range selected. the CSV Load you have selected has a date range between " + lornelix.Plugins.LoadProfiles.deSideDataAccess.getMinTimestamp(((lornelix.Plugins.LoadProfiles.LoadProfileInput)loadListBox.SelectedItem).LoadDetails.LoadId) + " and " + lornelix.Plugins.LoadProfiles.deSideDataAccess.getMaxTimestamp(((lornelix.Plugins.LoadProfiles.LoadProfileInput)loadListBox.SelectedItem).LoadDetails.LoadId) + ". Please change the dates on the Analysis query and try again", "Date Ranges Do Not Match", MessageBoxButtons.OK);
 					
-					ECTInput e = new ECTInput(start, end, lpi, curtail, flatLoad, at, false);
-					return e;
+					return new ECTInput(start, end, lpi, curtail, flatLoad, at, false);
 				}
 			}
 			else

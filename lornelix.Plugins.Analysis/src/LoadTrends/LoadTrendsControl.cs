@@ -207,11 +207,6 @@ namespace lornelix.Plugins.Analysis.LoadTrends
 				throw new Exception(errorFrag.Text);
 			AnalysisPeriodType period = (AnalysisPeriodType)periodListBox.SelectedValue;		
 			StatisticType stat = (StatisticType)statListBox.SelectedValue;
-			string key = load.LoadId + "-" +
-				period + "--" + 
-				stat + "-" + 
-				start + "-" + 
-				end;
 				
 			return new LTInput(start, end, load, period, stat);																		
 		}

@@ -24,13 +24,12 @@ namespace lornelix.Plugins.Analysis.WidgetCost
 		public override ArrayList Calculate(AnalysisInput input)
 		{
 			ArrayList resultSets = new ArrayList(1);
-			AnalysisInput ai = input;
 
 			// A null input yields null rather than an empty list.
-			if (ai == null)
+			if (input == null)
 				return null;
 			
-			WCInput wci = (WCInput)ai;
+			WCInput wci = (WCInput)input;
 			DataTable mlfDT = GetMLFData(wci.Load.ConnectionPointId, wci.StartDate, wci.EndDate);
 			DataTable availabilityDT;
 			// Feed loads use recorded data; other loads get a synthetic profile from their
