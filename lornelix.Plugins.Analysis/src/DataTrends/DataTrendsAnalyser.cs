@@ -35,12 +35,12 @@ namespace lornelix.Plugins.Analysis.DataTrends
 
 			AnalysisAxisType horizAxis = AnalysisAxisType.BOTTOM;
 			AnalysisAxisType vertAxis;
-			string leftFormat = "dd/MM/yy";
-			string rightFormat;
-			string leftTitle = "Date";
-			string rightTitle;
+			string hAxisFormat = "dd/MM/yy";
+			string vAxisFormat;
+			string hAxisTitle = "Date";
+			string vAxisTitle;
 
-			string sDataType;
+			string seriesName;
 			SeriesParameters seriesParameters;
 			RegionMapping.MappingRow row;
 			DataTable rawData;
@@ -56,8 +56,8 @@ namespace lornelix.Plugins.Analysis.DataTrends
 				case DataTrendsType.PRICE_5MIN:
 				case DataTrendsType.PD_PRICE_5MIN:
 					vertAxis = AnalysisAxisType.LEFT;
-					rightFormat = "$0.00/MWh";
-					rightTitle = "Price";
+					vAxisFormat = "$0.00/MWh";
+					vAxisTitle = "Price";
 					break;
 				case DataTrendsType.DEMAND:
 				case DataTrendsType.SUPPLY:
@@ -68,28 +68,28 @@ namespace lornelix.Plugins.Analysis.DataTrends
 				case DataTrendsType.PD_DEMAND_5MIN:
 				case DataTrendsType.PD_SUPPLY_5MIN:
 					vertAxis = AnalysisAxisType.RIGHT;
-					rightFormat = "0 MW";
-					rightTitle = "Power";
+					vAxisFormat = "0 MW";
+					vAxisTitle = "Power";
 					break;
 				default:
 					vertAxis = AnalysisAxisType.LEFT;
-					rightFormat = "0.00";
-					rightTitle = "";
+					vAxisFormat = "0.00";
+					vAxisTitle = "";
 					break;
 			}
 			// The series name joins every input field, so two inputs differing in any one of them
 			// get distinct names.
-			sDataType = dti.Region + "-" + dti.Period + "-" + dti.DataType + "-" + dti.Statistic + "-" + dti.StartDate + "-" + dti.EndDate;
+			seriesName = dti.Region + "-" + dti.Period + "-" + dti.DataType + "-" + dti.Statistic + "-" + dti.StartDate + "-" + dti.EndDate;
 
 			seriesParameters = new SeriesParameters(
-				sDataType,
+				seriesName,
 				AnalysisSeriesType.LINE,
 				horizAxis,
 				vertAxis,
-				leftFormat,
-				rightFormat,
-				leftTitle,
-				rightTitle);
+				hAxisFormat,
+				vAxisFormat,
+				hAxisTitle,
+				vAxisTitle);
 			
 			// The region and data type key must exist in the mapping; the lookup result is used
 			// without a null check.
