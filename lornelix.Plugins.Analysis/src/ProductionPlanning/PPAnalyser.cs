@@ -42,68 +42,68 @@ namespace lornelix.Plugins.Analysis.ProductionPlanning
 			ArrayList alAnswers = new ArrayList(1);
 			PPInput tpinput = (PPInput) input;
 
-			int iWholeWidgets = 0;	// number of widgets we get to produce for the max period of time possible
-			double dPart = 0d;	// part of the last widget that we get to produce
-			double dLowest = 0d;	// used to store the temp results of the lowest sum price  
+			int iWholePeriods = 0;	// number of whole trading periods the widgets take to produce
+			double dPart = 0d;	// part of the last trading period that the widgets take
+			double dWindowSum = 0d;	// sum of the prices in the current window  
 			double dLastSum = 0d;
-			double dCurrentSum = double.PositiveInfinity;
+			double dLowestSum = double.PositiveInfinity;
 			int i_Start = 0;
 
 			DataTable dtReturned = null;
-			string array ="";
+			string sensitivityColumn ="";
 			// PD_PRICE reads the adjusted predispatch price. Every other scenario reads a
 			// sensitivity column, chosen by name and passed as "Column".
 			if(tpinput.PDScenario == ProductionPlanningType.PD_PRICE){
 				dtReturned = GetMLFPredispatchPrice(tpinput.Load.ConnectionPointId, tpinput.StartDate, tpinput.EndDate);
 			} else {
 				switch(tpinput.PDScenario){
-					case ProductionPlanningType.PDS1_PRICE:	array = "RRPEEP1";	break;
-					case ProductionPlanningType.PDS2_PRICE:	array = "RRPEEP2";	break;
-					case ProductionPlanningType.PDS3_PRICE:	array = "RRPEEP3";	break;
-					case ProductionPlanningType.PDS4_PRICE:	array = "RRPEEP4";	break;
-					case ProductionPlanningType.PDS5_PRICE:	array = "RRPEEP5";	break;
-					case ProductionPlanningType.PDS6_PRICE:	array = "RRPEEP6";	break;
-					case ProductionPlanningType.PDS7_PRICE:	array = "RRPEEP7";	break;
-					case ProductionPlanningType.PDS8_PRICE:	array = "RRPEEP8";	break;
-					case ProductionPlanningType.PDS9_PRICE:	array = "RRPEEP9";	break;
-					case ProductionPlanningType.PDS10_PRICE:	array = "RRPEEP10";	break;
-					case ProductionPlanningType.PDS11_PRICE:	array = "RRPEEP11";	break;
-					case ProductionPlanningType.PDS12_PRICE:	array = "RRPEEP12";	break;
-					case ProductionPlanningType.PDS13_PRICE:	array = "RRPEEP13";	break;
-					case ProductionPlanningType.PDS14_PRICE:	array = "RRPEEP14";	break;
-					case ProductionPlanningType.PDS15_PRICE:	array = "RRPEEP15";	break;
-					case ProductionPlanningType.PDS16_PRICE:	array = "RRPEEP16";	break;
-					case ProductionPlanningType.PDS17_PRICE:	array = "RRPEEP17";	break;
-					case ProductionPlanningType.PDS18_PRICE:	array = "RRPEEP18";	break;
-					case ProductionPlanningType.PDS19_PRICE:	array = "RRPEEP19";	break;
-					case ProductionPlanningType.PDS20_PRICE:	array = "RRPEEP20";	break;
-					case ProductionPlanningType.PDS21_PRICE:	array = "RRPEEP21";	break;
-					case ProductionPlanningType.PDS22_PRICE:	array = "RRPEEP22";	break;
-					case ProductionPlanningType.PDS23_PRICE:	array = "RRPEEP23";	break;
-					case ProductionPlanningType.PDS24_PRICE:	array = "RRPEEP24";	break;
-					case ProductionPlanningType.PDS25_PRICE:	array = "RRPEEP25";	break;
-					case ProductionPlanningType.PDS26_PRICE:	array = "RRPEEP26";	break;
-					case ProductionPlanningType.PDS27_PRICE:	array = "RRPEEP27";	break;
-					case ProductionPlanningType.PDS28_PRICE:	array = "RRPEEP28";	break;
-					case ProductionPlanningType.PDS29_PRICE:	array = "RRPEEP29";	break;
-					case ProductionPlanningType.PDS30_PRICE:	array = "RRPEEP30";	break;
-					case ProductionPlanningType.PDS31_PRICE:	array = "RRPEEP31";	break;
-					case ProductionPlanningType.PDS32_PRICE:	array = "RRPEEP32";	break;
-					case ProductionPlanningType.PDS33_PRICE:	array = "RRPEEP33";	break;
-					case ProductionPlanningType.PDS34_PRICE:	array = "RRPEEP34";	break;
-					case ProductionPlanningType.PDS35_PRICE:	array = "RRPEEP35";	break;
-					case ProductionPlanningType.PDS36_PRICE:	array = "RRPEEP36";	break;
-					case ProductionPlanningType.PDS37_PRICE:	array = "RRPEEP37";	break;
-					case ProductionPlanningType.PDS38_PRICE:	array = "RRPEEP38";	break;
-					case ProductionPlanningType.PDS39_PRICE:	array = "RRPEEP39";	break;
-					case ProductionPlanningType.PDS40_PRICE:	array = "RRPEEP40";	break;
-					case ProductionPlanningType.PDS41_PRICE:	array = "RRPEEP41";	break;
-					case ProductionPlanningType.PDS42_PRICE:	array = "RRPEEP42";	break;
-					case ProductionPlanningType.PDS43_PRICE:	array = "RRPEEP43";	break;
+					case ProductionPlanningType.PDS1_PRICE:	sensitivityColumn = "RRPEEP1";	break;
+					case ProductionPlanningType.PDS2_PRICE:	sensitivityColumn = "RRPEEP2";	break;
+					case ProductionPlanningType.PDS3_PRICE:	sensitivityColumn = "RRPEEP3";	break;
+					case ProductionPlanningType.PDS4_PRICE:	sensitivityColumn = "RRPEEP4";	break;
+					case ProductionPlanningType.PDS5_PRICE:	sensitivityColumn = "RRPEEP5";	break;
+					case ProductionPlanningType.PDS6_PRICE:	sensitivityColumn = "RRPEEP6";	break;
+					case ProductionPlanningType.PDS7_PRICE:	sensitivityColumn = "RRPEEP7";	break;
+					case ProductionPlanningType.PDS8_PRICE:	sensitivityColumn = "RRPEEP8";	break;
+					case ProductionPlanningType.PDS9_PRICE:	sensitivityColumn = "RRPEEP9";	break;
+					case ProductionPlanningType.PDS10_PRICE:	sensitivityColumn = "RRPEEP10";	break;
+					case ProductionPlanningType.PDS11_PRICE:	sensitivityColumn = "RRPEEP11";	break;
+					case ProductionPlanningType.PDS12_PRICE:	sensitivityColumn = "RRPEEP12";	break;
+					case ProductionPlanningType.PDS13_PRICE:	sensitivityColumn = "RRPEEP13";	break;
+					case ProductionPlanningType.PDS14_PRICE:	sensitivityColumn = "RRPEEP14";	break;
+					case ProductionPlanningType.PDS15_PRICE:	sensitivityColumn = "RRPEEP15";	break;
+					case ProductionPlanningType.PDS16_PRICE:	sensitivityColumn = "RRPEEP16";	break;
+					case ProductionPlanningType.PDS17_PRICE:	sensitivityColumn = "RRPEEP17";	break;
+					case ProductionPlanningType.PDS18_PRICE:	sensitivityColumn = "RRPEEP18";	break;
+					case ProductionPlanningType.PDS19_PRICE:	sensitivityColumn = "RRPEEP19";	break;
+					case ProductionPlanningType.PDS20_PRICE:	sensitivityColumn = "RRPEEP20";	break;
+					case ProductionPlanningType.PDS21_PRICE:	sensitivityColumn = "RRPEEP21";	break;
+					case ProductionPlanningType.PDS22_PRICE:	sensitivityColumn = "RRPEEP22";	break;
+					case ProductionPlanningType.PDS23_PRICE:	sensitivityColumn = "RRPEEP23";	break;
+					case ProductionPlanningType.PDS24_PRICE:	sensitivityColumn = "RRPEEP24";	break;
+					case ProductionPlanningType.PDS25_PRICE:	sensitivityColumn = "RRPEEP25";	break;
+					case ProductionPlanningType.PDS26_PRICE:	sensitivityColumn = "RRPEEP26";	break;
+					case ProductionPlanningType.PDS27_PRICE:	sensitivityColumn = "RRPEEP27";	break;
+					case ProductionPlanningType.PDS28_PRICE:	sensitivityColumn = "RRPEEP28";	break;
+					case ProductionPlanningType.PDS29_PRICE:	sensitivityColumn = "RRPEEP29";	break;
+					case ProductionPlanningType.PDS30_PRICE:	sensitivityColumn = "RRPEEP30";	break;
+					case ProductionPlanningType.PDS31_PRICE:	sensitivityColumn = "RRPEEP31";	break;
+					case ProductionPlanningType.PDS32_PRICE:	sensitivityColumn = "RRPEEP32";	break;
+					case ProductionPlanningType.PDS33_PRICE:	sensitivityColumn = "RRPEEP33";	break;
+					case ProductionPlanningType.PDS34_PRICE:	sensitivityColumn = "RRPEEP34";	break;
+					case ProductionPlanningType.PDS35_PRICE:	sensitivityColumn = "RRPEEP35";	break;
+					case ProductionPlanningType.PDS36_PRICE:	sensitivityColumn = "RRPEEP36";	break;
+					case ProductionPlanningType.PDS37_PRICE:	sensitivityColumn = "RRPEEP37";	break;
+					case ProductionPlanningType.PDS38_PRICE:	sensitivityColumn = "RRPEEP38";	break;
+					case ProductionPlanningType.PDS39_PRICE:	sensitivityColumn = "RRPEEP39";	break;
+					case ProductionPlanningType.PDS40_PRICE:	sensitivityColumn = "RRPEEP40";	break;
+					case ProductionPlanningType.PDS41_PRICE:	sensitivityColumn = "RRPEEP41";	break;
+					case ProductionPlanningType.PDS42_PRICE:	sensitivityColumn = "RRPEEP42";	break;
+					case ProductionPlanningType.PDS43_PRICE:	sensitivityColumn = "RRPEEP43";	break;
 					// An unlisted scenario falls back to the first sensitivity column.
-					default:	array = "RRPEEP1";	break;
+					default:	sensitivityColumn = "RRPEEP1";	break;
 				}
-				dtReturned = GetMLFSensitivities(array, tpinput.Load.ConnectionPointId, tpinput.StartDate, tpinput.EndDate);
+				dtReturned = GetMLFSensitivities(sensitivityColumn, tpinput.Load.ConnectionPointId, tpinput.StartDate, tpinput.EndDate);
 			}
 
 			// Clone copies only the schema and key, so t_data starts empty.
@@ -116,21 +116,21 @@ namespace lornelix.Plugins.Analysis.ProductionPlanning
 			double HoursRequired = WidgetHours * NumWidgets;
 			// This is hours of running time, shared across concurrent widgets. For example, 3
 			// hours each × 5 widgets / 2 concurrent = 7.5 hours.
-			double maxHalfHrs = HoursRequired / row.ConcurrentWidgets;
+			double runHours = HoursRequired / row.ConcurrentWidgets;
 
 			TimeSpan ts = tpinput.EndDate - tpinput.StartDate;
-			if(ts < TimeSpan.FromHours(maxHalfHrs)){
+			if(ts < TimeSpan.FromHours(runHours)){
 				MessageBox.Show(_acInputForm.FindForm(),"That number of units cannot be produced between Start Date and End Date.");
 				return null;
 			}
 
 			// Hours × 2 gives half-hour trading periods. For example, 7.25 hours → 14.5 → 14 whole
 			// periods and dPart 0.5.
-			iWholeWidgets = (int) Math.Floor(maxHalfHrs * 2);
-			dPart = (maxHalfHrs * 2) - iWholeWidgets;
+			iWholePeriods = (int) Math.Floor(runHours * 2);
+			dPart = (runHours * 2) - iWholePeriods;
 
 			// A partial period takes a row of its own too.
-			if(Math.Ceiling(maxHalfHrs * 2) > dtReturned.Rows.Count)
+			if(Math.Ceiling(runHours * 2) > dtReturned.Rows.Count)
 			{
 				MessageBox.Show(_acInputForm.FindForm(),"There is not enough available data for the calculation to complete.");
 				return null;
@@ -138,7 +138,7 @@ namespace lornelix.Plugins.Analysis.ProductionPlanning
 
 			// A partial period still takes a full row; its price is weighted by dPart.
 			if(dPart != 0){
-				iWholeWidgets++;
+				iWholePeriods++;
 			}
 
 			// Contiguous mode slides a fixed-width window over the rows in the order they were
@@ -147,47 +147,47 @@ namespace lornelix.Plugins.Analysis.ProductionPlanning
 			{
 				// Seeds the sum for the window starting at row 0. The last row is weighted by
 				// dPart when there is a partial period.
-				for(int i=0;i<iWholeWidgets-1;i++)
+				for(int i=0;i<iWholePeriods-1;i++)
 				{
-					dLowest += Convert.ToDouble(dtReturned.Rows[i]["YValue"]);
+					dWindowSum += Convert.ToDouble(dtReturned.Rows[i]["YValue"]);
 				}
 				if(dPart == 0)
 				{
-					dLowest+= Convert.ToDouble(dtReturned.Rows[iWholeWidgets-1]["YValue"]);
+					dWindowSum+= Convert.ToDouble(dtReturned.Rows[iWholePeriods-1]["YValue"]);
 				} else 
 				{
-					dLowest += Convert.ToDouble(dtReturned.Rows[iWholeWidgets-1]["YValue"]) * dPart;
+					dWindowSum += Convert.ToDouble(dtReturned.Rows[iWholePeriods-1]["YValue"]) * dPart;
 				}
-				dCurrentSum = dLastSum = dLowest;
+				dLowestSum = dLastSum = dWindowSum;
 			
 				// j is the window start. The loop ends when the window's last row is the table's
 				// last row.
-				for(int j=1; j+iWholeWidgets<=dtReturned.Rows.Count;j++)
+				for(int j=1; j+iWholePeriods<=dtReturned.Rows.Count;j++)
 				{
 					if(dPart == 0)
 					{	
-						dLowest = dLowest - Convert.ToDouble(dtReturned.Rows[j-1]["YValue"]) + Convert.ToDouble(dtReturned.Rows[j+iWholeWidgets-1]["YValue"]);
+						dWindowSum = dWindowSum - Convert.ToDouble(dtReturned.Rows[j-1]["YValue"]) + Convert.ToDouble(dtReturned.Rows[j+iWholePeriods-1]["YValue"]);
 					} else 
 					{
 						// The old last row was weighted by dPart and now counts in full, and the
 						// new last row takes the weight. For n=3, dPart=0.5: (p0+p1+0.5p2) − p0 −
 						// 0.5p2 + p2 + 0.5p3 = p1+p2+0.5p3.
-						dLowest = dLowest - Convert.ToDouble(dtReturned.Rows[j-1]["YValue"]) 
-							- Convert.ToDouble(dtReturned.Rows[j+iWholeWidgets-2]["YValue"]) * dPart 
-							+ Convert.ToDouble(dtReturned.Rows[j+iWholeWidgets-2]["YValue"])
-							+ Convert.ToDouble(dtReturned.Rows[j+iWholeWidgets-1]["YValue"]) * dPart;
+						dWindowSum = dWindowSum - Convert.ToDouble(dtReturned.Rows[j-1]["YValue"]) 
+							- Convert.ToDouble(dtReturned.Rows[j+iWholePeriods-2]["YValue"]) * dPart 
+							+ Convert.ToDouble(dtReturned.Rows[j+iWholePeriods-2]["YValue"])
+							+ Convert.ToDouble(dtReturned.Rows[j+iWholePeriods-1]["YValue"]) * dPart;
 					}
 					// Strict less-than keeps the earliest start when windows tie.
-					if(dLowest < dCurrentSum)
+					if(dWindowSum < dLowestSum)
 					{
-						dCurrentSum = dLowest;
+						dLowestSum = dWindowSum;
 						i_Start = j;
 					}
-					dLastSum += dLowest;
+					dLastSum += dWindowSum;
 				}
 
-				DataRow[] r = new DataRow[iWholeWidgets];
-				for(int k=0;k<iWholeWidgets;k++)
+				DataRow[] r = new DataRow[iWholePeriods];
+				for(int k=0;k<iWholePeriods;k++)
 				{
 					r[k] = dtReturned.Rows[i_Start+k];
 				}
@@ -197,17 +197,17 @@ namespace lornelix.Plugins.Analysis.ProductionPlanning
 			{
 				// Scattered mode takes the cheapest rows in price order, not time order.
 				DataRow[] r = dtReturned.Select("","YValue ASC");
-				addRows(t_data,r,0,iWholeWidgets);
+				addRows(t_data,r,0,iWholePeriods);
 			}
 
 			// MWh per widget over hours per widget gives the draw in MW. For example, 10 MWh over
 			// 5 h = 2 MW.
-			double PriceForWidget = row.MWhPerWidget / row.HoursPerWidget;	// convert from MWh to MW
+			double MWForWidget = row.MWhPerWidget / row.HoursPerWidget;	// convert from MWh to MW
 			foreach (DataRow t_row in t_data.Rows)
 			{
 				// Column 1 is YValue. Price × 0.5 h × MW gives the cost of one trading period:
 				// $40/MWh × 0.5 × 2 MW = $40.
-				t_row[1] = Convert.ToDouble(t_row[1]) * 0.5 * PriceForWidget;
+				t_row[1] = Convert.ToDouble(t_row[1]) * 0.5 * MWForWidget;
 			}
 			// The partial period is the last row taken and costs only its part of a period.
 			if(dPart != 0)
