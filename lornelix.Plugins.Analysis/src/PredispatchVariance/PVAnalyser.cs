@@ -34,7 +34,7 @@ namespace lornelix.Plugins.Analysis.PredispatchVariance
 			Color darkRed = Color.FromArgb(255,32,32);
 			Color lightRed= Color.FromArgb(230,230,230);
 
-			ArrayList alTestData = new ArrayList(1);
+			ArrayList alSeriesGroups = new ArrayList(1);
 
 			AnalysisSeriesGroup sgBaseSeries = new AnalysisSeriesGroup("Predispatch Variance");
 			PVInput pvInput=(PVInput)input;
@@ -163,9 +163,9 @@ namespace lornelix.Plugins.Analysis.PredispatchVariance
 				sgBaseSeries.Add(asActual);
 			}
 
-			alTestData.Add(sgBaseSeries);
+			alSeriesGroups.Add(sgBaseSeries);
 
-			return alTestData;
+			return alSeriesGroups;
 		}
 
 		/// <summary>
@@ -177,14 +177,14 @@ namespace lornelix.Plugins.Analysis.PredispatchVariance
 			Color darkRed = Color.FromArgb(255,32,32);
 			Color lightRed= Color.FromArgb(230,230,230);
 
-			ArrayList alTestData = new ArrayList();
+			ArrayList alSeriesCollections = new ArrayList();
 
 			// Expects the first entry of graphs to be a usrc_AnalyserChart; every series is drawn
 			// on its chart.
 			Chart chart=((usrc_AnalyserChart)graphs[0]).chtChart.Chart;
 
-			SeriesCollection testseries=new SeriesCollection(chart);
-			alTestData.Add(testseries);
+			SeriesCollection seriesCollection=new SeriesCollection(chart);
+			alSeriesCollections.Add(seriesCollection);
 
 			chart.Axes.Bottom.Title.Text="Predispatch Run Period (NEM time)";
 			chart.Axes.Bottom.Labels.ValueFormat="dd-MMM HH:mm";
@@ -232,7 +232,7 @@ namespace lornelix.Plugins.Analysis.PredispatchVariance
 				// Zero delay shows the X/Y tip as soon as the pointer reaches a point.
 				myMarksTip1.MouseDelay = 0;
 
-				testseries.Add(actualPriceSeries);
+				seriesCollection.Add(actualPriceSeries);
 
 			}
 
@@ -266,7 +266,7 @@ namespace lornelix.Plugins.Analysis.PredispatchVariance
 							prSensLine.Color=Color.FromArgb(255,140+step%4*30,140+step%4*30);
 							dtPRSens.TableName="DateTime";
 							prSensLine.DataSource=dtPRSens;
-							testseries.Add(prSensLine);
+							seriesCollection.Add(prSensLine);
 
 							x++;
 							if (x==2)
@@ -303,7 +303,7 @@ namespace lornelix.Plugins.Analysis.PredispatchVariance
 				myMarksTip1.Style = MarksStyles.XY;
 				prTrendingSet.Chart.Tools.Add(myMarksTip1);
 				myMarksTip1.MouseDelay = 0;
-				testseries.Add(prTrendingSet);
+				seriesCollection.Add(prTrendingSet);
 			}
 
 
@@ -327,7 +327,7 @@ namespace lornelix.Plugins.Analysis.PredispatchVariance
 			myMarksTip2.Style = MarksStyles.XY;
 			prBase.Chart.Tools.Add(myMarksTip2);
 			myMarksTip2.MouseDelay = 0;
-			testseries.Add(prBase);
+			seriesCollection.Add(prBase);
 
 
 			//We cannot have a null dataset or else error
@@ -353,9 +353,9 @@ namespace lornelix.Plugins.Analysis.PredispatchVariance
 			dtComplementary.TableName="DateTime";
 			boundForColour.DataSource = dtComplementary;
 
-			testseries.Add(boundForColour);
+			seriesCollection.Add(boundForColour);
 
-			return alTestData;
+			return alSeriesCollections;
 		}
 
 		public override string Name

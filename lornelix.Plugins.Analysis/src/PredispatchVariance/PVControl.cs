@@ -115,15 +115,15 @@ namespace lornelix.Plugins.Analysis.PredispatchVariance
 
 		public override void FillInputForm(AnalysisInput ai)
 		{
-			lornelix.Plugins.Analysis.PredispatchVariance.PVInput ipdi
+			lornelix.Plugins.Analysis.PredispatchVariance.PVInput pvInput
 				= (lornelix.Plugins.Analysis.PredispatchVariance.PVInput)ai;
 
 
-			regionListBox.SelectedValue = ipdi.Region;
+			regionListBox.SelectedValue = pvInput.Region;
 			// Only EndDate is restored. The start is always derived from it again in GetInput.
-			periodDateTimePicker.Value = ipdi.EndDate;
+			periodDateTimePicker.Value = pvInput.EndDate;
 
-			if (ipdi.IncludeHighSensitivities)
+			if (pvInput.IncludeHighSensitivities)
 				highSensitivitiesListBox.SelectedItem = "Include";
 			else 
 				highSensitivitiesListBox.SelectedItem = "Disregard";
