@@ -175,12 +175,12 @@ namespace lornelix.Plugins.Analysis.PriceDuration
 			AnalysisInput input,
 			System.Collections.ArrayList graphs)
 		{
-			ArrayList instanceId = new ArrayList();
+			ArrayList seriesCollections = new ArrayList();
 			
 			// get a reference to our chart
 			Steema.TeeChart.Chart chart = ((usrc_AnalyserChart)graphs[0]).chtChart.Chart;
 			SeriesCollection seriesColl = new SeriesCollection(chart);
-			instanceId.Add(seriesColl);
+			seriesCollections.Add(seriesColl);
 			
 			chart.Axes.Left.Title.Text = "Number of Hours";
 			chart.Axes.Left.Labels.ValueFormat = "#,##0.0";	
@@ -270,7 +270,7 @@ namespace lornelix.Plugins.Analysis.PriceDuration
 			{
 				theSeries.DataSource = dt;
 				seriesColl.Add(theSeries);
-				return instanceId;
+				return seriesCollections;
 			}
 			
 			// Now we can sort it
@@ -307,7 +307,7 @@ namespace lornelix.Plugins.Analysis.PriceDuration
 			{
 				theSeries.DataSource = unsortedDt;
 				seriesColl.Add(theSeries);
-				return instanceId;
+				return seriesCollections;
 			}
 				
 			DataTable bandSortedDt = AggregateNumerical(unsortedDt,
@@ -315,8 +315,8 @@ namespace lornelix.Plugins.Analysis.PriceDuration
 		
 			// Rows outside the bounds become two extra bars. Each row is one half-hour period, so
 			// the count is halved to give hours: 7 rows below lowBand give 3.5 hours.
-			DataRow[] a2DRowColl = dt.Select("YValue < " + lowBand);
-			DataRow[] a3DRowColl = dt.Select("YValue > " + upBand);
+			DataRow[] belowRows = dt.Select("YValue < " + lowBand);
+			DataRow[] aboveRows = dt.Select("YValue > " + upBand);
 		
 			DataTable newDt = new DataTable();
 			DataColumn xCol = new DataColumn("XValue", typeof(System.Double));
@@ -337,7 +337,7 @@ namespace lornelix.Plugins.Analysis.PriceDuration
 			// 10 place it at X = 10.
 			newDt.Rows.Add(new object[] {
 				lowBand - bandSize,
-				a2DRowColl.Length / 2d,
+				belowRows.Length / 2d,
 				"< " + lowBand.ToString(axisFormat)});
 			
 			foreach(DataRow row in bandSortedDt.Rows)
@@ -361,7 +361,7 @@ namespace lornelix.Plugins.Analysis.PriceDuration
 			// add our last row that represent all bands above the maximum one
 			newDt.Rows.Add(new object[] {
 				upBand,
-				a3DRowColl.Length / 2d,
+				aboveRows.Length / 2d,
 				"> " + upBand.ToString(axisFormat)});
 			
 			// Labels supplies the bar text shown by the text-style bottom axis.
@@ -369,7 +369,7 @@ namespace lornelix.Plugins.Analysis.PriceDuration
 			theSeries.DataSource = newDt;
 			seriesColl.Add(theSeries);
 									
-			return instanceId;
+			return seriesCollections;
 		}
 		
 		public override System.Windows.Forms.UserControl usrcWelcome
