@@ -83,7 +83,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 				"Date", "Cost per half-hour");
 			// A copy of the input with a threshold of 10000 so that, when passed to Market,
 			// practically no interval is filtered out, giving the uncurtailed cost.
-			ECPInput ecpi3 = new ECPInput(ecpi.StartDate, ecpi.EndDate, ecpi.Load, 
+			ECPInput uncurtailedInput = new ECPInput(ecpi.StartDate, ecpi.EndDate, ecpi.Load, 
                 10000d, ecpi.FlatLoad, ecpi.Period, true);
             SeriesParameters sp1_2 = (SeriesParameters)sp0.Clone();
 			sp1_2.Name = "Contract Price-" + ecpi.StartDate + "-" + ecpi.EndDate;
@@ -96,7 +96,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
             cost1Series.Colour = colours[CONTRACT];
 			AnalysisSeries cost2Series = Flat(tradeData, ecpi, sp2_2);
             cost2Series.Colour = colours[FLAT];
-			AnalysisSeries cost3Series = Market(tradeData, loadData, ecpi3, sp0);
+			AnalysisSeries cost3Series = Market(tradeData, loadData, uncurtailedInput, sp0);
             cost3Series.Colour = colours[UNCURTAILED];
             SeriesParameters sp1 = (SeriesParameters)sp0.Clone();
 			sp1.Name = "Total Cost with Curtailing-" + ecpi.StartDate + "-" + ecpi.EndDate;

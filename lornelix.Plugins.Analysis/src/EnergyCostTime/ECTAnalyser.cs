@@ -99,9 +99,9 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
                 "-" + ecti.Period + "-" + ecti.Curtailment.ToString("0.00") + "-" + ecti.StartDate + "-" + ecti.EndDate;
 			// Same load, flat amount and period, but zero curtailment hours, so Market removes no
 			// intervals and this gives the uncurtailed baseline.
-			ECTInput uniCurt = new ECTInput( ecti.StartDate, ecti.EndDate, ecti.Load, 0, ecti.FlatLoad, ecti.Period, true);
+			ECTInput uncurtailedInput = new ECTInput( ecti.StartDate, ecti.EndDate, ecti.Load, 0, ecti.FlatLoad, ecti.Period, true);
 
-			AnalysisSeries seriesB = Market(rawTrade, aggLoad, uniCurt, spUC);
+			AnalysisSeries seriesB = Market(rawTrade, aggLoad, uncurtailedInput, spUC);
 			seriesB.Colour = colours[UNCURTAILED];
 
 			// if there is data for the contract cost, calculate the contract view!
@@ -147,7 +147,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 			spUCC.Name = "Cumulative Cost With no Curtailing-" + ecti.Load.LoadDetails.LoadId + 
 				"-" + ecti.Period + "-" + ecti.Curtailment.ToString("0.00") + "-" + ecti.StartDate + "-" + ecti.EndDate;			
 
-			AnalysisSeries seriesBC = new AnalysisSeries(uniCurt, MakeCumulative(CopyTable(seriesB.Data)),spUCC,true);
+			AnalysisSeries seriesBC = new AnalysisSeries(uncurtailedInput, MakeCumulative(CopyTable(seriesB.Data)),spUCC,true);
 			seriesBC.Colour = colours[UNCURTAILED];
 
 			// if there is data for the contract cost, calculate the contract view!
@@ -494,21 +494,21 @@ namespace lornelix.Plugins.Analysis.EnergyCostTime
 		/// </summary>
 		private AnalysisSeries RollingPriceAverage(DataTable prices, ECTInput ecti, SeriesParameters sp)
 		{
-			DataTable rollingEng = prices.Clone();
+			DataTable rollingAverages = prices.Clone();
 			double total = 0;
 			// The count starts at 1 because it divides the total after the first row has been
 			// added.
-			double no = 1;
+			double count = 1;
 			
 			// un reverse this table
 			for (int i=prices.Rows.Count-1; i >= 0; i--)
 			{
 				DataRow r = prices.Rows[i];
 				total += Convert.ToDouble(r[1]);
-				rollingEng.Rows.Add(new object[] { r[0], total / no });
-				no++;
+				rollingAverages.Rows.Add(new object[] { r[0], total / count });
+				count++;
 			}
-			return new AnalysisSeries( ecti, rollingEng, sp, true);
+			return new AnalysisSeries( ecti, rollingAverages, sp, true);
 		}
 	
 		#region Properties
