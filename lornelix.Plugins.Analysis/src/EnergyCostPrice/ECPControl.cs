@@ -341,7 +341,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 			// The NumericUpDown decimals are converted to double because ECPInput takes double
 			// values.
 			double dThresh			= (double)priceNumericUpDown.Value;
-			double simpleBaseComponent = (double)flatLoadNumericUpDown.Value;
+			double flatLoad = (double)flatLoadNumericUpDown.Value;
 
 			LoadProfileInput li = null;
 
@@ -370,7 +370,7 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 						" and " + deSideDataAccess.getMaxTimestamp(((LoadProfileInput)(loadListBox.SelectedItem)).LoadDetails.LoadId) + 
 						". Please change the dates on the Analysis query and try again",
 						"Date Ranges Do Not Match", MessageBoxButtons.OK);
-					return new ECPInput(startTime, endTime, li, dThresh, simpleBaseComponent, p, false);
+					return new ECPInput(startTime, endTime, li, dThresh, flatLoad, p, false);
 				}
 			}	
 			else
@@ -383,11 +383,11 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 			{
 				// The last argument tells callers whether a load was actually obtained, and so
 				// whether the input can be run.
-				return new ECPInput(startTime, endTime, li, dThresh, simpleBaseComponent, p, true);
+				return new ECPInput(startTime, endTime, li, dThresh, flatLoad, p, true);
 			}
 			else
 			{
-				return new ECPInput(startTime, endTime, li, dThresh, simpleBaseComponent, p, false);
+				return new ECPInput(startTime, endTime, li, dThresh, flatLoad, p, false);
 			}
 		}
 
