@@ -16,15 +16,15 @@ namespace lornelix.Plugins.Analysis.Calculators
 		{
 			// Starts at double.MinValue, so empty data returns double.MinValue rather than
 			// failing.
-			double history = double.MinValue;
-			foreach (double num in data)
+			double maximum = double.MinValue;
+			foreach (double value in data)
 			{
 				// Math.Max returns NaN if either argument is NaN, so one NaN in data makes the
 				// result NaN.
-				history = Math.Max(history, num);
+				maximum = Math.Max(maximum, value);
 			}
 
-			return history;
+			return maximum;
 		}
 		#endregion
 	}
