@@ -118,19 +118,19 @@ namespace lornelix.Plugins.Analysis.DataTrends
 		/// </summary>
 		public override AnalysisInput GetInput()
 		{
-			DateTime d1 = startDateTimePicker.Value;
-			DateTime d2 = endDateTimePicker.Value;
+			DateTime start = startDateTimePicker.Value;
+			DateTime end = endDateTimePicker.Value;
 
 			DateTime temp;
-			if (d1 > d2)
+			if (start > end)
 			{
-				temp = d1;
-				d1 = d2;
-				d2 = temp;
+				temp = start;
+				start = end;
+				end = temp;
 			}
 
-			return new DTInput(d1,
-				d2,
+			return new DTInput(start,
+				end,
 				regionListBox.SelectedValue.ToString(),
 				(DataTrendsType)dtypeListBox.SelectedValue,
 				(AnalysisPeriodType)periodListBox.SelectedValue,

@@ -240,24 +240,24 @@ namespace lornelix.Plugins.Analysis.PriceDuration
 		{
 			// Make sure the datetimes are in chronological order
 
-			DateTime d1 = startDateTimePicker.Value;
-			DateTime d2 = endDateTimePicker.Value;
+			DateTime start = startDateTimePicker.Value;
+			DateTime end = endDateTimePicker.Value;
 
 			DateTime temp;
 			// If the user picks the end before the start, the two are swapped, so PDInput always
 			// receives start <= end.
-			if (d1 > d2)
+			if (start > end)
 			{
-				temp = d1;
-				d1 = d2;
-				d2 = temp;
+				temp = start;
+				start = end;
+				end = temp;
 			}
 
 			string region = regionListBox.SelectedValue.ToString();
 			AnalysisDataType dtype =(AnalysisDataType)dtypeListBox.SelectedValue;
 
-			return new PDInput(d1,
-				d2,
+			return new PDInput(start,
+				end,
 				region,
 				dtype,
 				LowerBound(),
