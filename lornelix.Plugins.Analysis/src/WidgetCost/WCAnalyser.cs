@@ -40,28 +40,28 @@ namespace lornelix.Plugins.Analysis.WidgetCost
 				availabilityDT = MakeDummyLoad(wci.Load.Capacity,wci.Load.PeakPriceCapacity, wci.Load.RegionId, wci.StartDate, wci.EndDate);
 			TimeSpan ts = wci.EndDate - wci.StartDate;
 
-			double dMWh = Aggregate(availabilityDT, new AverageCalculator());
+			double dMW = Aggregate(availabilityDT, new AverageCalculator());
 			// An empty table averages to NaN, which is treated as zero so the bars show zero
 			// rather than NaN.
-			if (double.IsNaN(dMWh))
-				dMWh=0;
+			if (double.IsNaN(dMW))
+				dMW=0;
 			double dMLF = Aggregate(mlfDT, new AverageCalculator());
 			if (double.IsNaN(dMLF))
 				dMLF=0;
 
 			// Average MW times hours gives energy, e.g. 2 MW over 48 hours is 96 MWh.
-			double dTotalMWh = dMWh * ts.TotalHours; 
+			double dTotalMWh = dMW * ts.TotalHours; 
 			double dMoney = dMLF * dTotalMWh;
 
-			DataTable dms = new DataTable();
-			dms.Columns.Add("XValue",typeof(System.Int32));//int
-			dms.Columns.Add("YValue",typeof(System.Double));//double
+			DataTable dollars = new DataTable();
+			dollars.Columns.Add("XValue",typeof(System.Int32));//int
+			dollars.Columns.Add("YValue",typeof(System.Double));//double
 
 			// Row i holds the cumulative share for i units, e.g. 100 dollars over 4 units gives
 			// 25, 50, 75, 100; zero units gives an empty table.
 			for(int i=1; i<=wci.NumWidgets; i++)
 			{
-				dms.Rows.Add(new object[]{i, (dMoney*i)/wci.NumWidgets});
+				dollars.Rows.Add(new object[]{i, (dMoney*i)/wci.NumWidgets});
 			}
 
 			DataTable mwhs = new DataTable();
@@ -75,7 +75,7 @@ namespace lornelix.Plugins.Analysis.WidgetCost
 			AnalysisSeriesGroup asgDollars = new AnalysisSeriesGroup("Cost Per "+wci.WidgetType+" in Dollars");
 			string name = wci.Load.LoadId + "-" + wci.NumWidgets + "-" + wci.WidgetType + "-dollars-" + wci.StartDate + "-" + wci.EndDate;
 			SeriesParameters sp = new SeriesParameters(name, AnalysisSeriesType.BAR, AnalysisAxisType.BOTTOM, AnalysisAxisType.LEFT, "0", "$0.00", "Number of "+wci.WidgetType, "Cumulative cost in dollars");
-			asgDollars.Add(new AnalysisSeries(wci, dms, sp, false));
+			asgDollars.Add(new AnalysisSeries(wci, dollars, sp, false));
 			resultSets.Add(asgDollars);
 
 			string name2 = wci.Load.LoadId + "-" + wci.NumWidgets + "-" + wci.WidgetType + "-MWh-" + wci.StartDate + "-" + wci.EndDate;
