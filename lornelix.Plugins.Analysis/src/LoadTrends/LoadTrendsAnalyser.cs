@@ -95,18 +95,18 @@ namespace lornelix.Plugins.Analysis.LoadTrends
 			}
 			else
 			{
-				DataTable averaged;
+				DataTable aggregated;
 				// An empty table is passed through unaggregated; the RAW branch above has no such
 				// check.
 				if (dt.Rows.Count > 0)
 				{
-					averaged = AggregateDateTime(dt, ltInput.Period, calc);
+					aggregated = AggregateDateTime(dt, ltInput.Period, calc);
 				}
 				else
 				{
-					averaged = dt;
+					aggregated = dt;
 				}
-				asg.Add(new AnalysisSeries(ltInput,averaged,sp,true));
+				asg.Add(new AnalysisSeries(ltInput,aggregated,sp,true));
 				series.Add(asg);
 				return series;
 			}
