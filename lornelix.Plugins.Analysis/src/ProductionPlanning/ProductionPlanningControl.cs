@@ -177,7 +177,7 @@ namespace lornelix.Plugins.Analysis.ProductionPlanning
 			string widgetsName = widgetsListBox.SelectedValue.ToString();
 			// Index 0 ("must") gives true; any other index, including -1 for no selection, gives
 			// false.
-			bool contiguous = (contiguousListBox.SelectedIndex != 0)? false:true;
+			bool contiguous = contiguousListBox.SelectedIndex == 0;
 			return new PPInput(start,end,widgets,widgetsName,load,pdSensitivity,contiguous);
 		}
 		/// <summary>
