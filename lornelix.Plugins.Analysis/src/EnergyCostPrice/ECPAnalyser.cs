@@ -55,22 +55,22 @@ namespace lornelix.Plugins.Analysis.EnergyCostPrice
 			DataTable tradeData = GetMLFData(ecpi.Load.LoadDetails.ConnectionPointId, ecpi.StartDate, ecpi.EndDate);
 
 			// Get Load Data.
-            DataTable dummyLoad;
+            DataTable rawLoad;
             // Only SIMPLE loads are synthesised from base and peak components; every other type
             // uses the first table of its stored load data.
             if (ecpi.Load.LoadDetails.loadType != LoadDetailsInput.TypeOfLoads.Simple)
             {
-                dummyLoad = ecpi.Load.LData.Tables[0];
+                rawLoad = ecpi.Load.LData.Tables[0];
             }
             else
             {
-                dummyLoad = MakeDummyLoad(ecpi.Load.SimpleBaseComponent, ecpi.Load.SimplePeakComponent, ecpi.Load.LoadDetails.RegionId, ecpi.StartDate, ecpi.EndDate);
+                rawLoad = MakeDummyLoad(ecpi.Load.SimpleBaseComponent, ecpi.Load.SimplePeakComponent, ecpi.Load.LoadDetails.RegionId, ecpi.StartDate, ecpi.EndDate);
             }
 
             // RAW with an average keeps one value per timestamp, which the row lookups by
             // timestamp in the series methods rely on.
             DataTable loadData =
-				AggregateDateTime(dummyLoad, AnalysisPeriodType.RAW, new AverageCalculator());
+				AggregateDateTime(rawLoad, AnalysisPeriodType.RAW, new AverageCalculator());
 
 
 			// Make Series Parameters:
