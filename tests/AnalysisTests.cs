@@ -29,7 +29,7 @@ using Steema.TeeChart.Styles;
 namespace lornelix.Tests
 {
 	/// <summary>
-	/// The Analysis plugin (004) on market data in MariaDB (stubs/database/start) and the region
+	/// The Analysis plugin on market data in MariaDB (stubs/database/start) and the region
 	/// mappings of the configuration service stand-in, as tests/run provides. Each test writes its
 	/// own NSW1 data in a window of 2001 that nothing else uses.
 	/// </summary>
