@@ -14,7 +14,7 @@ using lornelix.Plugins.LoadProfiles;
 namespace lornelix.Tests
 {
 	/// <summary>
-	/// 006 LoadProfiles against the `deside` MariaDB database: saving, listing, reading and deleting loads,
+	/// LoadProfiles against the `deside` MariaDB database: saving, listing, reading and deleting loads,
 	/// reading CSV and NEM12 files, and the import wizards driven through their own buttons.
 	/// </summary>
 	public class LoadProfilesTests : IDisposable
