@@ -1603,7 +1603,7 @@ namespace lornelix.Plugins.Display
                     // Dock and BackColor names are parsed from the row. A missing DockStyle means
                     // None, and the parse ignores case.
                     _control.Dock = row.IsDockStyleNull() ?
-                        (DockStyle)Enum.Parse(typeof(DockStyle), @"None", true) : (DockStyle)Enum.Parse(typeof(DockStyle), row.DockStyle, true);
+                        DockStyle.None : (DockStyle)Enum.Parse(typeof(DockStyle), row.DockStyle, true);
                     _control.BackColor = row.IsBackColorNull() ? DefaultBackColor : Color.FromName(row.BackColor);
                     // Alpha is applied after the named colour, so it replaces only the alpha
                     // channel of that colour.
