@@ -1778,7 +1778,7 @@ namespace lornelix.Plugins.Display
                     imagePath = pbRow.ImagePath;
                 else
                     imagePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), pbRow.ImagePath);
-                _picturebox.Image = (Image)new Bitmap(imagePath);
+                _picturebox.Image = new Bitmap(imagePath);
                 _picturebox.SizeMode = (PictureBoxSizeMode)Enum.Parse(typeof(PictureBoxSizeMode), pbRow.SizeMode, true);
             }
 
@@ -1929,7 +1929,7 @@ namespace lornelix.Plugins.Display
 
             // Single quotes in the ID are doubled so the select filter stays a valid string
             // literal.
-            DisplayPluginConfig.SeriesRow[] rows = (DisplayPluginConfig.SeriesRow[])config.Series.Select("[TimeSpanValueCheckerId]='" + Convert.ToString((object)tsvc.Id).Replace("'", "''") + "'");
+            DisplayPluginConfig.SeriesRow[] rows = (DisplayPluginConfig.SeriesRow[])config.Series.Select("[TimeSpanValueCheckerId]='" + Convert.ToString(tsvc.Id).Replace("'", "''") + "'");
 
             foreach (DisplayPluginConfig.SeriesRow row in rows)
             {
