@@ -389,16 +389,16 @@ namespace lornelix.Plugins.Display
                 using (MemoryStream stream = new MemoryStream(bytes))
                 {
                     // Create new T1 instance from serialized data.
-                    T1 scaleSetting = (T1)serializer.Deserialize(stream);
+                    T1 setting = (T1)serializer.Deserialize(stream);
 
-                    // Check that the loaded scale's ID matches the one stored explicitly in the database.
-                    if (scaleSetting.GetID() != settingID)
+                    // Check that the loaded setting's ID matches the one stored explicitly in the database.
+                    if (setting.GetID() != settingID)
                         throw new System.ArgumentException("One of the rows in the supplied data table had a SettingID that did not match the ID of the deserialized object.");
 
                     // Rows fresh from the database start as Unchanged, so saving them back
                     // unedited sends no statement.
-                    Tuple<T1, SettingsInfo> scaleAndInfo = new Tuple<T1, SettingsInfo>(scaleSetting, new SettingsInfo(lastChanged, SettingsState.Unchanged));
-                    listOfTuples.Add(scaleAndInfo);
+                    Tuple<T1, SettingsInfo> settingAndInfo = new Tuple<T1, SettingsInfo>(setting, new SettingsInfo(lastChanged, SettingsState.Unchanged));
+                    listOfTuples.Add(settingAndInfo);
                 }
             }
             return listOfTuples;
