@@ -1064,8 +1064,8 @@ namespace lornelix.Plugins.Display
                     // Mark colour scales that are missing from the database as new, so they are saved back to it.
                     foreach (Tuple<ColourScale, SettingsInfo> scaleAndInfo in _ColourScalesAndInfo)
                     {
-                        Tuple<ColourScale, SettingsInfo> toDeleteScale = newScaleList.Find(a => a.First.ID == scaleAndInfo.First.ID);
-                        if (ReferenceEquals(toDeleteScale, null))
+                        Tuple<ColourScale, SettingsInfo> scaleInDatabase = newScaleList.Find(a => a.First.ID == scaleAndInfo.First.ID);
+                        if (ReferenceEquals(scaleInDatabase, null))
                             scaleAndInfo.Second.State = SettingsState.New;
                     }
                 }
