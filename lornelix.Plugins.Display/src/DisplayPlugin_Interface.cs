@@ -990,8 +990,8 @@ namespace lornelix.Plugins.Display
                 // LastChanged is strictly newer. Config scales carry the minimum SQL date, so they
                 // never override a stored scale and only add IDs that exist nowhere else, marked
                 // New. When every source is null, the result is null.
-                for (int row = 0; row < scales.Length; row++)
-                    activeScales = MergeScaleAndInfoLists(activeScales, scales[row]);
+                for (int source = 0; source < scales.Length; source++)
+                    activeScales = MergeScaleAndInfoLists(activeScales, scales[source]);
                 _ColourScalesAndInfo = activeScales;
                 // Saves right after loading so that the merge is written to both the database and
                 // the local file.
