@@ -128,7 +128,7 @@ namespace lornelix.Plugins.Display
             _Pages = new HybridDictionary();
             _Controls = new HybridDictionary();
 
-            // Task 1097. Make the save config button visible only if the config entry was set to 
+            // Make the save config button visible only if the config entry was set to 
             // true.
 
             string AllowDisplayEdit = System.Configuration.ConfigurationSettings.AppSettings["AllowDisplayEdit"];
