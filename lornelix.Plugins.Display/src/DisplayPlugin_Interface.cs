@@ -1797,16 +1797,16 @@ namespace lornelix.Plugins.Display
             return _panel;
         }
 
-        private TiledPanel createTiledPanel(DisplayPluginConfig.TiledPanelsRow mpRow)
+        private TiledPanel createTiledPanel(DisplayPluginConfig.TiledPanelsRow tiledPanelRow)
         {
             TiledPanel tiledPanel = null;
-            if (mpRow != null)
+            if (tiledPanelRow != null)
             {
-                tiledPanel = new TiledPanel(mpRow);
-                tiledPanel.AutoScroll = mpRow.AutoScroll;
-                tiledPanel.AutoArrange = mpRow.AutoArrange;
-                tiledPanel.Columns = mpRow.Columns;
-                tiledPanel.Rows = mpRow.Rows;
+                tiledPanel = new TiledPanel(tiledPanelRow);
+                tiledPanel.AutoScroll = tiledPanelRow.AutoScroll;
+                tiledPanel.AutoArrange = tiledPanelRow.AutoArrange;
+                tiledPanel.Columns = tiledPanelRow.Columns;
+                tiledPanel.Rows = tiledPanelRow.Rows;
             }
 
             return tiledPanel;

@@ -21,15 +21,15 @@ namespace lornelix.Plugins.Display
 		/// BorderStyle is parsed case-insensitively and only when the row has one. Otherwise the
 		/// panel keeps its current style. An unknown name makes Enum.Parse throw here.
 		/// </summary>
-		public TiledPanel(DisplayPluginConfig.TiledPanelsRow mpRow) //////////////////////////////////////
+		public TiledPanel(DisplayPluginConfig.TiledPanelsRow tiledPanelRow) //////////////////////////////////////
 		{
 			InitializeComponent();
 			
-			this.AutoScroll = mpRow.AutoScroll;
-			this.AutoArrange = mpRow.AutoArrange;
-			this.Columns = mpRow.Columns;
-			this.Rows = mpRow.Rows;
-			this.BorderStyle = mpRow.IsBorderStyleNull() ? this.BorderStyle : (BorderStyle) Enum.Parse(typeof(BorderStyle), mpRow.BorderStyle, true);
+			this.AutoScroll = tiledPanelRow.AutoScroll;
+			this.AutoArrange = tiledPanelRow.AutoArrange;
+			this.Columns = tiledPanelRow.Columns;
+			this.Rows = tiledPanelRow.Rows;
+			this.BorderStyle = tiledPanelRow.IsBorderStyleNull() ? this.BorderStyle : (BorderStyle) Enum.Parse(typeof(BorderStyle), tiledPanelRow.BorderStyle, true);
 		}
 
 		protected override void Dispose( bool disposing )
