@@ -420,10 +420,10 @@ namespace lornelix.Plugins.Display
 				if (!_foreColourSwapped)
 				{
 					// Inverts each RGB channel; the alpha channel is dropped to opaque.
-					int argb = 255 - ForeColor.R;
-					int argb1 = 255 - ForeColor.G;
-					int argb2 = 255 - ForeColor.B;
-					ForeColor = Color.FromArgb(argb, argb1, argb2);
+					int red = 255 - ForeColor.R;
+					int green = 255 - ForeColor.G;
+					int blue = 255 - ForeColor.B;
+					ForeColor = Color.FromArgb(red, green, blue);
 					_foreColourSwapped = true;
 				}
 			}
@@ -431,10 +431,10 @@ namespace lornelix.Plugins.Display
 			{
 				if (_foreColourSwapped)
 				{
-					int argb = 255 - ForeColor.R;
-					int argb1 = 255 - ForeColor.G;
-					int argb2 = 255 - ForeColor.B;
-					ForeColor = Color.FromArgb(argb, argb1, argb2);
+					int red = 255 - ForeColor.R;
+					int green = 255 - ForeColor.G;
+					int blue = 255 - ForeColor.B;
+					ForeColor = Color.FromArgb(red, green, blue);
 					_foreColourSwapped = false;
 				}
 			}
