@@ -392,8 +392,7 @@ namespace lornelix.Plugins.Display
 			   {
 				   _OriginalBackColor = BackColor;
 			   }
-			   Color locnColour = _GetterToUse.GetColour(_ScaleValue);
-			   BackColor = locnColour;
+			   BackColor = _GetterToUse.GetColour(_ScaleValue);
 		   }
 		   else if (!_OriginalBackColor.IsEmpty)
 		   {

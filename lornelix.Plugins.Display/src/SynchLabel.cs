@@ -378,8 +378,7 @@ namespace lornelix.Plugins.Display
 				{
 					_OriginalBackColor = BackColor;
 				}
-				Color col = _GetterToUse.GetColour( _ScaleValue);
-				BackColor = col;
+				BackColor = _GetterToUse.GetColour( _ScaleValue);
 			}	// If we have a value to scale
 			else if( !_OriginalBackColor.IsEmpty)
 			{
