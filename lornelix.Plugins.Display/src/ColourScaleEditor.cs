@@ -500,10 +500,10 @@ namespace lornelix.Plugins.Display
 
         protected void ResetScaleToDefault(ColourScale scale)
         {
-            bool wasEditedBeforeThis = scale.IsDefault;
+            bool wasDefaultBeforeThis = scale.IsDefault;
             scale.ResetToDefault();
 
-            if (wasEditedBeforeThis != scale.IsDefault)
+            if (wasDefaultBeforeThis != scale.IsDefault)
             {
                 this.UpdateListViewItemToIndicateEdit(FindListViewItemForColourScale(scale));
 
