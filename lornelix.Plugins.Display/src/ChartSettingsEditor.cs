@@ -242,8 +242,7 @@ namespace lornelix.Plugins.Display
             foreach (string nodeName in nodes)
             {
                 name.Append(string.Format("{0}{1}", nodeName, separator));
-                string[] temp = {nodeName, name.ToString().Remove(name.Length - 1, 1)};
-                allNames.Add(temp);
+                allNames.Add(new string[] {nodeName, name.ToString().Remove(name.Length - 1, 1)});
             }
             name.Remove(name.Length - 1, 1);
             return allNames;            
