@@ -14,10 +14,10 @@ namespace lornelix.Plugins.Display
       {
       }
 
-      public Tuple(T1 f, T2 s)
+      public Tuple(T1 first, T2 second)
       {
-         _First = f;
-         _Second = s;
+         _First = first;
+         _Second = second;
       }
 
       public T1 First
