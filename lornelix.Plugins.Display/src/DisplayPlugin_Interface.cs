@@ -2002,9 +2002,9 @@ namespace lornelix.Plugins.Display
                 Locked = true;
                 try
                 {
-                    foreach (KeyValuePair<string, DisplayTChart> chart in _Charts)
+                    foreach (KeyValuePair<string, DisplayTChart> idAndChart in _Charts)
                     {
-                        DisplayTChart tChart = chart.Value;
+                        DisplayTChart tChart = idAndChart.Value;
                         tChart.TChart.Enabled = false;
                     }
                 }
@@ -2015,9 +2015,9 @@ namespace lornelix.Plugins.Display
             else
             {
                 Locked = false;
-                foreach (KeyValuePair<string, DisplayTChart> chart in _Charts)
+                foreach (KeyValuePair<string, DisplayTChart> idAndChart in _Charts)
                 {
-                    DisplayTChart tChart = chart.Value;
+                    DisplayTChart tChart = idAndChart.Value;
                     tChart.TChart.Enabled = true;
                 }
             }
