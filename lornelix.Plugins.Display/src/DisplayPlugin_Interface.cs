@@ -1660,7 +1660,6 @@ namespace lornelix.Plugins.Display
 
         private MapLabel CreateMapLabel(DisplayPluginConfig.MapLabelsRow mapLabelRow)
         {
-            MapLabel mapLabel = null;
             DateChecker[] dcs = null;
             TimeSpanValueChecker[] tsvcs = null;
             IColourGetter scaleOverride = null;
@@ -1694,13 +1693,11 @@ namespace lornelix.Plugins.Display
                     }
                 }
             }
-            mapLabel = new MapLabel(mapLabelRow, tsvcs, dcs, scaleOverride);
-            return mapLabel;
+            return new MapLabel(mapLabelRow, tsvcs, dcs, scaleOverride);
         }
 
         private SynchLabel CreateSynchLabel(DisplayPluginConfig.SynchLabelsRow synchLabelRow)
         {
-            SynchLabel synchLabel = null;
             DateChecker[] dcs = null;
             TimeSpanValueChecker[] tsvcs = null;
             bool[] processAsSubtracts = null;
@@ -1747,21 +1744,18 @@ namespace lornelix.Plugins.Display
                 }
 
             }
-            synchLabel = new SynchLabel(synchLabelRow, tsvcs, dcs, processAsSubtracts, scaleOverride);
-            return synchLabel;
+            return new SynchLabel(synchLabelRow, tsvcs, dcs, processAsSubtracts, scaleOverride);
         }
 
         private MapInterconnector CreateMapInterconnector(DisplayPluginConfig.MapInterconnectorsRow mapInterconnectorRow)
         {
-            MapInterconnector mapInterconnector = null;
             // Each interconnector needs three value checkers, for MW flow, import limit and export
             // limit, looked up by ID.
             TimeSpanValueChecker mwTVC = (TimeSpanValueChecker)timeSpanCheckers[mapInterconnectorRow.MWFLOWTimeSpanValueCheckerId];
             TimeSpanValueChecker pblTVC = (TimeSpanValueChecker)timeSpanCheckers[mapInterconnectorRow.IMPORTLIMITTimeSpanValueCheckerId];
             TimeSpanValueChecker nblTVC = (TimeSpanValueChecker)timeSpanCheckers[mapInterconnectorRow.EXPORTLIMITTimeSpanValueCheckerId];
 
-            mapInterconnector = new MapInterconnector(mapInterconnectorRow, mwTVC, pblTVC, nblTVC);
-            return mapInterconnector;
+            return new MapInterconnector(mapInterconnectorRow, mwTVC, pblTVC, nblTVC);
         }
 
 
