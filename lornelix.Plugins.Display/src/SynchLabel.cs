@@ -320,7 +320,7 @@ namespace lornelix.Plugins.Display
 			DateChecker dateChecker = ( DateChecker)sender;
 			double valueToSet = Double.NaN;
 
-			string str = String.Empty;
+			string textValue = String.Empty;
 
 			SuspendLayout();
 			try
@@ -329,10 +329,10 @@ namespace lornelix.Plugins.Display
 				// as the scale value turns off background scaling for it.
 				if( !_UseValue)
 				{
-					str = dateChecker.Date.ToString( dateChecker.Format,
+					textValue = dateChecker.Date.ToString( dateChecker.Format,
 							CultureInfo.CurrentCulture);
 
-					SetValue( str, valueToSet);
+					SetValue( textValue, valueToSet);
 				}	// if we are using the date, not the value
 			}
 			finally
