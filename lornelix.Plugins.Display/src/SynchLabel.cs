@@ -502,7 +502,7 @@ namespace lornelix.Plugins.Display
 			string strDisplayValue;
 
 			bool haveTime = false;
-			int pm = 1;
+			int sign = 1;
 
 			bool incompleteData = false;
 
@@ -563,17 +563,17 @@ namespace lornelix.Plugins.Display
 								// when a config row was given.
 								if( _Subtract[ j])
 								{
-									pm = -1;
+									sign = -1;
 								}
 								else
 								{
-									pm = 1;
+									sign = 1;
 								}
 
 								if( synchKeys[ j] > noData)
 								{
 
-									DisplayValue += pm * Double.Parse(
+									DisplayValue += sign * Double.Parse(
 											thisTSVC.CurrentDataTable.Rows[ synchKeys[ j]].ItemArray[ 1].ToString());
 								}
 								else
