@@ -16,7 +16,7 @@ using lornelix.Plugins.Display;
 namespace lornelix.Tests
 {
 	/// <summary>
-	/// The Display plugin (005) on the layout config/"DisplayPlugin Layout.xml", with market data in
+	/// The Display plugin on the layout config/"DisplayPlugin Layout.xml", with market data in
 	/// MariaDB (stubs/database/start) and the configuration service stand-in, as tests/run provides.
 	/// Every test starts from no saved display settings, in the database or in files.
 	/// </summary>
