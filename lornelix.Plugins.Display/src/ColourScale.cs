@@ -47,7 +47,7 @@ namespace lornelix.Plugins.Display
 			// zero; min=max=5 maps a value of 5 to 0.
 			if(min==max){max++;}
 			// Worked example: min=0, max=100 and a value of 90 give 0.9, which lands in the top
-			// band with r=4*0.1*255=102.
+			// band with g=4*0.1*255=102.
 			percentage=Convert.ToDouble(valueToScale-min)/Convert.ToDouble(max-min);
 			//cap the percentage
 			if(percentage>1){percentage=1;}
@@ -55,37 +55,37 @@ namespace lornelix.Plugins.Display
 			double r,g,b;
 			if(percentage >= 0.75)
 			{
-				r = Convert.ToInt32(4 * (1 - percentage) * 255);
-				g = 255;
+				g = Convert.ToInt32(4 * (1 - percentage) * 255);
+				r = 255;
 					b = 0;
 				
 			}
 			else if (percentage >= 0.5 && percentage < 0.75 ) 
 			{
-				r=255;
-				g = Convert.ToInt32(2 * (percentage - 0.25) * 255);
+				g=255;
+				r = Convert.ToInt32(2 * (percentage - 0.25) * 255);
 				b = Convert.ToInt32(2 * (0.75 - percentage) * 255);
 			}
 			else if (percentage >= 0.25 && percentage < 0.5 ) 
 			{
-				r=255;
-				g = Convert.ToInt32(2 * (percentage - 0.25) * 255);
+				g=255;
+				r = Convert.ToInt32(2 * (percentage - 0.25) * 255);
 				b = Convert.ToInt32(2 * (0.75 - percentage) * 255);
 			}
 			else 
 			{
-				r = Convert.ToInt32(4 * percentage * 255);
-				g = 0;
+				g = Convert.ToInt32(4 * percentage * 255);
+				r = 0;
 				b =255;
 			} 
 			//  Capping
-			if (g < 0) {g = 0;}		
-			if (g > 255) {g = 255;}
-			if (r < 0) {r = 0;}
+			if (r < 0) {r = 0;}		
 			if (r > 255) {r = 255;}
+			if (g < 0) {g = 0;}
+			if (g > 255) {g = 255;}
 			if (b < 0) {b = 0;}
 			if (b > 255) {b = 255;}
-			return System.Drawing.Color.FromArgb(Convert.ToInt32(this.Alpha),Convert.ToInt32(g),Convert.ToInt32(r),Convert.ToInt32(b));
+			return System.Drawing.Color.FromArgb(Convert.ToInt32(this.Alpha),Convert.ToInt32(r),Convert.ToInt32(g),Convert.ToInt32(b));
 		}
 		public class ScaleRange
 			{
